@@ -8,22 +8,18 @@ using System.Security;
 
 namespace style_maker {
 
-internal static class ManagedCppWrapper {
+internal static partial class ManagedCppWrapper {
 
-[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern unsafe void* dorviza_utils_allocate(uint size);
+public static unsafe partial void* dorviza_utils_allocate(uint size);
 
-[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
 [return: MarshalAs(UnmanagedType.U1)]
-public static extern unsafe bool SMBitmap_FromBitmap(SMBitmap* smBmp,
+public static unsafe partial bool SMBitmap_FromBitmap(SMBitmap* smBmp,
 	byte* src, UInt32 stride, UInt32 width, UInt32 height);
 
-[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
-[MethodImpl(MethodImplOptions.Unmanaged)]
 [SuppressUnmanagedCodeSecurity]
-public static extern unsafe std.wstring* AssignWString(std.wstring* str, ushort* chars);
+public static unsafe partial std.wstring* AssignWString(std.wstring* str, ushort* chars);
 
 // allocates room for 'count' wide characters
 internal static unsafe ushort* AllocateChars(void* allocator, uint count, void* hint) {

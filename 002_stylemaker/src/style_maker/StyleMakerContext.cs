@@ -22,7 +22,7 @@ namespace style_maker
 		{
 			mainForm = new StyleMaker.StyleMakerForm();
 			/// Form stuff
-			mainForm.Closed += new EventHandler(OnFormClosed);
+			mainForm.Closed += new System.EventHandler(OnFormClosed);
 			mainForm.Closing += new CancelEventHandler(OnFormClosing);
 			mainForm.Startup();
 			

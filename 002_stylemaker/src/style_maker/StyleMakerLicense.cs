@@ -6,7 +6,7 @@ namespace style_maker
 	/// <summary>
 	/// Holds license state read from the license file; Dispose closes the open license file handle.
 	/// </summary>
-	public class StyleMakerLicense
+	public partial class StyleMakerLicense
 		: IDisposable
 	{
 		/// <summary>

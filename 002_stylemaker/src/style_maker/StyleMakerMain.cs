@@ -6,11 +6,10 @@ using System.Windows.Forms;
 
 namespace style_maker {
 
-internal static class StyleMakerMain {
+internal static partial class StyleMakerMain {
 
-[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern unsafe void SetAppInstance(HINSTANCE__* hInstance);
+public static unsafe partial void SetAppInstance(HINSTANCE__* hInstance);
 
 public static string GetLocalizedString(string key) {
 	return StyleBuilderUI.MLocalizer.TheLocalizer.LocalizedString(key);

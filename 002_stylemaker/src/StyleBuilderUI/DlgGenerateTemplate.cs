@@ -1,0 +1,72 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace StyleBuilderUI
+{
+	/// <summary>
+	/// Writes a template image: for each stroke length a row of boxes to draw strokes into.
+	/// The filled-in template is opened again as a style or a collection.
+	/// </summary>
+	public class DlgGenerateTemplate : Form
+	{
+		private ApplicationController m_controller;
+		private NumericUpDown m_strokesPerSet = new NumericUpDown { Minimum = 1, Maximum = 20, Value = 4 };
+		private TextBox m_lengths = new TextBox { Text = "50, 100, 200", Width = 160 };
+
+		public DlgGenerateTemplate(ApplicationController controller)
+		{
+			m_controller = controller;
+			if (controller.AppInterface.GetNumberOfStrokesPerSet() > 0)
+				m_strokesPerSet.Value = Math.Min(controller.AppInterface.GetNumberOfStrokesPerSet(), 20);
+			Text = Module1.gm("Generate Template");
+			FormBorderStyle = FormBorderStyle.FixedDialog;
+			MaximizeBox = MinimizeBox = ShowInTaskbar = false;
+			StartPosition = FormStartPosition.CenterParent;
+			Button save = new Button { Text = Module1.gm("Save..."), DialogResult = DialogResult.None };
+			Button cancel = new Button { Text = Module1.gm("Cancel"), DialogResult = DialogResult.Cancel };
+			save.Click += OnSaveClick;
+			TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2 };
+			table.Controls.Add(new Label { Text = Module1.gm("Strokes per length"), AutoSize = true });
+			table.Controls.Add(m_strokesPerSet);
+			table.Controls.Add(new Label { Text = Module1.gm("Stroke lengths"), AutoSize = true });
+			table.Controls.Add(m_lengths);
+			table.Controls.Add(save);
+			table.Controls.Add(cancel);
+			Controls.Add(table);
+			AcceptButton = save;
+			CancelButton = cancel;
+			ClientSize = new System.Drawing.Size(320, 100);
+		}
+
+		/// <summary>Writes the template to the file; false if the lengths can't be read.</summary>
+		public bool SaveTemplate(string filename)
+		{
+			int[] lengths;
+			try
+			{
+				lengths = m_lengths.Text.Split(new[] { ',', ' ', ';' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray();
+			}
+			catch (Exception e) when (e is FormatException || e is OverflowException)
+			{
+				return false;
+			}
+			if (lengths.Length == 0 || lengths.Any(l => l <= 0))
+				return false;
+			m_controller.AppInterface.GenerateTemplate(filename, (uint)m_strokesPerSet.Value, lengths);
+			return true;
+		}
+
+		private void OnSaveClick(object sender, EventArgs e)
+		{
+			SaveFileDialog dlg = new SaveFileDialog();
+			dlg.Filter = Module1.gm("Template Image Files(*.png)|*.png");
+			if (dlg.ShowDialog(this) != DialogResult.OK)
+				return;
+			if (SaveTemplate(dlg.FileName))
+				DialogResult = DialogResult.OK;
+			else
+				MessageBox.Show(this, Module1.gm("Enter the stroke lengths as whole numbers, such as 50, 100, 200."), Text);
+		}
+	}
+}
