@@ -86,20 +86,6 @@ internal partial class Module1
 		return absk;
 	}
 
-	internal static void ShutdownApplication(SingleInstance singleInstance)
-	{
-		alyy();
-		layout.MainForm.DestroyWelcomeWindow();
-		singleInstance.Release();
-		adgx();
-		aqwk();
-		// A zero token means GDI+ was never started, so shutdown is skipped.
-		if (s_gdiplus_token != 0ul)
-		{
-			GdiplusShutdown(s_gdiplus_token);
-		}
-	}
-
 	internal static unsafe Image CreateImageFromPNGResource(dorviza.utils.dorviza_ustring* resourceName)
 	{
 		return layout.BitmapUtils.LoadHbitmapAndFixPixelFormat(aqve(resourceName));

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using static layout.Module1;
+using static global::Module1;
 
 namespace layout {
     public partial class AppScalesForm : Form {

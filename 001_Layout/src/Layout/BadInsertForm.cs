@@ -5,7 +5,7 @@ using Microsoft.Win32;
 
 namespace layout
 {
-	public class BadInsertForm : System.Windows.Forms.Form
+	public partial class BadInsertForm : System.Windows.Forms.Form
 	{
 		System.Windows.Forms.Button cancelBtn;
 		System.Windows.Forms.Label label1;

@@ -8,7 +8,7 @@ namespace layout {
   /// Notice dialog. Callers read dontShowAgainCB after ShowDialog returns, with OK or Cancel as the
   /// result.
   /// </summary>
-  public class DontShowAgainForm : Form {
+  public partial class DontShowAgainForm : Form {
     //Form overrides dispose to clean up the component list.
     [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
     protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {

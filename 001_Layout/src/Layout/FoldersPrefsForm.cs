@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using static layout.Module1;
+using static global::Module1;
 
 namespace layout {
     public partial class FoldersPrefsForm : Form {

@@ -12,7 +12,7 @@ using Infragistics.Win.UltraWinToolbars;
 
 namespace layout
 {
-	public class InstructorForm : System.Windows.Forms.Form, IInspectorForm
+	public partial class InstructorForm : System.Windows.Forms.Form, IInspectorForm
 	{
 		public virtual System.Windows.Forms.Panel GetContentPanel()
 		{

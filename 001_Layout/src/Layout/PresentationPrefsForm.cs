@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-using static layout.Module1;
+using static global::Module1;
 
 namespace layout {
     public partial class PresentationPrefsForm : Form {

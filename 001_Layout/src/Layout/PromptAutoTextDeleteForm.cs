@@ -10,7 +10,7 @@ namespace layout
     /// This form prompts the user for action after deleting AutoText, 
     /// since it may affect TextNote tags. 
 	/// </summary>
-	public class PromptAutoTextDeleteForm : System.Windows.Forms.Form
+	public partial class PromptAutoTextDeleteForm : System.Windows.Forms.Form
 	{
 		private System.Windows.Forms.Button yesBtn;
 		private System.Windows.Forms.Button noBtn;

@@ -8,7 +8,7 @@ namespace layout
 	/// Move and Delete both report DialogResult.Yes, so callers tell them apart only through
 	/// GetResultCode. Enter presses Delete and Escape presses Cancel.
 	/// </summary>
-	public class PromptLayerDeleteForm : System.Windows.Forms.Form
+	public partial class PromptLayerDeleteForm : System.Windows.Forms.Form
 	{
 		public const int kPromptLayer_Cancel =	0;
 		public const int kPromptLayer_Delete =	1;

@@ -8,7 +8,7 @@ namespace layout
 	/// Enter and Escape both press Cancel, so reverting needs an explicit click on the revert
 	/// button.
 	/// </summary>
-	public class PromptRevertForm : System.Windows.Forms.Form
+	public partial class PromptRevertForm : System.Windows.Forms.Form
 	{
 		public const int kPromptRevert_Cancel =	0;
 		public const int kPromptRevert_Revert =	1;

@@ -7,7 +7,7 @@ namespace layout {
   /// Modal prompt for a locked group: Unlock returns Yes, Ungroup returns No, Cancel or Escape
   /// returns Cancel.
   /// </summary>
-  public class PromptUnlockGroupForm : Form {
+  public partial class PromptUnlockGroupForm : Form {
     //Form overrides dispose to clean up the component list.
     [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
     protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {

@@ -4,7 +4,7 @@ using Dorviza;
 
 namespace layout
 {
-    public class ReportErrorForm : Form
+    public partial class ReportErrorForm : Form
     {
     	private PictureBox pinupPictBox;
     	private System.Windows.Forms.Label lblOne;

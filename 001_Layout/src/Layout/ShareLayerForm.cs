@@ -7,7 +7,7 @@ namespace layout
 	/// <summary>
 	/// The result is read through GetResultCode. Enter presses Apply and Escape presses Cancel.
 	/// </summary>
-	public class ShareLayerForm : System.Windows.Forms.Form
+	public partial class ShareLayerForm : System.Windows.Forms.Form
 	{
 		public const int ResultCode_Cancel =	-1;
 		public const int ResultCode_Current =	1;

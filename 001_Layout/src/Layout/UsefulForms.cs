@@ -337,7 +337,7 @@ namespace layout
 	/// <summary>
 	/// Summary description for LockedFileForm.
 	/// </summary>
-	public class LockedFileForm : System.Windows.Forms.Form
+	public partial class LockedFileForm : System.Windows.Forms.Form
 	{
 		/// <summary>
 		/// Public so callers can set the text and image; Yes returns OK and No returns Cancel, and

@@ -1,0 +1,9 @@
+namespace layout
+{
+	public partial class AppPreferencesForm
+	{
+		private void InitializeComponent()
+		{
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace layout
+{
+	public partial class DontShowAgainForm
+	{
+		public DontShowAgainForm()
+		{
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,95 @@
+using System;
+using System.Windows.Forms;
+
+namespace layout
+{
+	public partial class MainForm
+	{
+		/// <summary>
+		/// The menu bar: each top-level key is followed by the commands of its menu. Only commands
+		/// whose screen or handler the program holds are listed; the rest were the engine's.
+		/// </summary>
+		private static readonly string[] MenuKeys =
+		{
+			ToolKey.kFile,
+			ToolKey.kFileNew,
+			ToolKey.kFileNewFromTemplate,
+			ToolKey.kFileOpen,
+			ToolKey.kFileOpenRecentList,
+			ToolKey.kFileMoreRecentFiles,
+			ToolKey.kFileRevertToSaved,
+			ToolKey.kFileSaveAsTemplate,
+			ToolKey.kFileSaveAsScrapbook,
+			ToolKey.kFileDocumentSetup,
+			ToolKey.kFileExportImages,
+			ToolKey.kFileExportPDF,
+			ToolKey.kFilePageSetup,
+			ToolKey.kFilePrintPreview,
+			ToolKey.kFilePrint,
+			ToolKey.kFileExit,
+			ToolKey.kEdit,
+			ToolKey.kEditFind,
+			ToolKey.kEditLayoutPreferences,
+			ToolKey.kView,
+			ToolKey.kViewFullScreen,
+			ToolKey.kViewGroupEditHideRestOfDocument,
+			ToolKey.kViewRestoreDefaultLayout,
+			ToolKey.kText,
+			ToolKey.kTextFind,
+			ToolKey.kTextFindInDocument,
+			ToolKey.kTextSpacingCustom,
+			ToolKey.kTools,
+			ToolKey.kToolsLabel,
+			ToolKey.kWindow,
+			ToolKey.kWindowDefaultInspectorTray,
+			ToolKey.kWindowNewInspectorTray,
+			ToolKey.kHelp,
+			ToolKey.kHelpWelcomeDialog,
+			ToolKey.kHelpCheckWebForUpdate,
+		};
+
+		/// <summary>
+		/// Runs the command of a menu item: one line per key.
+		/// </summary>
+		public void RunCommand(string key)
+		{
+			switch (key)
+			{
+				case ToolKey.kFileExit: Application.Exit(); break;
+
+				case ToolKey.kEditLayoutPreferences: break;
+
+				case ToolKey.kEditFind: break;
+				case ToolKey.kTextFind: break;
+				case ToolKey.kTextFindInDocument: break;
+
+				case ToolKey.kFileDocumentSetup: break;
+				case ToolKey.kViewGroupEditHideRestOfDocument: break;
+				case ToolKey.kTextSpacingCustom: break;
+				case ToolKey.kToolsLabel: break;
+				case ToolKey.kViewFullScreen: break;
+
+				case ToolKey.kFileNew: break;
+				case ToolKey.kFileNewFromTemplate: break;
+				case ToolKey.kFileOpen: break;
+				case ToolKey.kFileOpenRecentList: break;
+				case ToolKey.kFileMoreRecentFiles: break;
+				case ToolKey.kFileSaveAsTemplate: break;
+				case ToolKey.kFileSaveAsScrapbook: break;
+				case ToolKey.kFileExportImages: break;
+				case ToolKey.kFileExportPDF: break;
+				case ToolKey.kFilePageSetup: break;
+				case ToolKey.kFilePrintPreview: break;
+				case ToolKey.kFilePrint: break;
+
+				case ToolKey.kWindowDefaultInspectorTray: break;
+				case ToolKey.kWindowNewInspectorTray: break;
+				case ToolKey.kViewRestoreDefaultLayout: break;
+
+				case ToolKey.kFileRevertToSaved: break;
+				case ToolKey.kHelpWelcomeDialog: break;
+				case ToolKey.kHelpCheckWebForUpdate: break;
+			}
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace layout
+{
+	internal partial class NotificationArgs
+	{
+		private void avce()
+		{
+		}
+	}
+}

@@ -1,0 +1,14 @@
+namespace layout
+{
+	public partial class PresentationPrefsForm
+	{
+		public PresentationPrefsForm()
+		{
+			InitializeComponent();
+		}
+
+		public void SavePrefs()
+		{
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace layout
+{
+	public partial class PromptAutoTextDeleteForm
+	{
+		public PromptAutoTextDeleteForm()
+		{
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace layout
+{
+	public partial class PromptUnlockGroupForm
+	{
+		public PromptUnlockGroupForm()
+		{
+			InitializeComponent();
+		}
+	}
+}

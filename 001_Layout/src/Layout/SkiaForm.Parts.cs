@@ -1,0 +1,13 @@
+namespace layout
+{
+	public partial class SkiaForm
+	{
+		private void MakeContext()
+		{
+		}
+
+		private void ReleaseResources()
+		{
+		}
+	}
+}

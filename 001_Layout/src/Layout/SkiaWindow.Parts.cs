@@ -1,0 +1,13 @@
+namespace layout
+{
+	public partial class SkiaWindow
+	{
+		private void MakeGLContext()
+		{
+		}
+
+		private void FreeFields()
+		{
+		}
+	}
+}
