@@ -1,6 +1,6 @@
 // Stand-in for the Win32 calls the layout app makes through the native engine (user32, gdi32 and
 // the C runtime are not there under Mono on Linux): managed equivalents of the cursor, icon,
-// window-style, metrics and clock functions, and the small engine helpers of its text lists.
+// window-style, metrics, clock and printer-device functions.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -42,19 +42,6 @@ internal static unsafe partial class Module1
 	}
 
 	internal static int ShowScrollBar(HWND__* hwnd, int bar, int show) { return 1; }
-
-	/// <summary>Localises a user-interface string.</summary>
-	internal static string uwm(string text) { return text; }
-
-	/// <summary>Widths of the tag list's first and last columns and the list's header and footer heights.</summary>
-	internal static bool xgr;
-	internal static int xgu = 24, xgv = 60, xgy = 20, xgz = 24;
-
-	/// <summary>Font family and face items: names and fonts.</summary>
-	internal static sbyte* arkz(dorviza.RTF.FontFamilyItemWin* item) { return null; }
-	internal static sbyte* arkv(dorviza.RTF.FontFaceItemWin* item) { return null; }
-	internal static tagLOGFONTW* arla(dorviza.RTF.FontFamilyItemWin* item) { return null; }
-	internal static tagLOGFONTW* arkw(dorviza.RTF.FontFaceItemWin* item) { return null; }
 }
 
 internal static unsafe partial class NativeFunctions

@@ -1,0 +1,19 @@
+// Stand-in for the native layout engine's text services: user-interface string lookup, the font
+// family and face items of its font lists, and the metrics of the 3D model inspector's tag list.
+internal static unsafe partial class Module1
+{
+	/// <summary>Localises a user-interface string.</summary>
+	internal static string uwm(string text) { return text; }
+
+	/// <summary>Set while the tag list lays itself out.</summary>
+	internal static bool xgr;
+
+	/// <summary>Widths of the tag list's first and last columns; heights of its header and footer.</summary>
+	internal static int xgu = 24, xgv = 60, xgy = 20, xgz = 24;
+
+	/// <summary>Font family and face items: names and fonts.</summary>
+	internal static sbyte* arkz(dorviza.RTF.FontFamilyItemWin* item) { return null; }
+	internal static sbyte* arkv(dorviza.RTF.FontFaceItemWin* item) { return null; }
+	internal static tagLOGFONTW* arla(dorviza.RTF.FontFamilyItemWin* item) { return null; }
+	internal static tagLOGFONTW* arkw(dorviza.RTF.FontFaceItemWin* item) { return null; }
+}
