@@ -1348,12 +1348,11 @@ namespace Layout
         /// <returns></returns>
         public bool LElementPairs()
         {
-            // The container is read from its current position without Reset. Elements before the
-            // iterator's position are not collected.
             Collection<IElement> pEleCol = new Collection<IElement>();
             m_pLayout = GeoStarDesktop6.CLayout.m_Help.SendMessage(geoEventType.geoGetLayout, "View", null) as IPageLayout;
             IElementContainer pCon = m_pLayout as IElementContainer;
             IElement pEle = null;
+            pCon.Reset();
             while (true)
             {
                 pEle = pCon.Next();
@@ -2192,7 +2191,7 @@ namespace Layout
                 // The dialog may return a different element, and that one is what gets placed.
                 pElement= pProperty.Element;
                 //计算元素所占的大小
-                GeoStarCore.Point p =new PointClass();
+                GeoStarCore.IPoint p =new PointClass();
                 p.X=0;
                 p.Y=0;
                 IGeometry pGeo = p as IGeometry;
@@ -3377,9 +3376,7 @@ namespace Layout
                 // The search starts from 999 each pass. A coordinate above 999 never satisfies the
                 // "<=" test, so that element is not picked in that pass.
                 yValueMin = 999;
-                // The inner scan starts at index 1, so only envelopes from position 1 onward are
-                // compared.
-                for (int j = 1; j < pECSel.ElementSelectionCount; j++)
+                for (int j = 0; j < pECSel.ElementSelectionCount; j++)
                 {
                     pEnv = arrEnvelope[j];
                     if (nMode == 1)//以x坐标排序

@@ -92,8 +92,8 @@ namespace Layout.Forms
 					// In insert mode nothing is applied until OK, so the Apply button is hidden.
 					// OK and Cancel move right to fill its slot.
 					IDAPP.Visible=false;
-					IDOK.Location=new Point(247,293);
-					IDCANCEL.Location=new Point(328,293);
+					IDOK.Left+=70;
+					IDCANCEL.Left+=70;
 					break;
 				case CLayout.FormType.ViewProperty:
 					ViewProperty();

@@ -1,0 +1,8 @@
+namespace Layout.Forms
+{
+    public class LayoutOption : System.Windows.Forms.Form
+    {
+        public LayoutOption() { }
+        
+    }
+}
