@@ -213,7 +213,7 @@ namespace Layout
             string sRet;
             try
             {
-                sRet = File.ReadAllText(FileSystem.CurDir() + "\\config\\" + sFile);
+                sRet = File.ReadAllText(Path.Combine(FileSystem.CurDir(), "config", sFile));
             }
             catch
             {
@@ -235,7 +235,7 @@ namespace Layout
             }
             else
             {
-                File.WriteAllText(FileSystem.CurDir() + "\\config\\" + sfile, s);
+                File.WriteAllText(Path.Combine(FileSystem.CurDir(), "config", sfile), s);
             }
         }
     }

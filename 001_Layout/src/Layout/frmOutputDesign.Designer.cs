@@ -104,7 +104,6 @@ namespace Layout
             // 
             AutoScaleDimensions = new SizeF(6.0f, 13.0f);
             AutoScaleMode = AutoScaleMode.Font;
-            AutoSize = true;
             ClientSize = new Size(1584, 881);
             ControlBox = false;
             Controls.Add(MenuStrip1);

@@ -126,8 +126,8 @@ namespace Layout
             c.Width = checked((int)Math.Round(Conversion.Val(s[2])));
             c.Height = checked((int)Math.Round(Conversion.Val(s[3])));
             c.BringToFront();
-            c.Visible = true;
             c.MdiParent = this;
+            c.Visible = true;
             bCtlProcess = true;
         }
 
@@ -253,6 +253,8 @@ namespace Layout
                 }
             }
 
+            // The newest item window cancels its own Closing, and that cancel reaches this form.
+            e.Cancel = false;
             DoCloseWindows();
         }
 
