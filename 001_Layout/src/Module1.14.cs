@@ -403,18 +403,6 @@ internal partial class Module1
         return a;
     }
 
-    internal static string GetSelectedTemplatePath(System.Windows.Forms.TreeView treeView)
-    {
-        System.Windows.Forms.TreeNode _selectedNode = treeView.SelectedNode;
-        if (_selectedNode != null)
-        {
-            // This cast assumes every node in the tree is a TemplateTreeNode. With no selection
-            // the result is null.
-            return ((layout.TemplateTreeNode)_selectedNode).GetPath();
-        }
-        return null;
-    }
-
     internal static unsafe void NameSetKeyDestructor(std.dbz* a)
     {
         apmz(((dorviza.utils.dorviza_ustring*)(a)));

@@ -24,7 +24,6 @@ internal static unsafe partial class Module1
 
 	/// <summary>Container destructors: the stand-in's containers own nothing.</summary>
 	internal static void ajtr(std.atu* first, std.atv* last) { }
-	internal static void akef(std.bty* first, std.buk* last) { }
 	internal static void amoj(std.ars* list) { }
 
 	/// <summary>Copies a dictionary into dst.</summary>

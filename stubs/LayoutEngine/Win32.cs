@@ -1,6 +1,6 @@
 // Stand-in for the Win32 calls the layout app makes through the native engine (user32, gdi32 and
 // the C runtime are not there under Mono on Linux): managed equivalents of the cursor, icon,
-// window-style, metrics, clock and printer-device functions.
+// window-style, metrics and clock functions (the printer device's are in Export.cs).
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -42,12 +42,6 @@ internal static unsafe partial class Module1
 	}
 
 	internal static int ShowScrollBar(HWND__* hwnd, int bar, int show) { return 1; }
-}
-
-internal static unsafe partial class NativeFunctions
-{
-	/// <summary>Printer device values: the stand-in has no device to ask.</summary>
-	internal static int GetDeviceCaps(HDC__* hdc, int index) { return 0; }
 }
 
 public static unsafe class User32

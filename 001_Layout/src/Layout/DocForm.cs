@@ -36,12 +36,6 @@ namespace layout
 			return m_controllerP;
 		}
 
-		/// <summary>Saves the document under a name the user picks; false when it is not saved.</summary>
-		public bool SaveAsFile()
-		{
-			return false;
-		}
-
 		protected override void Dispose(bool disposing)
 		{
 			if (m_controllerP != null)

@@ -87,11 +87,15 @@ namespace layout
 			base.ResumeLayout(false);
 		}
 
-		[DllImport("user32.dll", CharSet = CharSet.Unicode, SetLastError = true)]
-		private static extern IntPtr LoadCursor(IntPtr hInstance, IntPtr lpCursorName);
+		private static IntPtr LoadCursor(IntPtr hInstance, IntPtr lpCursorName)
+		{
+			return Module1.LoadCursorW(0, (int)lpCursorName);
+		}
 
-		[DllImport("user32.dll", SetLastError = true)]
-		private static extern IntPtr SetCursor(IntPtr hCursor);
+		private static IntPtr SetCursor(IntPtr hCursor)
+		{
+			return Module1.SetCursor(hCursor);
+		}
 
 		public ExportProgressForm()
 		{

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace layout
 {
     // Holds args for image export operations
-    internal class ImageExportArguments : IDisposable
+    internal partial class ImageExportArguments : IDisposable
     {
         private String root_folder_;
         private String root_name_;
@@ -97,8 +97,11 @@ namespace layout
         private IntPtr handle_;
         private bool should_filter_;
 
-        [DllImport("user32.dll")]
-        private static extern IntPtr GetParent(IntPtr hWnd);
+        private static IntPtr GetParent(IntPtr hWnd)
+        {
+            Control control = Control.FromHandle(hWnd);
+            return control == null || control.Parent == null ? IntPtr.Zero : control.Parent.Handle;
+        }
 
         /// <summary>
         /// Messages for this window and its direct children are never filtered.

@@ -17,6 +17,8 @@ namespace layout
 			ToolKey.kFileOpen,
 			ToolKey.kFileOpenRecentList,
 			ToolKey.kFileMoreRecentFiles,
+			ToolKey.kFileSave,
+			ToolKey.kFileSaveAs,
 			ToolKey.kFileRevertToSaved,
 			ToolKey.kFileSaveAsTemplate,
 			ToolKey.kFileSaveAsScrapbook,
@@ -69,18 +71,20 @@ namespace layout
 				case ToolKey.kToolsLabel: break;
 				case ToolKey.kViewFullScreen: break;
 
-				case ToolKey.kFileNew: break;
-				case ToolKey.kFileNewFromTemplate: break;
-				case ToolKey.kFileOpen: break;
-				case ToolKey.kFileOpenRecentList: break;
-				case ToolKey.kFileMoreRecentFiles: break;
-				case ToolKey.kFileSaveAsTemplate: break;
-				case ToolKey.kFileSaveAsScrapbook: break;
-				case ToolKey.kFileExportImages: break;
-				case ToolKey.kFileExportPDF: break;
-				case ToolKey.kFilePageSetup: break;
-				case ToolKey.kFilePrintPreview: break;
-				case ToolKey.kFilePrint: break;
+				case ToolKey.kFileNew: NewDocument(); break;
+				case ToolKey.kFileNewFromTemplate: RunOpenTemplateForm(OpenTemplateForm.kOpenMode_SpecTemplate); break;
+				case ToolKey.kFileOpen: OpenFileCommand(); break;
+				case ToolKey.kFileOpenRecentList: RunOpenTemplateForm(OpenTemplateForm.kOpenMode_MRUFiles); break;
+				case ToolKey.kFileMoreRecentFiles: RunOpenTemplateForm(OpenTemplateForm.kOpenMode_MRUFiles); break;
+				case ToolKey.kFileSave: GetActiveDocForm()?.SaveFile(); break;
+				case ToolKey.kFileSaveAs: GetActiveDocForm()?.SaveAsFile(); break;
+				case ToolKey.kFileSaveAsTemplate: SaveAsTemplate(); break;
+				case ToolKey.kFileSaveAsScrapbook: SaveAsScrapbook(); break;
+				case ToolKey.kFileExportImages: ExportImages(); break;
+				case ToolKey.kFileExportPDF: ExportPDF(); break;
+				case ToolKey.kFilePageSetup: PageSetup(); break;
+				case ToolKey.kFilePrintPreview: PrintPreview(); break;
+				case ToolKey.kFilePrint: PrintDocument(); break;
 
 				case ToolKey.kWindowDefaultInspectorTray: break;
 				case ToolKey.kWindowNewInspectorTray: break;

@@ -93,14 +93,34 @@ namespace layout
 			return docForm == null ? null : docForm.GetPageViewController();
 		}
 
-		/// <summary>Opens the file in a new document window; false when it does not exist.</summary>
+		/// <summary>
+		/// Opens the file in a new document window; false when it does not exist or can't be read
+		/// (then a message says why). A file opened as itself becomes the newest recent file; a
+		/// template (kOpenFile_Template) or a recovered file (kOpenFile_Recovered) gives an untitled
+		/// document with its content.
+		/// </summary>
 		public bool OpenFile(string path, string templatePath, int openMode)
 		{
 			if (!File.Exists(path))
 				return false;
-			DocumentModel model = new DocumentModel();
-			model.Path = path;
-			OpenDocument(model);
+			DocumentModel model;
+			try
+			{
+				model = DocumentFile.Read(path);
+			}
+			catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is InvalidDataException)
+			{
+				MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return false;
+			}
+			if (openMode == kOpenFile_Normal)
+			{
+				model.Path = path;
+				DocumentFile.AddRecentFile(path);
+			}
+			DocForm docForm = OpenDocument(model);
+			if (openMode == kOpenFile_Recovered)
+				docForm.m_recoveredPath = path;
 			return true;
 		}
 

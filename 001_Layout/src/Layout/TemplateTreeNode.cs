@@ -12,7 +12,7 @@ using Infragistics.Win.UltraWinTabControl;
 
 namespace layout
 {
-  internal class TemplateTreeNode : TreeNode
+  internal partial class TemplateTreeNode : TreeNode
   {
     /// <summary>
     /// Node kinds are plain integers. A new kind needs a value not already used.

@@ -33,7 +33,7 @@ namespace dorviza.utils
         {
             // http://msdn.microsoft.com/library/default.asp?url=/library/en-us/winui/winui/windowsuserinterface/windowing/printing/preview.asp
             // hard margin info
-            Graphics g = printerSettings.CreateMeasurementGraphics();
+            Graphics g = CreateMeasurementGraphics(printerSettings);
             // GetDeviceCaps reports these values in device pixels of the printer.
             HDC__* hdc = (HDC__*)(void*)g.GetHdc();
             HardMarginLeft = GetDeviceCaps(hdc, PHYSICALOFFSETX);
