@@ -153,6 +153,7 @@ namespace GeoStarCore
                 case geoEventType.geoMsgCmdGeoSetLayout:
                     if (!(value is PageLayoutClass layout) || layout.MapFrame == null) return false;
                     Layout = layout;
+                    layout.ZoomToWhole();
                     RequestRepaint();
                     return true;
                 case geoEventType.geoSwitch2Layout:
@@ -161,9 +162,6 @@ namespace GeoStarCore
                     RequestRepaint();
                     break;
                 case geoEventType.geoViewAll:
-                    av.VisibleExtent = ShowingLayout ? Layout.PageExtent : ((MapClass)Map).FullExtent;
-                    RequestRepaint();
-                    break;
                 case geoEventType.geoViewFullExtent:
                     av.VisibleExtent = ShowingLayout ? Layout.PageExtent : ((MapClass)Map).FullExtent;
                     RequestRepaint();

@@ -25,8 +25,6 @@ namespace DesktopHelp
     {
         public GeoStarCore.IApplication m_App;
         public string AddInName { get; private set; }
-        /// <summary>Answers message boxes instead of the user when set (used by tests).</summary>
-        public static Func<string, MessageBoxButtons, DialogResult> Answer;
 
         public CDesktopHelp(GeoStarCore.IApplication app, string addInName) { m_App = app; AddInName = addInName; }
 
@@ -45,7 +43,7 @@ namespace DesktopHelp
         public DialogResult MsgBox(string text, string caption) { return MsgBox(text, caption, MessageBoxButtons.OK, geoMsgBoxType.MesDefault); }
         public DialogResult MsgBox(string text, string caption, MessageBoxButtons buttons, geoMsgBoxType type)
         {
-            return Answer != null ? Answer(text, buttons) : MessageBox.Show(text, caption, buttons);
+            return MessageBox.Show(text, caption, buttons);
         }
 
         public void Log(Exception ex) { Console.Error.WriteLine(AddInName + ": " + ex); }

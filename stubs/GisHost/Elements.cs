@@ -48,7 +48,14 @@ namespace GeoStarCore
     public interface IMapSurround { string Name { get; set; } IMap Map { get; set; } }
     public interface IMapSurroundFrame { IMapSurround MapSurround { get; set; } }
     public interface MapSurroundFrame : IMapSurroundFrame, IElement { }
-    public interface IMapGrid { string Name { get; set; } }
+    public interface IMapGrid
+    {
+        string Name { get; set; }
+        /// <summary>Distance between grid lines: map units for a measured grid, degrees for a graticule.</summary>
+        double XIntervalSize { get; set; }
+        double YIntervalSize { get; set; }
+        ILineSymbol LineSymbol { get; set; }
+    }
     public interface IMapGrids { int Count { get; } IMapGrid get_MapGrid(int index); void ClearMapGrids(); void AddMapGrid(IMapGrid grid); }
     public interface IPageTransformation
     {

@@ -195,9 +195,8 @@ namespace GeoStarCore
                 using (var g = Graphics.FromImage(bmp))
                 using (var f = new Font(Font, (float)Math.Max(Height, 1), GraphicsUnit.Point))
                 {
-                    g.PageUnit = GraphicsUnit.Millimeter;
                     var s = g.MeasureString(Text == "" ? " " : Text, f);
-                    return new SizeF(s.Width * (float)(Width / Math.Max(Height, 1)), s.Height);
+                    return new SizeF(s.Width * 25.4f / g.DpiX * (float)(Width / Math.Max(Height, 1)), s.Height * 25.4f / g.DpiY);
                 }
             }
         }
@@ -235,7 +234,6 @@ namespace GeoStarCore
 
     /// <summary>
     /// The symbol picker: edits a copy of the chosen symbol in a property grid; OK keeps the copy.
-    /// When DesktopHelp.CDesktopHelp.Answer is set, that answer stands in for the user.
     /// </summary>
     public class GeoSymbolSelect : IGeoSymbolSelect
     {
@@ -250,18 +248,15 @@ namespace GeoStarCore
                 m_symbols.Add(m_type == geoSYMBOLTYPE.geoSYMBOLTYPE_LINE ? new SimpleLineSymbolClass() : m_type == geoSYMBOLTYPE.geoSYMBOLTYPE_TEXT ? new TextSymbol()
                     : m_type == geoSYMBOLTYPE.geoSYMBOLTYPE_POINT ? (ISymbol)new SimplePointSymbolClass() : new SimpleFillSymbolClass());
             var copy = ObjectGraph.Copy(m_symbols[index], null);
-            if (DesktopHelp.CDesktopHelp.Answer != null)
-                ok = DesktopHelp.CDesktopHelp.Answer("symbol", MessageBoxButtons.OKCancel) == DialogResult.OK;
-            else
-                using (var f = new Form { Text = "符号", Size = new Size(320, 360), StartPosition = FormStartPosition.CenterParent })
-                {
-                    var grid = new PropertyGrid { Dock = DockStyle.Fill, SelectedObject = copy is MultiLayerSymbol m && m.Layers.Count > 0 ? m.Layers[0] : copy };
-                    var okButton = new Button { Text = "确定", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
-                    f.Controls.Add(grid);
-                    f.Controls.Add(okButton);
-                    f.AcceptButton = okButton;
-                    ok = f.ShowDialog() == DialogResult.OK;
-                }
+            using (var f = new Form { Text = "符号", Size = new Size(320, 360), StartPosition = FormStartPosition.CenterParent })
+            {
+                var grid = new PropertyGrid { Dock = DockStyle.Fill, SelectedObject = copy is MultiLayerSymbol m && m.Layers.Count > 0 ? m.Layers[0] : copy };
+                var okButton = new Button { Text = "确定", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+                f.Controls.Add(grid);
+                f.Controls.Add(okButton);
+                f.AcceptButton = okButton;
+                ok = f.ShowDialog() == DialogResult.OK;
+            }
             if (ok) m_symbols[index] = (ISymbol)copy;
         }
     }

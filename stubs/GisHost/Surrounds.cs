@@ -19,10 +19,26 @@ namespace GeoStarCore
     public enum geoGridLabelDMSType { geoGridLabelDegree, geoGridLabelDMS }
     public enum geoUnits { geoMeters, geoCentimeters, geoMillimeters, geoKilometers, geoFeet, geoInches, geoDegrees }
 
-    public interface IGeoNorthArrow { string Name { get; set; } }
-    public interface IGeoThreeNorthLine { string Name { get; set; } IMap Map { get; set; } }
-    public interface IGeoJoinMapTable { string Name { get; set; } IMap Map { get; set; } double Width { get; set; } double Height { get; set; } }
-    public interface IGeoSlopeRuler { string Name { get; set; } IMap Map { get; set; } double TitleGap { get; set; } }
+    public interface IGeoNorthArrow { string Name { get; set; } int Color { get; set; } }
+    public interface IGeoThreeNorthLine
+    {
+        string Name { get; set; }
+        IMap Map { get; set; }
+        /// <summary>Angles from grid north in degrees, east positive.</summary>
+        double MagneticDeclination { get; set; }
+        double GridConvergence { get; set; }
+    }
+    public interface IGeoJoinMapTable
+    {
+        string Name { get; set; }
+        IMap Map { get; set; }
+        double Width { get; set; }
+        double Height { get; set; }
+        /// <summary>Adjoining sheet names: 6 7 8 on top, 4 and 5 beside, 1 2 3 below.</summary>
+        string get_SheetName(int slot);
+        void set_SheetName(int slot, string name);
+    }
+    public interface IGeoSlopeRuler { string Name { get; set; } IMap Map { get; set; } double TitleGap { get; set; } double ContourInterval { get; set; } }
     public interface IGeoScaleBar
     {
         void UseMapSetting();
@@ -35,6 +51,11 @@ namespace GeoStarCore
         double get_MarkHeight(int level); void set_MarkHeight(int level, double value);
         bool get_ShowLabelAfter(int level); void set_ShowLabelAfter(int level, bool value);
         bool get_ShowLabelBefore(int level); void set_ShowLabelBefore(int level, bool value);
+        ITextSymbol LabelSymbol { get; set; }
+        /// <summary>"米" or "千米": the unit of the labels.</summary>
+        string UnitLabel { get; set; }
+        /// <summary>Millimetres between the tick tops and their labels.</summary>
+        double LabelGap { get; set; }
     }
     public interface IGeoScaleLine { ILineSymbol LineSymbol { get; set; } }
     public interface IGeoComplexScale { ILineSymbol TopLineSymbol { get; set; } ILineSymbol BottomLineSymbol { get; set; } int LevelFilled { get; set; } }
@@ -151,6 +172,7 @@ namespace GeoStarCore
 
     public class GeoNorthArrowClass : SurroundBase, IGeoNorthArrow
     {
+        public int Color { get; set; }
         protected override void Build(IEnvelope f, List<IElement> parts)
         {
             double cx = (f.XMin + f.XMax) / 2, w = Math.Min(f.Width, f.Height) / 4;
@@ -158,18 +180,20 @@ namespace GeoStarCore
             ring.AddPoint(cx, f.YMax - f.Height * 0.25); ring.AddPoint(cx + w, f.YMin); ring.AddPoint(cx, f.YMin + f.Height * 0.2); ring.AddPoint(cx - w, f.YMin);
             var arrow = new PolygonClass();
             arrow.Add(ring);
-            parts.Add(new GeometryElementClass { Geometry = arrow, Symbol = new SimpleFillSymbolClass { Color = 0 } });
-            parts.Add(Text(cx - 2, f.YMax - f.Height * 0.22, "北", 10));
+            parts.Add(new GeometryElementClass { Geometry = arrow, Symbol = new SimpleFillSymbolClass { Color = Color } });
+            parts.Add(Text(cx - 2, f.YMax - f.Height * 0.2, "北", 10));
         }
     }
 
     public class GeoThreeNorthLineClass : SurroundBase, IGeoThreeNorthLine
     {
+        public double MagneticDeclination { get; set; } = -6;
+        public double GridConvergence { get; set; } = 2;
         protected override void Build(IEnvelope f, List<IElement> parts)
         {
             double cx = (f.XMin + f.XMax) / 2, h = f.Height * 0.8;
             string[] names = { "坐标北", "真北", "磁北" };
-            double[] deg = { 0, -4, 6 };
+            double[] deg = { 0, -GridConvergence, MagneticDeclination };
             for (int i = 0; i < 3; i++)
             {
                 double a = deg[i] * Math.PI / 180, x = cx + h * Math.Sin(a), y = f.YMin + h * Math.Cos(a);
@@ -185,6 +209,8 @@ namespace GeoStarCore
         public double Height { get; set; }
         /// <summary>Names of the eight adjoining sheets: 6 7 8 on top, 4 and 5 beside, 1 2 3 below.</summary>
         public string[] Slots = new string[9];
+        public string get_SheetName(int slot) { return Slots[slot]; }
+        public void set_SheetName(int slot, string name) { Slots[slot] = name; }
         protected override void Build(IEnvelope f, List<IElement> parts)
         {
             int[,] slot = { { 6, 7, 8 }, { 4, 0, 5 }, { 1, 2, 3 } };
@@ -202,8 +228,8 @@ namespace GeoStarCore
     public class GeoSlopeRulerClass : SurroundBase, IGeoSlopeRuler
     {
         public double TitleGap { get; set; }
-        /// <summary>Contour interval in metres, from the template cell "SlopeRuler".</summary>
-        public double ContourInterval = 5;
+        /// <summary>Contour interval in metres.</summary>
+        public double ContourInterval { get; set; } = 5;
         protected override void Build(IEnvelope f, List<IElement> parts)
         {
             double y0 = f.YMin + 6, top = f.YMax - TitleGap - 4, step = f.Width / 7;
@@ -230,6 +256,10 @@ namespace GeoStarCore
         public bool[] After = new bool[3], Before = new bool[3];
         public int DivideLevel { get; set; }
         public int ZeroPosition { get; set; }
+        public ITextSymbol LabelSymbol { get; set; } = new TextSymbol { Height = 6, Width = 6 };
+        public string UnitLabel { get; set; } = "米";
+        public double LabelGap { get; set; } = 1;
+        protected ScaleBarBase() { UseMapSetting(); }
         /// <summary>Two levels: 10 mm divisions over 10–70 mm, then 2 mm subdivisions before zero.</summary>
         public void UseMapSetting()
         {
@@ -260,9 +290,9 @@ namespace GeoStarCore
                     double x = f.XMin + mm * k;
                     parts.Add(Line(null, x, y, x, y + Mark[l]));
                     if (mm >= zero ? After[l] : Before[l])
-                        parts.Add(Text(x - 1, y + Mark[l] + 1, Math.Abs(Math.Round((mm - zero) * MapScale / 1000)).ToString(), 6));
+                        parts.Add(Text(x - 1, y + Mark[l] + LabelGap, Math.Abs(Math.Round((mm - zero) * k * MapScale / (UnitLabel == "千米" ? 1e6 : 1e3), UnitLabel == "千米" ? 2 : 0)).ToString(), 6, LabelSymbol));
                 }
-            parts.Add(Text(f.XMin, f.YMin, "1:" + Math.Round(MapScale) + "  米", 6));
+            parts.Add(Text(f.XMin, f.YMin, "1:" + Math.Round(MapScale) + "  " + UnitLabel, 6, LabelSymbol));
         }
         protected abstract void Bar(IEnvelope f, double k, double y, List<IElement> parts);
     }
@@ -458,7 +488,7 @@ namespace GeoStarCore
     }
     public class GraticuleClass : MapGridBase, IGraticule
     {
-        public GraticuleClass() { XIntervalSize = YIntervalSize = 0.05; }
+        public GraticuleClass() { XIntervalSize = YIntervalSize = 0.01; }
         public geoGridLabelDMSType GridLabelType { get; set; }
     }
     public class MeasuredGridClass : MapGridBase, IMeasuredGrid

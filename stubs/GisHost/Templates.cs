@@ -243,7 +243,15 @@ namespace GeoStarCore
                     else if (surround is GeoSlopeRulerClass ruler && content is double interval)
                         ruler.ContourInterval = interval;
                     else if (e is TextElementClass text && !(content is ISpatialReference))
+                    {
+                        // The text keeps its top-left corner and takes the size of its new content.
                         text.Symbol.Text = Convert.ToString(content);
+                        var old = text.Geometry.Envelope;
+                        var box = new PolygonClass();
+                        text.Symbol.QueryBoundary(0, null, new PointClass { X = old.XMin, Y = old.YMax }, box);
+                        var size = box.Envelope;
+                        text.Geometry = new EnvelopeClass(old.XMin, old.YMax - size.Height, old.XMin + size.Width, old.YMax);
+                    }
                 }
             }
         }

@@ -140,8 +140,9 @@ namespace GisHostApp
             var sr = frame.Map.SpatialReference as SpatialReferenceClass;
             if (grid is GraticuleClass gr && sr != null)
             {
-                var a = sr.Unproject(ext.XMin, ext.YMin);
-                var b = sr.Unproject(ext.XMax, ext.YMax);
+                var corners = new[] { sr.Unproject(ext.XMin, ext.YMin), sr.Unproject(ext.XMin, ext.YMax), sr.Unproject(ext.XMax, ext.YMin), sr.Unproject(ext.XMax, ext.YMax) };
+                var a = new[] { corners.Min(c => c[0]), corners.Min(c => c[1]) };
+                var b = new[] { corners.Max(c => c[0]), corners.Max(c => c[1]) };
                 Func<double, string> label = d => gr.GridLabelType == geoGridLabelDMSType.geoGridLabelDMS
                     ? (int)d + "°" + (int)(d * 60 % 60) + "′" + Math.Round(d * 3600 % 60) + "″" : d.ToString("0.###") + "°";
                 foreach (var lon in Steps(a[0], b[0], grid.XIntervalSize)) lines.Add(Tuple.Create(sr.Project(lon, a[1]), sr.Project(lon, b[1]), label(lon), true));

@@ -129,6 +129,7 @@ namespace Layout
             HideLayoutState();	//隐藏菜单栏元素影藏			
             m_EleRelationType = ElementRelationType.ELERELATION_DEFAULT;
             m_strTemplatePath = "";
+            iniLayoutTrackMode();
             m_geoMouseLayoutAction = geoMouseLayoutAction.geoMouseDefault;
             IGeoClipBoardOp clipboardop = new GeoClipBoardOpClass();
             // The custom clipboard format is registered by name once per instance. The returned id
@@ -1388,6 +1389,7 @@ namespace Layout
             m_pLayout = GeoStarDesktop6.CLayout.m_Help.SendMessage(geoEventType.geoGetLayout, "View", null) as IPageLayout;
             IElementContainer pCon = m_pLayout as IElementContainer;
             IElement pEle = null;
+            pCon.Reset();
             while (true)
             {
                 pEle = pCon.Next();

@@ -328,7 +328,7 @@ namespace Layout.Forms
 			//要素裁切
 			m_LayerClipColl.Clear();
 
-			DoLayersCilp(pTheMapFrame.Map,null, newPoly, m_LayerClipColl);
+			CommonFun.DoLayersCilp(pTheMapFrame.Map,null, newPoly, m_LayerClipColl);
 			CommonFun.setLayersVis(CommonFun.FindMapFrame(m_pLayout).Map, layerCollVis,true);
 			CLayout.m_Help.SendMessage(geoEventType.geoMsgCmdRefreshLayout, "View", null);
 			CLayout.m_Help.SendMessage(geoEventType.geoMsgCmdGeoSelectAll, "View", null);
@@ -989,6 +989,10 @@ namespace Layout.Forms
 				if (!loadTem(m_Path))
 				{
 					CLayout.m_Help.MsgBox("基本比例尺制图失败！", "提示");
+				}
+				else
+				{
+					this.DialogResult = DialogResult.OK;
 				}
 			}
 		}

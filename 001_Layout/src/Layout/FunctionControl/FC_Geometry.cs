@@ -1,9 +1,62 @@
+using System;
+using System.Windows.Forms;
+using DesktopHelp;
+using GeoStarCore;
+using GeoStarDesktop6;
+using GeoSystemSupport;
+
 namespace Layout.FunctionControl
 {
-    public class FC_Geometry : System.Windows.Forms.UserControl
+    /// <summary>
+    /// Symbol page of a drawn shape (point, line, circle, rectangle or polygon element).
+    /// </summary>
+    public partial class FC_Geometry : UserControl
     {
-        public event System.EventHandler PageChange;
-        public FC_Geometry(GeoStarCore.IElement pEle) { }
-        public void GetGeometryElement() { }
+        private IGeometryElement m_GeoEle;
+        private ISymbol m_Sym;
+
+        public event EventHandler PageChange;
+
+        public FC_Geometry(IElement pEle)
+        {
+            InitializeComponent();
+            m_GeoEle = pEle as IGeometryElement;
+            // The symbol is edited on a copy until the page is applied.
+            if (m_GeoEle.Symbol != null)
+                m_Sym = (m_GeoEle.Symbol as IClone).Clone() as ISymbol;
+            if (m_Sym is IFillSymbol)
+                lblKind.Text = "面符号";
+            else if (m_Sym is ILineSymbol)
+                lblKind.Text = "线符号";
+            else if (m_Sym is IPointSymbol)
+                lblKind.Text = "点符号";
+            this.Controls.Add(new CCHMHelpControl(CLayout.m_Help, 126));
+        }
+
+        public void GetGeometryElement()
+        {
+            m_GeoEle.Symbol = m_Sym;
+        }
+
+        private void btnSymbol_Click(object sender, EventArgs e)
+        {
+            IGeoSymbolSelect pSymSel = new GeoSymbolSelectClass();
+            if (m_Sym == null)
+                return;
+            pSymSel.AddSymbol(m_Sym);
+            bool bRes = false;
+            pSymSel.SelectSymbol(0, out bRes);
+            if (bRes)
+            {
+                pSymSel.GetSymbolAt(0, out m_Sym);
+                SendPageChange();
+            }
+        }
+
+        private void SendPageChange()
+        {
+            if (PageChange != null)
+                PageChange(this, null);
+        }
     }
 }
