@@ -1,0 +1,377 @@
+using System;
+using System.ComponentModel;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using dorviza.tableui;
+using dorviza.utils;
+using layout;
+using Xunit;
+
+namespace LayoutApp.Tests
+{
+	/// <summary>
+	/// The File menu's jobs on a shown main window, with the template, scrapbook, recent and
+	/// recovered files in a folder of their own.
+	/// </summary>
+	public unsafe class FilesTests : IDisposable
+	{
+		readonly string m_dir = Path.Combine(Path.GetTempPath(), "layout-files-" + Guid.NewGuid().ToString("N"));
+		readonly string m_oldRecent = DocumentFile.RecentFilesPath, m_oldRecovered = DocumentFile.RecoveredFolder;
+		readonly List<string> m_oldTemplates = AppFoldersMgr.TemplateFolders.ToList(), m_oldScrapbooks = AppFoldersMgr.ScrapbookFolders.ToList();
+		readonly MainForm m_main;
+
+		public FilesTests()
+		{
+			Directory.CreateDirectory(m_dir);
+			DocumentFile.RecentFilesPath = Path.Combine(m_dir, "Recent Files.txt");
+			DocumentFile.RecoveredFolder = Path.Combine(m_dir, "Recovered");
+			DocumentFile.DefaultTemplate = null;
+			SetFolders(AppFoldersMgr.TemplateFolders, Path.Combine(m_dir, "Templates"));
+			SetFolders(AppFoldersMgr.ScrapbookFolders, Path.Combine(m_dir, "Scrapbooks"));
+			m_main = new MainForm();
+			m_main.Show();
+			Application.DoEvents();
+		}
+
+		public void Dispose()
+		{
+			m_main.Dispose();
+			DocumentFile.RecentFilesPath = m_oldRecent;
+			DocumentFile.RecoveredFolder = m_oldRecovered;
+			SetFolders(AppFoldersMgr.TemplateFolders, m_oldTemplates.ToArray());
+			SetFolders(AppFoldersMgr.ScrapbookFolders, m_oldScrapbooks.ToArray());
+			Directory.Delete(m_dir, true);
+		}
+
+		static void SetFolders(List<string> folders, params string[] paths)
+		{
+			folders.Clear();
+			folders.AddRange(paths);
+		}
+
+		static T Get<T>(object o, string name)
+		{
+			return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+		}
+
+		static void Set(object o, string name, object value)
+		{
+			o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(o, value);
+		}
+
+		static object Call(object o, string name, params object[] args)
+		{
+			return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+		}
+
+		/// <summary>
+		/// Once a shown form of type T is ready, acts on it (from a timer, so a modal dialog's own
+		/// loop runs it).
+		/// </summary>
+		static void WhenShown<T>(Func<T, bool> ready, Action<T> act) where T : Form
+		{
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += delegate
+			{
+				T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+				if (form == null || !ready(form))
+					return;
+				timer.Dispose();
+				act(form);
+			};
+			timer.Start();
+		}
+
+		/// <summary>Pumps messages until the condition holds (at most 20 s).</summary>
+		static void RunUntil(Func<bool> done)
+		{
+			DateTime end = DateTime.Now.AddSeconds(20);
+			while (!done() && DateTime.Now < end)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
+			Assert.True(done());
+		}
+
+		/// <summary>A document file of two pages, a shape with text on each.</summary>
+		static string WriteDocument(string folder, string name)
+		{
+			Directory.CreateDirectory(folder);
+			DocumentModel model = new DocumentModel();
+			model.Pages[0].Entities.Add(new EntityModel { Layer = model.Layers[0], Bounds = new RectangleF(1, 1, 4, 2), Text = "Title\tblock\nline 2" });
+			model.Pages.Add(new PageModel("Details"));
+			model.Pages[1].Entities.Add(new EntityModel { Layer = model.Layers[0], Bounds = new RectangleF(2, 2, 3, 3), Text = "Detail" });
+			string path = Path.Combine(folder, name + DocumentFile.Extension);
+			DocumentFile.Write(model, path);
+			return path;
+		}
+
+		DocumentModel ActiveModel
+		{
+			get { return m_main.GetActiveDocForm().GetDocument()->Model; }
+		}
+
+		[Fact]
+		public void NewFromTemplateOpensAnUntitledCopyOfTheChosenTemplate()
+		{
+			WriteDocument(Path.Combine(m_dir, "Templates", "Plans"), "Floor");
+			WhenShown<OpenTemplateForm>(f => Get<ImageChooserPanel>(f, "templatesChooserPanel").Captions.Contains("Floor"), form =>
+			{
+				Get<ImageChooserPanel>(form, "templatesChooserPanel").SelectedIndex = Get<ImageChooserPanel>(form, "templatesChooserPanel").Captions.IndexOf("Floor");
+				Get<Button>(form, "chooseBtn").PerformClick();
+			});
+
+			m_main.RunCommand(ToolKey.kFileNewFromTemplate);
+
+			Assert.Null(ActiveModel.Path);
+			Assert.Equal(new[] { "Page 1", "Details" }, ActiveModel.Pages.Select(p => p.Name));
+			Assert.Equal("Title\tblock\nline 2", ActiveModel.Pages[0].Entities[0].Text);
+		}
+
+		[Fact]
+		public void AnOpenedFileIsReopenedFromTheRecentFiles()
+		{
+			string path = WriteDocument(m_dir, "Report");
+			Assert.True(m_main.OpenFile(path, null, MainForm.kOpenFile_Normal));
+			m_main.GetActiveDocForm().Close();
+			WhenShown<OpenTemplateForm>(f => Get<ImageChooserPanel>(f, "recentFilesChooserPanel").Images?.Count == 1, form =>
+				Get<Button>(form, "chooseBtn").PerformClick());
+
+			m_main.RunCommand(ToolKey.kFileOpenRecentList);
+
+			Assert.Equal(path, ActiveModel.Path);
+			Assert.Equal("Report", m_main.GetActiveDocForm().Text);
+		}
+
+		[Fact]
+		public void SaveAsTemplateRefusesAnEmptyNameThenWritesTheTemplate()
+		{
+			m_main.OpenFile(WriteDocument(m_dir, "Report"), null, MainForm.kOpenFile_Normal);
+			bool refused = false;
+			WhenShown<SaveAsTemplateForm>(f => true, form =>
+			{
+				TextBox name = Get<TextBox>(form, "templateNameEdt");
+				name.Focus();
+				refused = !form.ValidateChildren();
+				name.Text = "Plan";
+				Get<Button>(form, "okBtn").PerformClick();
+			});
+
+			m_main.RunCommand(ToolKey.kFileSaveAsTemplate);
+
+			Assert.True(refused);
+			string template = Path.Combine(m_dir, "Templates", "Plan.layout");
+			Assert.Equal(2, DocumentFile.Read(template).Pages.Count);
+		}
+
+		[Fact]
+		public void SaveAsScrapbookWritesTheDocumentIntoTheChosenFolder()
+		{
+			m_main.OpenFile(WriteDocument(m_dir, "Report"), null, MainForm.kOpenFile_Normal);
+			WhenShown<SaveAsScrapbookForm>(f => true, form =>
+			{
+				Get<TextBox>(form, "paletteNameEdt").Text = "Shapes";
+				Get<Button>(form, "okBtn").PerformClick();
+			});
+
+			m_main.RunCommand(ToolKey.kFileSaveAsScrapbook);
+
+			DocumentModel scrapbook = DocumentFile.Read(Path.Combine(m_dir, "Scrapbooks", "Shapes.layout"));
+			Assert.Equal("Detail", scrapbook.Pages[1].Entities[0].Text);
+		}
+
+		/// <summary>The export dialog, with the file dialog's answer put in its place.</summary>
+		static void ChooseExportFile(ImageExportForm form, string folder, string name)
+		{
+			Set(form, "root_export_folder_", folder);
+			Set(form, "root_export_file_name_", name);
+			Get<CheckBox>(form, "viewImageCheckBox").Checked = false;
+		}
+
+		[Fact]
+		public void ExportImagesWritesTheChosenPagesAtTheChosenSize()
+		{
+			m_main.OpenFile(WriteDocument(m_dir, "Report"), null, MainForm.kOpenFile_Normal);
+			WhenShown<ImageExportForm>(f => true, form =>
+			{
+				PageRangeUI range = Get<PageRangeUI>(form, "pageRangeUI");
+				range.PageRangeText = "1-2";
+				range.RangeIsAll = false;
+				Get<TextBox>(form, "sizeWidthEdit").Text = "1100";
+				ChooseExportFile(form, m_dir, "Plan");
+				Call(form, "StartExport");
+			});
+
+			m_main.RunCommand(ToolKey.kFileExportImages);
+
+			foreach (string page in new[] { "Plan-1.png", "Plan-2.png" })
+				using (Bitmap image = new Bitmap(Path.Combine(m_dir, page)))
+					Assert.Equal(new Size(1100, 850), image.Size);
+		}
+
+		[Fact]
+		public void ExportPdfWritesEveryPage()
+		{
+			m_main.OpenFile(WriteDocument(m_dir, "Report"), null, MainForm.kOpenFile_Normal);
+			string pdf = Path.Combine(m_dir, "Report.pdf");
+
+			Assert.True(m_main.ExportPDF(m_main.GetActiveDocForm(), pdf));
+
+			Assert.Equal(2, PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount);
+		}
+
+		[Fact]
+		public void PrintPreviewDrawsEveryPage()
+		{
+			Assert.True(PrinterSettings.InstalledPrinters.Count > 0, "printing needs a printer (.ci/run sets up a PDF queue)");
+			m_main.OpenFile(WriteDocument(m_dir, "Report"), null, MainForm.kOpenFile_Normal);
+			WhenShown<PrintPreviewDialog>(f => Get<int>(m_main, "m_printPage") == 2, form => form.Close());
+
+			m_main.RunCommand(ToolKey.kFilePrintPreview);
+
+			Assert.Equal(1, Get<int>(m_main, "m_printLastPage"));
+		}
+
+		[Fact]
+		public void RecoveredFilesAreSavedUnderANewNameOrDeleted()
+		{
+			string first = WriteDocument(DocumentFile.RecoveredFolder, "A");
+			string second = WriteDocument(DocumentFile.RecoveredFolder, "B");
+			string saved = Path.Combine(m_dir, "Saved.layout");
+			Assert.True(m_main.OpenFile(first, null, MainForm.kOpenFile_Recovered));
+			Assert.Null(ActiveModel.Path);
+			Assert.True(m_main.GetActiveDocForm().SaveFile(saved));
+			WhenShown<OpenTemplateForm>(f => true, form => Get<TabControl>(form, "tabControl").SelectedTab = Get<TabPage>(form, "recoverTab"));
+			WhenShown<OpenTemplateForm>(f => Get<ImageChooserPanel>(f, "recoveredFilesChooserPanel").Images?.Count == 1, form =>
+			{
+				Get<Button>(form, "deleteButton").PerformClick();
+				form.Close();
+			});
+
+			m_main.RunCommand(ToolKey.kFileMoreRecentFiles);
+
+			Assert.False(File.Exists(first));
+			Assert.False(File.Exists(second));
+			Assert.Equal(2, DocumentFile.Read(saved).Pages.Count);
+			Assert.Equal(Path.GetFullPath(saved), DocumentFile.GetRecentFiles()[0]);
+		}
+	
+		/// <summary>The export dialog of the active document, built but not shown.</summary>
+		ImageExportForm NewExportForm()
+		{
+			return new ImageExportForm(m_main.GetActiveDocForm().GetDocument(), null);
+		}
+
+		[Fact]
+		public void ImageSizeEditsKeepThePageRatioAndRefuseSizesOutOfRange()
+		{
+			m_main.OpenFile(WriteDocument(m_dir, "Report"), null, MainForm.kOpenFile_Normal);
+			using (ImageExportForm form = NewExportForm())
+			{
+				TextBox width = Get<TextBox>(form, "sizeWidthEdit"), height = Get<TextBox>(form, "sizeHeightEdit"), dpi = Get<TextBox>(form, "sizeDPIEdit");
+				Assert.Equal(new[] { "792", "612", "72" }, new[] { width.Text, height.Text, dpi.Text });
+				height.Text = "1275";
+				Assert.Equal(new[] { "1650", "150" }, new[] { width.Text, dpi.Text });
+				dpi.Text = "12.5";
+				Assert.Equal(new[] { "138", "106" }, new[] { width.Text, height.Text });
+				height.Text = "10001";
+				Assert.Equal("138", width.Text);
+				foreach (string[] bad in new[] { new[] { "sizeWidthEdit", "0" }, new[] { "sizeHeightEdit", "10001" }, new[] { "sizeWidthEdit", "wide" }, new[] { "sizeDPIEdit", "1000" } })
+				{
+					Get<TextBox>(form, bad[0]).Text = bad[1];
+					CancelEventArgs e = new CancelEventArgs();
+					Call(form, bad[0] + "_Validating", form, e);
+					Assert.True(e.Cancel, bad[0] + " " + bad[1]);
+				}
+			}
+		}
+
+		[Fact]
+		public void PageRangesNameEachPageOnceWithinTheDocument()
+		{
+			Assert.Equal(new[] { 1, 2, 3, 5 }, PageRangeUI.ParsePageRange("5, 1-3", 5));
+			Assert.Equal(new[] { 2, 3 }, PageRangeUI.ParsePageRange("2-3,3,", 5));
+			foreach (string bad in new[] { "", " , ", "0", "3-2", "6", "4-6", "1-2-3", "two" })
+				Assert.Null(PageRangeUI.ParsePageRange(bad, 5));
+		}
+
+		[Fact]
+		public void AnImageExportCancelledFromItsProgressWindowStopsAndLeavesTheDialogOpen()
+		{
+			m_main.OpenFile(WriteDocument(m_dir, "Report"), null, MainForm.kOpenFile_Normal);
+			using (ImageExportForm form = NewExportForm())
+			{
+				form.Show(m_main);
+				Get<TextBox>(form, "sizeWidthEdit").Text = "5000";
+				ChooseExportFile(form, m_dir, "Plan");
+				Call(form, "StartExport");
+				Call(Get<ExportProgressForm>(form, "m_progressForm"), "cancelBtn_Click", null, EventArgs.Empty);
+				RunUntil(() => Get<Button>(form, "exportBtn").Enabled);
+
+				Assert.True(form.Visible);
+				Assert.True(Directory.GetFiles(m_dir, "Plan*").Length < 2);
+			}
+		}
+
+		/// <summary>
+		/// A page goes as large as it fits, centred, in the printable area: in a preview the paper
+		/// less its hard margins; on a printer the device's area (PrinterBounds).
+		/// </summary>
+		[Fact]
+		public void APrintedPageFillsThePrintableAreaCentred()
+		{
+			m_main.OpenFile(WriteDocument(m_dir, "Report"), null, MainForm.kOpenFile_Normal);
+			Call(m_main, "GetPrintDocument");
+			SafePrintDocument document = Get<SafePrintDocument>(m_main, "m_printDocument");
+			document.PrintController = new PreviewPrintController();
+			Set(m_main, "m_printDocForm", m_main.GetActiveDocForm());
+			Set(m_main, "m_printLastPage", 1);
+			using (Bitmap paper = new Bitmap(850, 1100))
+			using (Graphics g = Graphics.FromImage(paper))
+			{
+				Rectangle bounds = new Rectangle(0, 0, 850, 1100);
+				PrintPageEventArgs e = new PrintPageEventArgs(g, bounds, bounds, new PageSettings());
+				Call(m_main, "PrintDocument_PrintPage", document, e);
+
+				Assert.True(e.HasMorePages);
+				// 11 x 8.5 in scaled to 850 wide is 657 high, from y = 221 to 878.
+				Assert.Equal(0, paper.GetPixel(425, 215).A);
+				Assert.Equal(Color.White.ToArgb(), paper.GetPixel(425, 230).ToArgb());
+				Assert.Equal(Color.White.ToArgb(), paper.GetPixel(425, 870).ToArgb());
+				Assert.Equal(0, paper.GetPixel(425, 885).A);
+			}
+			Assert.True(PrinterSettings.InstalledPrinters.Count > 0, "printing needs a printer (.ci/run sets up a PDF queue)");
+			PrinterSettings printer = new PrinterSettings();
+			PageSettings page = printer.DefaultPageSettings;
+			PrinterBounds device = new PrinterBounds(printer, false);
+			Assert.Equal(new Rectangle((int)page.HardMarginX, (int)page.HardMarginY, page.PaperSize.Width - 2 * (int)page.HardMarginX, page.PaperSize.Height - 2 * (int)page.HardMarginY), device.Bounds);
+		}
+
+		[Fact]
+		public void TheTemplateTreeShowsEachFolderAndTheSelectedNodeGivesItsPath()
+		{
+			string other = Path.Combine(m_dir, "Office");
+			SetFolders(AppFoldersMgr.TemplateFolders, Path.Combine(m_dir, "Templates"), other);
+			Directory.CreateDirectory(Path.Combine(m_dir, "Templates", "Plans", "Floors"));
+			Directory.CreateDirectory(Path.Combine(m_dir, "Templates", "Letters"));
+			using (TreeView tree = new TreeView())
+			{
+				Utilities.InitFoldersTreeView(tree, tree.Nodes, false);
+
+				Assert.Null(Utilities.GetSelectedFolderPath(tree));
+				Assert.Equal(new[] { "Default Templates", "Office" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+				Assert.Equal(new[] { "Letters", "Plans" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+				tree.SelectedNode = tree.Nodes[0].Nodes[1].Nodes[0];
+				Assert.Equal(Path.Combine(m_dir, "Templates", "Plans", "Floors"), Utilities.GetSelectedFolderPath(tree));
+				tree.SelectedNode = tree.Nodes[1];
+				Assert.Equal(other, Utilities.GetSelectedFolderPath(tree));
+			}
+		}
+	}
+}
