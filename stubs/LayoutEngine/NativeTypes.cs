@@ -3,9 +3,7 @@
 // types, and the namespaces that are imported but hold nothing the app calls.
 namespace layout
 {
-	public struct SkpModelRef { }
 	public struct SkpStyleProperties { }
-	public struct TagOverrides { }
 	public struct TextEditorLabelFlyoutWin { }
 	public struct ScrapbookPaletteWin { }
 	public struct ImagePattern { }

@@ -9,7 +9,7 @@ using layout;
 
 namespace layout
 {
-	public static class PreferenceConstants
+	public static partial class PreferenceConstants
 	{
 		public const int BackupBeforeSaveBool = 1;
 		public const int AutorecoverOnOpenBool = 2;

@@ -36,7 +36,7 @@ internal static unsafe partial class Module1
 	/// <summary>Whether the selection can be made a scaled drawing.</summary>
 	internal static bool agsh(ScaleUIController* controller) { return controller->scaled == 0; }
 
-	internal static void agsu(ScaleUIController* controller) { controller->scaled = 1; }
+	internal static void agsu(ScaleUIController* controller) { ChangePageViewController(delegate { controller->scaled = 1; }); }
 
 	internal static int agsn(ScaleUIController* controller) { return controller->scale; }
 	internal static int agso(ScaleUIController* controller) { return controller->format; }

@@ -82,9 +82,9 @@ namespace layout
 				case ToolKey.kFilePrintPreview: break;
 				case ToolKey.kFilePrint: break;
 
-				case ToolKey.kWindowDefaultInspectorTray: break;
-				case ToolKey.kWindowNewInspectorTray: break;
-				case ToolKey.kViewRestoreDefaultLayout: break;
+				case ToolKey.kWindowDefaultInspectorTray: ToggleDefaultInspectorTray(); break;
+				case ToolKey.kWindowNewInspectorTray: m_inspectorManager.AddTray(); break;
+				case ToolKey.kViewRestoreDefaultLayout: m_inspectorManager.RestoreDefaultLayout(); break;
 
 				case ToolKey.kFileRevertToSaved: break;
 				case ToolKey.kHelpWelcomeDialog: break;

@@ -30,8 +30,9 @@ namespace layout
 			Size = new Size(900, 650);
 			IsMdiContainer = true;
 			Menu = BuildMainMenu();
-			m_inspectorFactory = new InspectorFactory(new Dictionary<string, IInspectorForm>(), new StringDictionary());
+			m_inspectorFactory = CreateInspectorFactory();
 			m_inspectorManager = new InspectorManager(m_inspectorFactory);
+			InitInspectors();
 			MdiChildActivate += MainForm_MdiChildActivate;
 			OpenDocument(new DocumentModel());
 		}
@@ -78,7 +79,7 @@ namespace layout
 
 		private void MainForm_MdiChildActivate(object sender, EventArgs e)
 		{
-			NativeGlobals.ActiveViewController = GetPageViewController();
+			Module1.SetActiveViewController(GetPageViewController());
 		}
 
 		public DocForm GetActiveDocForm()

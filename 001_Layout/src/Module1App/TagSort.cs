@@ -147,7 +147,7 @@ internal partial class Module1
     /// </summary>
     internal static int amnb(layout.TagTreeListItem left, layout.TagTreeListItem right, bool ascending)
     {
-        return 0;
+        return new layout.VisibilityComparator(ascending).Compare(left, right);
     }
 
     /// <summary>
@@ -164,6 +164,6 @@ internal partial class Module1
     /// </summary>
     internal static int amnh(layout.TagTreeListItem left, layout.TagTreeListItem right, bool ascending)
     {
-        return 0;
+        return new layout.LineStyleComparator(ascending).Compare(left, right);
     }
 }
