@@ -96,6 +96,10 @@ namespace LayoutApp.Tests
 				Assert.Same(inspector, m_main.GetInspectorAnyTray(key));
 				Assert.False(inspector.IsMinimized);
 			}
+			m_main.RunCommand(ToolKey.kWindowDefaultInspectorTray);
+			Assert.False(tray.Visible);
+			WindowMenuItem("scrapbooks").PerformClick();
+			Assert.True(tray.Visible);
 			m_main.RunCommand(ToolKey.kWindowNewInspectorTray);
 			WindowMenuItem("instructor").PerformClick();
 			WindowMenuItem("instructor").PerformClick();

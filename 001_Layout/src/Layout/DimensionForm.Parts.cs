@@ -144,20 +144,19 @@ namespace layout
 		/// Reads the typed length into the offset (both ends while linked); text that is not a
 		/// length is replaced by the offset it had.
 		/// </summary>
-		private bool UpdateOffsetLength(TextBox box, bool start)
+		private void UpdateOffsetLength(TextBox box, bool start)
 		{
 			dorviza.utils.UnitsInfo info = CSWrapperLayoutUI.GetLengthUnitsInfo(controller_);
 			double inches;
 			if (!Module1.ParseLength(&info, box.Text, out inches))
 			{
 				SyncForAttributes();
-				return false;
+				return;
 			}
 			if (start || is_linked_)
 				CSWrapperLayoutUI.SetStartOffsetLength(controller_, inches);
 			if (!start || is_linked_)
 				CSWrapperLayoutUI.SetEndOffsetLength(controller_, inches);
-			return true;
 		}
 
 		private void UpdateStartOffsetLength()

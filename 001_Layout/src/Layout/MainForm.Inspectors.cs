@@ -58,15 +58,22 @@ namespace layout
 			{
 				foreach (MenuItem item in windowMenu.MenuItems)
 					if (item.Tag is string && !m_commandItems.ContainsKey((string)item.Tag))
-						item.Checked = GetInspectorAnyTray((string)item.Tag) != null;
+						item.Checked = IsInspectorShown((string)item.Tag);
 			};
 			FormClosed += delegate { m_inspectorFactory.Dispose(); };
+		}
+
+		/// <summary>Whether a shown tray holds the inspector.</summary>
+		private bool IsInspectorShown(string key)
+		{
+			ucInspector inspector = GetInspectorAnyTray(key);
+			return inspector != null && inspector.ParentTray.Visible;
 		}
 
 		/// <summary>Shows the inspector in a tray, or takes it out of the tray that shows it.</summary>
 		public void ToggleInspector(string key)
 		{
-			if (GetInspectorAnyTray(key) != null)
+			if (IsInspectorShown(key))
 				m_inspectorManager.HideInspector(key);
 			else
 				ShowInspector(key);
