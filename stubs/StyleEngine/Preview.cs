@@ -143,8 +143,8 @@ internal unsafe partial class Module1
 			g.TranslateTransform(a.X, a.Y);
 			g.RotateTransform((float)(Math.Atan2(dy, dx) * 180 / Math.PI));
 			float h = Math.Max(width, image.Height / 4f * width / baseWidth);
-			g.DrawImage(image, new[] { new PointF(0, -h / 2), new PointF(length, -h / 2), new PointF(0, h / 2) },
-				new RectangleF(0, 0, image.Width, image.Height), GraphicsUnit.Pixel, attributes);
+			g.DrawImage(image, new Rectangle(0, (int)(-h / 2), (int)length, (int)Math.Ceiling(h)),
+				0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attributes);
 			g.Restore(state);
 		}
 	}

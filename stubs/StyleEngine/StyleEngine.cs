@@ -295,10 +295,13 @@ internal unsafe partial class Module1
 		return Doc(mgr).state.values[(int)param];
 	}
 
+	static readonly string[] s_paramNames = { "Drop-Out Length", "Fade-Out Factor", "Halo", "Halo Length", "Extensions",
+		"Extension Length", "Accented Profiles", "Profile Width", "Depth Cueing", "Depth Cue Levels", "Stroke Width" };
+
 	internal static void SMStyle_Set(DocumentManager* mgr, StyleParam param, double value)
 	{
 		if (Doc(mgr).state.values[(int)param] != value)
-			Change(mgr, gm("Change " + param), s => s.values[(int)param] = value);
+			Change(mgr, gm("Change " + s_paramNames[(int)param]), s => s.values[(int)param] = value);
 	}
 
 	internal static void SMStyle_SetColor(DocumentManager* mgr, uint color)

@@ -10,7 +10,6 @@ namespace StyleBuilderUI
 	/// </summary>
 	public class SettingsInspector : UserControl
 	{
-		private TableLayoutPanel m_table = new TableLayoutPanel();
 		private TextBox m_name = new TextBox();
 		private Button m_color = new Button();
 		private Label m_width = new Label();
@@ -20,9 +19,7 @@ namespace StyleBuilderUI
 
 		public SettingsInspector()
 		{
-			m_table.Dock = DockStyle.Fill;
-			m_table.ColumnCount = 2;
-			m_table.AutoScroll = true;
+			AutoScroll = true;
 			m_fadeOut.Increment = 0.1m;
 			m_color.Click += OnColorClick;
 			m_useHalo.Text = Module1.gm("Halo");
@@ -38,7 +35,6 @@ namespace StyleBuilderUI
 			Row(m_useExtensions, m_extension);
 			Row(m_accented, m_profileWidth);
 			Row(m_depthCue, m_depthLevels);
-			Controls.Add(m_table);
 		}
 
 		private static NumericUpDown Number(decimal min, decimal max, int decimals)
@@ -46,12 +42,16 @@ namespace StyleBuilderUI
 			return new NumericUpDown { Minimum = min, Maximum = max, DecimalPlaces = decimals };
 		}
 
+		// label and value side by side, below the rows before them
 		private void Row(Control label, Control value)
 		{
+			int top = 8 + Controls.Count / 2 * 28;
+			label.Location = new Point(8, top + 3);
 			label.AutoSize = true;
-			label.Anchor = AnchorStyles.Left;
-			m_table.Controls.Add(label);
-			m_table.Controls.Add(value);
+			value.Location = new Point(150, top);
+			value.Width = 120;
+			Controls.Add(label);
+			Controls.Add(value);
 		}
 
 		public void Init(ApplicationController controller)

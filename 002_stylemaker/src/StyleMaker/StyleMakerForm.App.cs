@@ -28,9 +28,12 @@ namespace StyleMaker
 		{
 			try
 			{
-				FolderBrowser browser = new FolderBrowser();
-				if (browser.BrowseDialog(Module1.gm("Choose a folder of stroke images")) == DialogResult.OK
-					&& !AppInterface.OpenFolderAsCollection(browser.DirectoryPath))
+				// FolderBrowser's editor dialog has no implementation under Mono
+				FolderBrowserDialog browser = new FolderBrowserDialog();
+				browser.Description = Module1.gm("Choose a folder of stroke images");
+				browser.ShowNewFolderButton = false;
+				if (browser.ShowDialog(this) == DialogResult.OK
+					&& !AppInterface.OpenFolderAsCollection(browser.SelectedPath))
 				{
 					MessageBox.Show(this, Module1.gm("The folder holds no images."), Module1.gm("File Open Error"),
 						MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -67,7 +70,7 @@ namespace StyleMaker
 		{
 			try
 			{
-				Process.Start(url);
+				UIManager.ShellOpen(url);
 			}
 			catch (System.ComponentModel.Win32Exception exc)
 			{

@@ -459,7 +459,7 @@ namespace StyleMaker
 			// The application first looks for a default preview model next to the executable. If
 			// it is missing or fails to load, the user picks one, and the method returns false if
 			// the user cancels.
-			string path = Application.StartupPath + "\\DefaultModel.skp";
+			string path = System.IO.Path.Combine( Application.StartupPath, "DefaultModel.skp" );
 
 			if( System.IO.File.Exists( path ) )
 			{
@@ -520,9 +520,9 @@ namespace StyleMaker
 
 		protected void OnMenuPopup(object sender, System.EventArgs e)
 		{
-			// Validating the active form first commits any pending edit in a control, so the dirty
+			// Validating the form first commits any pending edit in a control, so the dirty
 			// state and the undo/redo availability read below include it.
-			Form.ActiveForm.Validate();
+			Validate();
 
 			if (sender == menuEdit)
 			{

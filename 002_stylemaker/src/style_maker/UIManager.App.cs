@@ -18,6 +18,17 @@ namespace style_maker
 		/// <summary>A text file that holds the number of the newest version.</summary>
 		public static string UpdateUrl = "http://localhost/stylebuilder/version.txt";
 
+		/// <summary>The program that opens web pages; empty: the system's.</summary>
+		public static string Browser = "";
+
+		public static void ShellOpen(string url)
+		{
+			if (Browser.Length == 0)
+				Process.Start(url);
+			else
+				Process.Start(new ProcessStartInfo(Browser, url) { UseShellExecute = false });
+		}
+
 		/// <summary>
 		/// The user's settings go into a folder of the application's name below the user's
 		/// application data.
@@ -171,7 +182,7 @@ namespace style_maker
 		}
 
 		/// <summary>
-		/// Keeps the window's place and size, the preview's split and the two web addresses.
+		/// Keeps the window's place and size, the preview's split and the web settings.
 		/// </summary>
 		public void SaveApplicationConfiguration()
 		{
@@ -184,6 +195,7 @@ namespace style_maker
 			root.SetAttribute("PreviewSplitPosition", m_owner.PreviewSplitPosition.ToString());
 			root.SetAttribute("HelpUrl", HelpUrl);
 			root.SetAttribute("UpdateUrl", UpdateUrl);
+			root.SetAttribute("Browser", Browser);
 			xml.Save(ConfigFilePath);
 		}
 
@@ -200,6 +212,7 @@ namespace style_maker
 			m_owner.PreviewSplitPosition = int.Parse(root.GetAttribute("PreviewSplitPosition"));
 			HelpUrl = root.GetAttribute("HelpUrl");
 			UpdateUrl = root.GetAttribute("UpdateUrl");
+			Browser = root.GetAttribute("Browser");
 		}
 
 		/// <summary>The folder above the program's folder, where the licence file is.</summary>
@@ -296,7 +309,8 @@ namespace style_maker
 
 		public unsafe string GetCollectionName(int collectionId)
 		{
-			return Module1.SMCollection_GetName(Module1.le(Module1.nm(Module1.nw()), collectionId));
+			ImageCollection* pColn = Module1.le(Module1.nm(Module1.nw()), collectionId);
+			return (pColn != null) ? Module1.SMCollection_GetName(pColn) : "";
 		}
 
 		public unsafe Bitmap GetCollectionImage(int collectionId, int index)
@@ -306,16 +320,16 @@ namespace style_maker
 
 		public unsafe bool IsCollectionInUse(int collectionId)
 		{
-			return Module1.SMCollection_IsUsed(Module1.le(Module1.nm(Module1.nw()), collectionId), DocMgr);
+			ImageCollection* pColn = Module1.le(Module1.nm(Module1.nw()), collectionId);
+			return pColn != null && Module1.SMCollection_IsUsed(pColn, DocMgr);
 		}
 
 		/// <summary>Opens a help topic (HELP_CENTER, FEEDBACK, ...) in the browser.</summary>
 		public void OpenUrl(string topic)
 		{
-			string url = HelpUrl + topic.ToLowerInvariant() + ".html";
 			try
 			{
-				Process.Start(url);
+				ShellOpen(HelpUrl + topic.ToLowerInvariant() + ".html");
 			}
 			catch (System.ComponentModel.Win32Exception ex)
 			{
