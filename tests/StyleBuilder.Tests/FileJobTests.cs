@@ -106,8 +106,11 @@ namespace StyleBuilder.Tests
 			{
 				string path = TempFile("template.png");
 				Click(form, "menuItemGenTemplate", f => Call(f, "OnSaveClick", null, null), Pick(path));
-				using (var image = new System.Drawing.Bitmap(path))
-					Assert.True(image.Width > 200 + 32);
+				// an empty template reads back: a collection without strokes
+				int before = Collections(form).Count;
+				Assert.True(form.AppInterface.OpenTemplateAsCollection(path));
+				form.AppInterface.DoIdleTasks();
+				Assert.Equal("template (0)", Collections(form)[before].Text);
 			}
 		}
 
