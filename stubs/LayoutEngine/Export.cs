@@ -32,19 +32,16 @@ internal static unsafe partial class Module1
 		return bitmap;
 	}
 
-	/// <summary>The first page of a document file, drawn at the given width.</summary>
+	/// <summary>The first page of a document file, drawn at the given width; null when it can't be read.</summary>
 	internal static Bitmap GetFileThumbnail(string path, int width)
 	{
-		Document* doc = Document.New(DocumentFile.Read(path));
-		try
-		{
-			SizeF size = doc->Model.PageSize;
-			return RenderPage(doc, 0, width, Math.Max(1, (int)(width * size.Height / size.Width)));
-		}
-		finally
-		{
-			Document.Delete(doc);
-		}
+		Document* doc = OpenDocumentFile(path);
+		if (doc == null)
+			return null;
+		SizeF size = doc->Model.PageSize;
+		Bitmap thumbnail = RenderPage(doc, 0, width, Math.Max(1, (int)(width * size.Height / size.Width)));
+		Document.Delete(doc);
+		return thumbnail;
 	}
 
 	/// <summary>Writes a page of the document as a PNG or JPEG image file.</summary>

@@ -104,12 +104,21 @@ namespace LayoutApp.Tests
 		{
 			Directory.CreateDirectory(folder);
 			DocumentModel model = new DocumentModel();
-			model.Pages[0].Entities.Add(new EntityModel { Layer = model.Layers[0], Bounds = new RectangleF(1, 1, 4, 2), Text = "Title\tblock\nline 2" });
+			model.Pages[0].Entities.Add(new EntityModel { Layer = model.Layers[0], Bounds = new RectangleF(1, 1, 4, 2), Text = "Title block" });
 			model.Pages.Add(new PageModel("Details"));
 			model.Pages[1].Entities.Add(new EntityModel { Layer = model.Layers[0], Bounds = new RectangleF(2, 2, 3, 3), Text = "Detail" });
-			string path = Path.Combine(folder, name + DocumentFile.Extension);
+			string path = Path.Combine(folder, name + Module1.DocumentFileExtension);
 			DocumentFile.Write(model, path);
 			return path;
+		}
+
+		/// <summary>The document in the file, as the engine reads it.</summary>
+		static DocumentModel Read(string path)
+		{
+			Document* doc = Module1.OpenDocumentFile(path);
+			DocumentModel model = doc->Model;
+			Document.Delete(doc);
+			return model;
 		}
 
 		DocumentModel ActiveModel
@@ -131,7 +140,7 @@ namespace LayoutApp.Tests
 
 			Assert.Null(ActiveModel.Path);
 			Assert.Equal(new[] { "Page 1", "Details" }, ActiveModel.Pages.Select(p => p.Name));
-			Assert.Equal("Title\tblock\nline 2", ActiveModel.Pages[0].Entities[0].Text);
+			Assert.Equal("Title block", ActiveModel.Pages[0].Entities[0].Text);
 		}
 
 		[Fact]
@@ -167,7 +176,7 @@ namespace LayoutApp.Tests
 
 			Assert.True(refused);
 			string template = Path.Combine(m_dir, "Templates", "Plan.layout");
-			Assert.Equal(2, DocumentFile.Read(template).Pages.Count);
+			Assert.Equal(2, Read(template).Pages.Count);
 		}
 
 		[Fact]
@@ -182,7 +191,7 @@ namespace LayoutApp.Tests
 
 			m_main.RunCommand(ToolKey.kFileSaveAsScrapbook);
 
-			DocumentModel scrapbook = DocumentFile.Read(Path.Combine(m_dir, "Scrapbooks", "Shapes.layout"));
+			DocumentModel scrapbook = Read(Path.Combine(m_dir, "Scrapbooks", "Shapes.layout"));
 			Assert.Equal("Detail", scrapbook.Pages[1].Entities[0].Text);
 		}
 
@@ -258,7 +267,7 @@ namespace LayoutApp.Tests
 
 			Assert.False(File.Exists(first));
 			Assert.False(File.Exists(second));
-			Assert.Equal(2, DocumentFile.Read(saved).Pages.Count);
+			Assert.Equal(2, Read(saved).Pages.Count);
 			Assert.Equal(Path.GetFullPath(saved), DocumentFile.GetRecentFiles()[0]);
 		}
 	

@@ -15,7 +15,7 @@ namespace layout
 			using (SaveFileDialog dialog = new SaveFileDialog())
 			{
 				dialog.Filter = Module1.uwm("Layout Documents (*.layout)|*.layout|All Files (*.*)|*.*");
-				dialog.DefaultExt = DocumentFile.Extension.Substring(1);
+				dialog.DefaultExt = Module1.DocumentFileExtension.Substring(1);
 				dialog.FileName = m_docP->Model.Title;
 				return dialog.ShowDialog(this) == DialogResult.OK && SaveFile(dialog.FileName);
 			}

@@ -96,7 +96,7 @@ namespace layout
 			try
 			{
 				Directory.CreateDirectory(folder);
-				DocumentFile.Write(docForm.GetDocument()->Model, Path.Combine(folder, name + DocumentFile.Extension));
+				DocumentFile.Write(docForm.GetDocument()->Model, Path.Combine(folder, name + Module1.DocumentFileExtension));
 			}
 			catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
 			{

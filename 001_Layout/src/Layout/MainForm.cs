@@ -30,8 +30,9 @@ namespace layout
 			Size = new Size(900, 650);
 			IsMdiContainer = true;
 			Menu = BuildMainMenu();
-			m_inspectorFactory = new InspectorFactory(new Dictionary<string, IInspectorForm>(), new StringDictionary());
+			m_inspectorFactory = CreateInspectorFactory();
 			m_inspectorManager = new InspectorManager(m_inspectorFactory);
+			InitInspectors();
 			MdiChildActivate += MainForm_MdiChildActivate;
 			OpenDocument(new DocumentModel());
 		}
@@ -78,7 +79,7 @@ namespace layout
 
 		private void MainForm_MdiChildActivate(object sender, EventArgs e)
 		{
-			NativeGlobals.ActiveViewController = GetPageViewController();
+			Module1.SetActiveViewController(GetPageViewController());
 		}
 
 		public DocForm GetActiveDocForm()
@@ -103,21 +104,18 @@ namespace layout
 		{
 			if (!File.Exists(path))
 				return false;
-			DocumentModel model;
-			try
+			Document* doc = Module1.OpenDocumentFile(path);
+			if (doc == null)
 			{
-				model = DocumentFile.Read(path);
-			}
-			catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is InvalidDataException)
-			{
-				MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(this, path + Module1.uwm(" can't be read as a document."), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;
 			}
+			DocumentModel model = doc->Model;
+			Document.Delete(doc);
 			if (openMode == kOpenFile_Normal)
-			{
-				model.Path = path;
 				DocumentFile.AddRecentFile(path);
-			}
+			else
+				model.Path = null;
 			DocForm docForm = OpenDocument(model);
 			if (openMode == kOpenFile_Recovered)
 				docForm.m_recoveredPath = path;

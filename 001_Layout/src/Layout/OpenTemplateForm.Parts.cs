@@ -48,18 +48,9 @@ namespace layout
 				Array.Sort(files, StringComparer.CurrentCultureIgnoreCase);
 			foreach (string file in files)
 			{
-				if (templates && !file.EndsWith(DocumentFile.Extension, StringComparison.OrdinalIgnoreCase))
+				if (templates && !file.EndsWith(Module1.DocumentFileExtension, StringComparison.OrdinalIgnoreCase))
 					continue;
-				Image thumbnail;
-				try
-				{
-					thumbnail = Module1.GetFileThumbnail(file, kThumbnailWidth);
-				}
-				catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is InvalidDataException)
-				{
-					thumbnail = blankDocImage.Images[0];
-				}
-				images.Add(thumbnail);
+				images.Add(Module1.GetFileThumbnail(file, kThumbnailWidth) ?? blankDocImage.Images[0]);
 				fileNames.Add(file);
 				captions.Add(Path.GetFileNameWithoutExtension(file));
 				toolTips.Add(file);
@@ -81,7 +72,7 @@ namespace layout
 			recoveredFilesChooserPanel.Captions.Clear();
 			recoveredFilesChooserPanel.ToolTips.Clear();
 			string folder = DocumentFile.RecoveredFolder;
-			string[] files = Directory.Exists(folder) ? Directory.GetFiles(folder, "*" + DocumentFile.Extension) : new string[0];
+			string[] files = Directory.Exists(folder) ? Directory.GetFiles(folder, "*" + Module1.DocumentFileExtension) : new string[0];
 			GetFileImages(files, m_recoveredFilesImageList, m_recoveredFileNames, recoveredFilesChooserPanel.Captions, recoveredFilesChooserPanel.ToolTips, false);
 			return m_recoveredFileNames.Count;
 		}
