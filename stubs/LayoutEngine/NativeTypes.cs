@@ -11,7 +11,7 @@ namespace layout
 	public struct ImagePattern { }
 	public struct ImagePatternFolder { }
 	public struct ImageFileReference { }
-	public struct point { public double x, y; }
+	public struct point { public float x, y; }
 
 	/// <summary>A line's dash pattern, passed by value.</summary>
 	public struct DashPattern { public int style; }
@@ -48,7 +48,7 @@ namespace dorviza.ui
 	public struct ContextMenuHandler { }
 
 	/// <summary>A reference-counted engine command.</summary>
-	public struct Command
+	public partial struct Command
 	{
 		public int refs;
 		public void AddRef() { refs++; }
@@ -66,7 +66,7 @@ namespace Rensario
 {
 	public struct SchemeHandler { }
 	public enum eWelcomeInitPage { eWITP_SYSTEM_WELCOME, SignIn }
-	public enum eWelcomeResult { None }
+	public enum eWelcomeResult { None, NewDocument, NewFromTemplate }
 }
 
 namespace std

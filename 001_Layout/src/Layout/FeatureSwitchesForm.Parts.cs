@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 
 namespace layout
 {
@@ -9,8 +10,10 @@ namespace layout
 			InitializeComponent();
 		}
 
+		/// <summary>Confirms the checked switches: the modal form closes with OK.</summary>
 		private void okButton_Click(object sender, EventArgs e)
 		{
+			DialogResult = DialogResult.OK;
 		}
 	}
 }

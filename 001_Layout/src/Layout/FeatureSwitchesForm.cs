@@ -48,12 +48,11 @@ namespace layout
         }
 
         /// <summary>
-        /// Because this method is declared with new, calls made through a Form reference reach
-        /// Form.ShowDialog instead. This version returns Cancel without showing anything.
+        /// Shows the form modally: OK when confirmed with the OK button, Cancel otherwise.
         /// </summary>
         public new DialogResult ShowDialog()
         {
-            return DialogResult.Cancel;
+            return base.ShowDialog();
         }
 
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -6,8 +6,9 @@ namespace layout
 	internal static class Program
 	{
 		/// <summary>
-		/// One copy runs at a time: a second start ends at once. The main window runs until it
-		/// closes, then the shutdown releases what the start took (Module1.ShutdownApplication).
+		/// One copy runs at a time: a second start ends at once. An unsupported system is warned
+		/// of; the main window runs, showing the welcome dialog first, until it closes; then the
+		/// shutdown releases what the start took (Module1.ShutdownApplication).
 		/// </summary>
 		[STAThread]
 		internal static void Main()
@@ -17,7 +18,10 @@ namespace layout
 				return;
 			try
 			{
-				Application.Run(new MainForm());
+				OSVersionWarnForm.CheckOSVersion();
+				MainForm mainForm = new MainForm();
+				mainForm.Shown += delegate { mainForm.ShowStartDialogs(); };
+				Application.Run(mainForm);
 			}
 			finally
 			{

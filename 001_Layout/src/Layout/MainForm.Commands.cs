@@ -86,9 +86,9 @@ namespace layout
 				case ToolKey.kWindowNewInspectorTray: break;
 				case ToolKey.kViewRestoreDefaultLayout: break;
 
-				case ToolKey.kFileRevertToSaved: break;
-				case ToolKey.kHelpWelcomeDialog: break;
-				case ToolKey.kHelpCheckWebForUpdate: break;
+				case ToolKey.kFileRevertToSaved: PromptRevertForm.RevertToSaved(this); break;
+				case ToolKey.kHelpWelcomeDialog: s_welcomeDialog = PUWelcomeDialog.Run(this, s_welcomeDialog, false); break;
+				case ToolKey.kHelpCheckWebForUpdate: Module1.CheckWebForUpdate(this, false); break;
 			}
 		}
 	}

@@ -2,8 +2,14 @@ namespace layout
 {
 	internal partial class NotificationArgs
 	{
-		private void avce()
+		/// <summary>Frees the copy of the dictionary that the constructor made.</summary>
+		private unsafe void avce()
 		{
+			if (dictionary_ != null)
+			{
+				Module1.delete(dictionary_, 88uL);
+				dictionary_ = null;
+			}
 		}
 	}
 }

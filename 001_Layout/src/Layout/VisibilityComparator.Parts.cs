@@ -1,10 +1,20 @@
+using System.Windows.Forms;
+
 namespace layout
 {
 	internal partial class VisibilityComparator
 	{
+		/// <summary>Hidden tags before visible ones (ascending); a tree row's visibility is its check.</summary>
 		public int Compare(object x, object y)
 		{
-			return 0;
+			int order = Visible(x).CompareTo(Visible(y));
+			return sort_ascending_ ? order : -order;
+		}
+
+		private static bool Visible(object item)
+		{
+			TagListViewItem tag = item as TagListViewItem;
+			return tag != null ? tag.GetVisible() : ((ListViewItem)item).Checked;
 		}
 	}
 }

@@ -56,7 +56,7 @@ internal class ModalWatcher : IDisposable
 	[HandleProcessCorruptedStateExceptions]
 	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (!disposing)
+		if (disposing)
 		{
 			UnhookModalEvents();
 		}

@@ -78,7 +78,7 @@ internal partial class NotificationArgs : IDisposable
 	[HandleProcessCorruptedStateExceptions]
 	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (!disposing)
+		if (disposing)
 		{
 			avce();
 		}
