@@ -18,7 +18,7 @@ namespace layout
 	}
 
 	/// <summary>A shape on a page: its bounds in inches and its text (empty for a plain shape).</summary>
-	public class EntityModel
+	public partial class EntityModel
 	{
 		public LayerModel Layer;
 		public RectangleF Bounds;
@@ -34,7 +34,7 @@ namespace layout
 	}
 
 	/// <summary>The content of a document.</summary>
-	public class DocumentModel
+	public partial class DocumentModel
 	{
 		public string Path;
 		public bool Modified;

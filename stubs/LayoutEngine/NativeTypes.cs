@@ -6,7 +6,7 @@ namespace layout
 	public struct SkpModelRef { }
 	public struct SkpStyleProperties { }
 	public struct TagOverrides { }
-	public struct TextEditorLabelFlyoutWin { }
+	public partial struct TextEditorLabelFlyoutWin { }
 	public struct ScrapbookPaletteWin { }
 	public struct ImagePattern { }
 	public struct ImagePatternFolder { }

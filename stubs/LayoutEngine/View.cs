@@ -62,7 +62,7 @@ internal static unsafe partial class NativeFunctions
 			if (e.Layer != null && !e.Layer.Visible)
 				continue;
 			RectangleF r = new RectangleF(e.Bounds.X * scale, e.Bounds.Y * scale, e.Bounds.Width * scale, e.Bounds.Height * scale);
-			g.DrawRectangle(Pens.Black, r.X, r.Y, r.Width, r.Height);
+			g.DrawRectangle(e.Selected ? Pens.Blue : Pens.Black, r.X, r.Y, r.Width, r.Height);
 			g.DrawString(e.Text, SystemFonts.DefaultFont, Brushes.Black, r);
 		}
 	}

@@ -8,7 +8,7 @@ namespace layout
     /// This tiny subclass of PagePanel exists primarily because otherwise it would be
     /// hard to connect up key press events between the outside world and the view.
 	/// </summary>
-    unsafe public class FullScreenPagePanel : PagePanel
+    unsafe public partial class FullScreenPagePanel : PagePanel
     {
         private PageViewController* m_pageController;
         private Document* m_document;

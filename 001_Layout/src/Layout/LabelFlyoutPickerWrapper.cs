@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace layout
 {
-  class LabelFlyoutPickerWrapper
+  partial class LabelFlyoutPickerWrapper
   {
     unsafe TextEditorLabelFlyoutWin* flyout_;
     LabelFlyoutPickerForm            picker_form_;

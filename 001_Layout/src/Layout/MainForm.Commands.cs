@@ -51,7 +51,7 @@ namespace layout
 		/// <summary>
 		/// Runs the command of a menu item: one line per key.
 		/// </summary>
-		public void RunCommand(string key)
+		public unsafe void RunCommand(string key)
 		{
 			switch (key)
 			{
@@ -59,15 +59,15 @@ namespace layout
 
 				case ToolKey.kEditLayoutPreferences: break;
 
-				case ToolKey.kEditFind: break;
-				case ToolKey.kTextFind: break;
-				case ToolKey.kTextFindInDocument: break;
+				case ToolKey.kEditFind: m_findTextForm = FindTextForm.Start(this, m_findTextForm, FindContext.kFindInPage); break;
+				case ToolKey.kTextFind: m_findTextForm = FindTextForm.Start(this, m_findTextForm, FindContext.kFindInSelection); break;
+				case ToolKey.kTextFindInDocument: m_findTextForm = FindTextForm.Start(this, m_findTextForm, FindContext.kFindInDocument); break;
 
-				case ToolKey.kFileDocumentSetup: break;
-				case ToolKey.kViewGroupEditHideRestOfDocument: break;
-				case ToolKey.kTextSpacingCustom: break;
-				case ToolKey.kToolsLabel: break;
-				case ToolKey.kViewFullScreen: break;
+				case ToolKey.kFileDocumentSetup: DocInfoForm.ShowForDocument(this, DocInfoForm.kUnitsPaneIndex); break;
+				case ToolKey.kViewGroupEditHideRestOfDocument: DocInfoForm.ShowForDocument(this, DocInfoForm.kGroupPaneIndex); break;
+				case ToolKey.kTextSpacingCustom: if (GetPageViewController() != null) using (TextSpacingForm form = new TextSpacingForm(GetPageViewController())) form.ShowDialog(this); break;
+				case ToolKey.kToolsLabel: if (GetPageViewController() != null) new LabelFlyoutPickerWrapper(Module1.NewLabelFlyout(GetPageViewController()), this); break;
+				case ToolKey.kViewFullScreen: if (GetPageViewController() != null) new FullScreenForm(GetPageViewController()).Show(this); break;
 
 				case ToolKey.kFileNew: break;
 				case ToolKey.kFileNewFromTemplate: break;

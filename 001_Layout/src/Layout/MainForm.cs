@@ -79,6 +79,8 @@ namespace layout
 		private void MainForm_MdiChildActivate(object sender, EventArgs e)
 		{
 			NativeGlobals.ActiveViewController = GetPageViewController();
+			if (m_findTextForm != null)
+				m_findTextForm.UpdateDocument(GetActiveDocForm() == null ? null : GetActiveDocForm().GetDocument());
 		}
 
 		public DocForm GetActiveDocForm()

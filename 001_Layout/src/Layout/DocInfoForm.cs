@@ -1,0 +1,101 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace layout
+{
+	/// <summary>
+	/// The document setup dialog: the content panels of the units, grid, rendering and groups
+	/// forms, one at a time as picked in the list. Each pane changes the document at once.
+	/// </summary>
+	public unsafe partial class DocInfoForm : Form
+	{
+		/// <summary>The order of the entries in paneLB.</summary>
+		public const int kUnitsPaneIndex = 0;
+		public const int kGridPaneIndex = 1;
+		public const int kRenderingPaneIndex = 2;
+		public const int kGroupPaneIndex = 3;
+
+		private ListBox paneLB;
+		private Panel dialogPanel;
+		private Button closeBtn;
+		private Document* m_docP;
+		private DocUnitsInfoForm m_unitsForm = new DocUnitsInfoForm();
+		private GridForm m_gridForm = new GridForm();
+		private RenderingInfoForm m_renderingForm = new RenderingInfoForm();
+		private GroupForm m_groupForm = new GroupForm();
+
+		public DocInfoForm(Document* docP, int startupPaneIndex)
+		{
+			m_docP = docP;
+			InitializeComponent();
+			Form[] panes = { m_unitsForm, m_gridForm, m_renderingForm, m_groupForm };
+			Panel[] panels = { m_unitsForm.GetContentPanel(), m_gridForm.GetContentPanel(), m_renderingForm.GetContentPanel(), m_groupForm.GetContentPanel() };
+			for (int i = 0; i < panes.Length; i++)
+			{
+				paneLB.Items.Add(panes[i].Text);
+				panels[i].Visible = false;
+				dialogPanel.Controls.Add(panels[i]);
+			}
+			paneLB.SelectedIndex = startupPaneIndex;
+		}
+
+		/// <summary>Shows the dialog for the active document at the pane until it is closed.</summary>
+		public static void ShowForDocument(MainForm mainForm, int pane)
+		{
+			DocForm docForm = mainForm.GetActiveDocForm();
+			if (docForm != null)
+				using (DocInfoForm form = new DocInfoForm(docForm.GetDocument(), pane))
+					form.ShowDialog(mainForm);
+		}
+
+		/// <summary>Shows the pane with the document's current values.</summary>
+		public void ChangeSelectedPane(int selectedPane)
+		{
+			switch (selectedPane)
+			{
+				case kUnitsPaneIndex: m_unitsForm.SetDocument(m_docP); break;
+				case kGridPaneIndex: m_gridForm.SetDocument(m_docP); break;
+				case kRenderingPaneIndex: m_renderingForm.SetDocument(m_docP); break;
+				case kGroupPaneIndex: m_groupForm.Update(); break;
+			}
+			for (int i = 0; i < dialogPanel.Controls.Count; i++)
+				dialogPanel.Controls[i].Visible = i == selectedPane;
+		}
+
+		private void InitializeComponent()
+		{
+			paneLB = new ListBox();
+			dialogPanel = new Panel();
+			closeBtn = new Button();
+			paneLB.Bounds = new Rectangle(8, 8, 120, 372);
+			paneLB.IntegralHeight = false;
+			paneLB.SelectedIndexChanged += delegate { ChangeSelectedPane(paneLB.SelectedIndex); };
+			dialogPanel.Bounds = new Rectangle(136, 0, 440, 380);
+			closeBtn.Bounds = new Rectangle(480, 390, 88, 26);
+			closeBtn.Text = Module1.uwm("Close");
+			closeBtn.DialogResult = DialogResult.OK;
+			ClientSize = new Size(576, 424);
+			Controls.AddRange(new Control[] { paneLB, dialogPanel, closeBtn });
+			FormBorderStyle = FormBorderStyle.FixedDialog;
+			MaximizeBox = false;
+			MinimizeBox = false;
+			ShowInTaskbar = false;
+			StartPosition = FormStartPosition.CenterParent;
+			Text = Module1.uwm("Document Setup");
+			FormClosing += delegate { m_gridForm.DeactivateColorPanel(); };
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				m_unitsForm.Dispose();
+				m_gridForm.Dispose();
+				m_renderingForm.Dispose();
+				m_groupForm.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}
