@@ -36,6 +36,7 @@ namespace layout
 				paneLB.Items.Add(panes[i].Text);
 				panels[i].Visible = false;
 				dialogPanel.Controls.Add(panels[i]);
+				LoadPane(i);
 			}
 			paneLB.SelectedIndex = startupPaneIndex;
 		}
@@ -49,16 +50,22 @@ namespace layout
 					form.ShowDialog(mainForm);
 		}
 
-		/// <summary>Shows the pane with the document's current values.</summary>
-		public void ChangeSelectedPane(int selectedPane)
+		/// <summary>Fills the pane with the document's current values.</summary>
+		private void LoadPane(int pane)
 		{
-			switch (selectedPane)
+			switch (pane)
 			{
 				case kUnitsPaneIndex: m_unitsForm.SetDocument(m_docP); break;
 				case kGridPaneIndex: m_gridForm.SetDocument(m_docP); break;
 				case kRenderingPaneIndex: m_renderingForm.SetDocument(m_docP); break;
 				case kGroupPaneIndex: m_groupForm.Update(); break;
 			}
+		}
+
+		/// <summary>Shows the pane, filled anew: the units may have changed how the grid shows.</summary>
+		public void ChangeSelectedPane(int selectedPane)
+		{
+			LoadPane(selectedPane);
 			for (int i = 0; i < dialogPanel.Controls.Count; i++)
 				dialogPanel.Controls[i].Visible = i == selectedPane;
 		}
