@@ -21,6 +21,7 @@ namespace layout
 		{
 			Dictionary<string, IInspectorForm> forms = new Dictionary<string, IInspectorForm>();
 			StringDictionary captions = new StringDictionary();
+			AddInspectorForm(forms, captions, "colors", new ColorForm());
 			AddInspectorForm(forms, captions, "scaledDrawing", new ScaleForm());
 			AddInspectorForm(forms, captions, "linearDimension", new DimensionForm());
 			AddInspectorForm(forms, captions, "skpModel", new SKPAttribsForm(this));
