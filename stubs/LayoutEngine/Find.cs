@@ -86,13 +86,17 @@ internal static unsafe partial class Module1
 		return index >= 0 && index < text.Length && (char.IsLetterOrDigit(text[index]) || text[index] == '_');
 	}
 
-	/// <summary>Selects the match's entity alone.</summary>
+	/// <summary>Selects the match's entity alone; the observers of the selection hear of it.</summary>
 	internal static void SelectFoundText(Document* doc, FindTextData* match)
 	{
 		List<PageModel> pages = doc->Model.Pages;
-		for (int p = 0; p < pages.Count; p++)
-			for (int i = 0; i < pages[p].Entities.Count; i++)
-				pages[p].Entities[i].Selected = p == match->page && i == match->entity;
+		FindTextData found = *match;
+		ChangePageViewController(delegate
+		{
+			for (int p = 0; p < pages.Count; p++)
+				for (int i = 0; i < pages[p].Entities.Count; i++)
+					pages[p].Entities[i].Selected = p == found.page && i == found.entity;
+		});
 		RedrawDocument(doc);
 	}
 

@@ -2,10 +2,6 @@ namespace layout
 {
 	public unsafe partial class DocUnitsInfoForm
 	{
-		/// <summary>In the order of UnitsInfo.format and UnitsInfo.units.</summary>
-		private static readonly string[] s_formats = { "Decimal", "Architectural", "Engineering", "Fractional" };
-		private static readonly string[] s_units = { "Inches", "Feet", "Millimeters", "Centimeters", "Meters", "Points" };
-
 		private dorviza.utils.UnitsInfo* Units()
 		{
 			return (dorviza.utils.UnitsInfo*)Module1.GetLengthInfo(this.m_docP);
@@ -31,9 +27,9 @@ namespace layout
 			this.m_initializingFromModel = true;
 			if (this.typeCMB.Items.Count == 0)
 			{
-				foreach (string format in s_formats)
+				foreach (string format in Module1.LengthFormatNames)
 					this.typeCMB.Items.Add(Module1.uwm(format));
-				foreach (string units in s_units)
+				foreach (string units in Module1.LengthUnitNames)
 					this.unitsCMB.Items.Add(Module1.uwm(units));
 			}
 			if (this.m_docP != null)
