@@ -1,20 +1,51 @@
 using System;
+using System.Drawing;
+using dorviza.colorui;
 
 namespace layout
 {
 	public partial class GeneralPrefsForm
 	{
-		public GeneralPrefsForm()
+		public unsafe GeneralPrefsForm()
 		{
 			InitializeComponent();
+			InitializeColorPanelUI();
+
+			m_inSync = true;
+			sharedColorUI.ForeColor = Color.FromArgb(Preferences.getPreferenceInt(PreferenceConstants.SharedColorInt));
+			nonsharedColorUI.ForeColor = Color.FromArgb(Preferences.getPreferenceInt(PreferenceConstants.NonsharedColorInt));
+			lockedEntityColorUI.ForeColor = Color.FromArgb(Preferences.getPreferenceInt(PreferenceConstants.LockedEntityColorInt));
+			m_inSync = false;
+
+			auto_update_.Checked = Module1.aphy();
+			edit_skp_models_.Checked = Preferences.getPreferenceBoolean(PreferenceConstants.EditSkpModelsBool);
+			UpdateScrollSlider();
+
+			m_Observer = Module1.AddObserver(Module1.GetNotificationCenter(), Module1.AutoUpdateChangedNotification, OnAutoUpdateChanged);
 		}
 
-		private void UpdateFromColorPanel(dorviza.colorui.ColorPanel colorPanel)
+		/// <summary>The preference that holds the well's colour.</summary>
+		private int ColorPreference(ColorPanel colorPanel)
 		{
+			if (colorPanel == sharedColorUI)
+				return PreferenceConstants.SharedColorInt;
+			if (colorPanel == nonsharedColorUI)
+				return PreferenceConstants.NonsharedColorInt;
+			return PreferenceConstants.LockedEntityColorInt;
 		}
 
-		private void avju()
+		private void UpdateFromColorPanel(ColorPanel colorPanel)
 		{
+			Preferences.setPreference(ColorPreference(colorPanel), colorPanel.ForeColor.ToArgb());
+		}
+
+		private unsafe void avju()
+		{
+			if (m_Observer != null)
+				Module1.RemoveObserver(Module1.GetNotificationCenter(), m_Observer);
+			m_Observer = null;
+			if (components != null)
+				components.Dispose();
 		}
 
 		private void colorPanel_Activated(object sender, EventArgs e)
@@ -25,8 +56,15 @@ namespace layout
 		{
 		}
 
+		/// <summary>Puts the default colour back in the well beside the button.</summary>
 		private void resetColorButton_Click(object sender, EventArgs e)
 		{
+			ColorPanel colorPanel = sender == resetSharedColorButton ? sharedColorUI
+				: sender == resetNonsharedColorButton ? nonsharedColorUI : lockedEntityColorUI;
+			m_inSync = true;
+			colorPanel.ForeColor = Color.FromArgb((int)Preferences.getDefault(ColorPreference(colorPanel)));
+			m_inSync = false;
+			UpdateFromColorPanel(colorPanel);
 		}
 	}
 }

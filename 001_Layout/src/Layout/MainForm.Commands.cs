@@ -57,7 +57,7 @@ namespace layout
 			{
 				case ToolKey.kFileExit: Application.Exit(); break;
 
-				case ToolKey.kEditLayoutPreferences: break;
+				case ToolKey.kEditLayoutPreferences: StartAppPreferencesForm(AppPreferencesForm.lastPrefsPaneIndex); break;
 
 				case ToolKey.kEditFind: break;
 				case ToolKey.kTextFind: break;

@@ -53,6 +53,7 @@ namespace layout
 				}
 				MenuItem item = new MenuItem(Regex.Replace(key.Substring(top.Text.Length), "(?<=[a-z])(?=[A-Z])", " "));
 				item.Tag = key;
+				item.Shortcut = (Shortcut)(Preferences.Shortcuts[key] ?? Shortcut.None);
 				item.Click += delegate { RunCommand(key); };
 				top.MenuItems.Add(item);
 				m_commandItems.Add(key, item);
@@ -113,7 +114,7 @@ namespace layout
 		/// <summary>Shows the preferences dialog at the given pane, or brings it to the front.</summary>
 		public void StartAppPreferencesForm(int pane)
 		{
-			if (m_appPreferencesForm == null)
+			if (m_appPreferencesForm == null || m_appPreferencesForm.IsDisposed)
 			{
 				m_appPreferencesForm = new AppPreferencesForm(this, pane);
 				m_appPreferencesForm.Show(this);

@@ -5,10 +5,16 @@ namespace layout
 		public PresentationPrefsForm()
 		{
 			InitializeComponent();
+			int mode = Preferences.getPreferenceInt(PreferenceConstants.PresentationModeInt);
+			modePrimaryRadio.Checked = mode == 0;
+			modeSecondaryRadio.Checked = mode == 1;
+			modeCurrentWindowRadio.Checked = mode == 2;
 		}
 
 		public void SavePrefs()
 		{
+			Preferences.setPreference(PreferenceConstants.PresentationModeInt,
+				modeSecondaryRadio.Checked ? 1 : modeCurrentWindowRadio.Checked ? 2 : 0);
 		}
 	}
 }
