@@ -12,7 +12,7 @@ using layout;
 
 namespace layout
 {
-	public static class PreferenceConstants
+	public static partial class PreferenceConstants
 	{
 		public const int BackupBeforeSaveBool = 1;
 		public const int AutorecoverOnOpenBool = 2;
@@ -90,7 +90,9 @@ namespace layout
 			using (FileStream file = File.OpenRead(s_file))
 				foreach (DictionaryEntry e in (Hashtable)new SoapFormatter().Deserialize(file))
 				{
-					List<string> list = s_values[(int)e.Key] as List<string>;
+					object value;
+					s_values.TryGetValue((int)e.Key, out value);
+					List<string> list = value as List<string>;
 					if (list == null)
 						s_values[(int)e.Key] = e.Value;
 					else
@@ -147,8 +149,6 @@ internal static unsafe partial class Module1
 
 	internal static bool aphy() { return Preferences.getPreferenceBoolean(PreferenceConstants.AutoCheckForUpdatesBool); }
 	internal static readonly dorviza.NotificationId* AutoUpdateChangedNotification = dorviza.NotificationId.New("AutoUpdateChanged");
-	/// <summary>Posted when the application's scale list changes.</summary>
-	internal static readonly dorviza.NotificationId* ScalesChangedNotification = dorviza.NotificationId.New("ScalesChanged");
 
 	internal static void aphz(bool on)
 	{

@@ -6,8 +6,7 @@ namespace layout
 {
 	partial class AppScalesForm
 	{
-		/// <summary>The model units and how a length in each is written; paper takes three of them.</summary>
-		static readonly string[] s_unitNames = { "Inches", "Feet", "Millimeters", "Centimeters", "Meters" };
+		/// <summary>How a length in each model unit is written; paper takes three of the units.</summary>
 		static readonly string[] s_unitSuffixes = { "\"", "'", " mm", " cm", " m" };
 		static readonly int[] s_paperUnits = { 0, 2, 3 };
 
@@ -31,8 +30,9 @@ namespace layout
 		{
 			m_bInitializing = true;
 			foreach (int unit in s_paperUnits)
-				paperUnitComboBox.Items.Add(s_unitNames[unit]);
-			modelUnitComboBox.Items.AddRange(s_unitNames);
+				paperUnitComboBox.Items.Add(Module1.LengthUnitNames[unit]);
+			for (int unit = 0; unit < s_unitSuffixes.Length; unit++)
+				modelUnitComboBox.Items.Add(Module1.LengthUnitNames[unit]);
 			paperUnitComboBox.SelectedIndex = 0;
 			modelUnitComboBox.SelectedIndex = 1;
 			paperValueTextBox.Text = "1";
