@@ -284,7 +284,9 @@ namespace LayoutApp.Tests
 			using (Form target = new Form())
 			{
 				target.StartPosition = FormStartPosition.Manual;
-				target.Location = new Point(300, 300);
+				// the bottom-right corner of the screen, where the other test programs' windows don't go
+				target.Location = new Point(1180, 940);
+				target.Size = new Size(90, 70);
 				target.BackColor = Color.FromArgb(30, 160, 90);
 				target.Show();
 				for (int i = 0; i < 20; i++)
