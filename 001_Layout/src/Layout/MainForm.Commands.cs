@@ -57,7 +57,7 @@ namespace layout
 			{
 				case ToolKey.kFileExit: Application.Exit(); break;
 
-				case ToolKey.kEditLayoutPreferences: break;
+				case ToolKey.kEditLayoutPreferences: StartAppPreferencesForm(AppPreferencesForm.lastPrefsPaneIndex); break;
 
 				case ToolKey.kEditFind: m_findTextForm = FindTextForm.Start(this, m_findTextForm, FindContext.kFindInPage); break;
 				case ToolKey.kTextFind: m_findTextForm = FindTextForm.Start(this, m_findTextForm, FindContext.kFindInSelection); break;
