@@ -709,6 +709,7 @@ namespace Layout.Forms
             // 
             // IDCANCEL
             // 
+            this.IDCANCEL.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.IDCANCEL.Location = new System.Drawing.Point(258, 293);
             this.IDCANCEL.Name = "IDCANCEL";
             this.IDCANCEL.Size = new System.Drawing.Size(70, 23);
