@@ -184,6 +184,8 @@ namespace GeoStarCore
         public IPageLayout Instantialize()
         {
             var t = (TemplateClass)Template;
+            foreach (var p in MapPairs.OfType<GeoMapPairDefaultClass>())
+                ((IActiveView)p.MapInTemplate).VisibleExtent = ((IActiveView)p.MapFromUser).VisibleExtent;
             Fill(t);
             var copies = ObjectGraph.NewCopies();
             foreach (var p in MapPairs.OfType<GeoMapPairDefaultClass>())

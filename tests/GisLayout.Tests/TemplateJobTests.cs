@@ -33,6 +33,7 @@ namespace GisLayout.Tests
         [Fact]
         public void ApplyTemplateFillsItsCellsAndKeepsTheUsersLayers()
         {
+            var extent = ((IActiveView)m_host.View.Map).VisibleExtent;
             Dialogs.Answer(() => m_host.Click("Layout.TemplateApply"), Dialogs.File(Data("ThematicBorder.gst")), f =>
             {
                 var grid = Dialogs.Find<DataGridView>(f, "dataGridView1");
@@ -42,6 +43,7 @@ namespace GisLayout.Tests
             });
             Assert.Equal("水系图", TextOf("图名"));
             Assert.Equal(new[] { "水系", "河流", "交通与居民地" }, ((MapClass)m_host.View.Map).Layers.Select(l => l.Name));
+            Assert.Equal(extent.XMin, ((IActiveView)m_host.View.Map).VisibleExtent.XMin);
         }
 
         [Fact]
