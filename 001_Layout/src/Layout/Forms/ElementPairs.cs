@@ -299,11 +299,11 @@ namespace Layout.Forms
                 // not changed.
                 m_pElementPairs = CommonFun.ClonePairs(m_pNewElementPairs);
                 // Choosing Cancel in the prompt keeps the dialog open. Yes and No both close it.
-                this.Dispose();
+                this.Close();
             }
             else if (drt == DialogResult.No)
             {
-                this.Dispose();
+                this.Close();
             }
         }
     }
