@@ -233,7 +233,7 @@ namespace GisLayout.Tests
             Box(10, 10, 20, 20);
             Action<Form> addFirstPair = f =>
             {
-                Dialogs.Answer(() => Dialogs.Click(f, "增加"), Dialogs.Ok);
+                Dialogs.Answer(() => Dialogs.Click(f, "增加"), g => { Dialogs.Find<ComboBox>(g, "CBFormEle").SelectedIndex = 1; Dialogs.Find<ComboBox>(g, "CBToEle").SelectedIndex = 0; Dialogs.Ok(g); });
                 Dialogs.Answer(() => Dialogs.Click(f, "增加"), Dialogs.Ok, g => Dialogs.Click(g, "OK"));
                 Assert.Equal(1, Dialogs.Find<DataGridView>(f, "dataGridView1").Rows.Count);
                 Dialogs.Answer(() => Dialogs.Click(f, "确定"), Dialogs.Yes);
@@ -244,7 +244,8 @@ namespace GisLayout.Tests
             {
                 var grid = Dialogs.Find<DataGridView>(f, "dataGridView1");
                 rows = grid.Rows.Count;
-                Assert.Equal("地图", grid.Rows[0].Cells["SourceName"].Value);
+                Dialogs.Answer(() => Dialogs.Click(f, "修改"), Dialogs.Ok);
+                Assert.Equal("b1", grid.Rows[0].Cells["SourceName"].Value);
                 f.Close();
             });
             Assert.Equal(1, rows);

@@ -166,10 +166,8 @@ namespace Layout.Forms
                 CBToEle.Items.Add(str);
             }
 
-            // Selection is reset to the first two names even when editing, so if the stored pair
-            // is different, the name boxes do not show it while the position lists still do.
-            CBFormEle.SelectedIndex = 0;
-            CBToEle.SelectedIndex = 1;
+            CBFormEle.SelectedIndex = CBFormEle.Items.IndexOf(m_pElementPair.FromElement.Name);
+            CBToEle.SelectedIndex = CBToEle.Items.IndexOf(m_pElementPair.ToElement.Name);
 
             if (m_pElementPair.FromElement.Name == m_MapName)
             {
