@@ -185,7 +185,7 @@ namespace GeoStarCore
                     RequestRepaint();
                     break;
                 case geoEventType.geoDeleteSelectedElements:
-                    foreach (var e in Layout.Selection.ToList()) Layout.DeleteElement(e);
+                    foreach (var e in Layout.Selection.Where(e => !(e is MapFrameClass)).ToList()) Layout.DeleteElement(e);
                     RequestRepaint();
                     break;
                 case geoEventType.geoMsgCmdGeoSelectAll:

@@ -85,10 +85,10 @@ namespace GisHostApp
             return item;
         }
 
-        /// <summary>The host keeps running when the plug-in fails: the error is shown instead.</summary>
+        /// <summary>The host keeps running when the plug-in fails: the error is shown instead. The plug-in hears the selection count after each action.</summary>
         void Run(Action action)
         {
-            try { action(); }
+            try { action(); if (View.ShowingLayout) m_session.Send(GeoStarDesktop6.geoEventType.geoEventLayoutSelect, View.Layout.ElementSelectionCount); }
             catch (Exception ex) { MessageBox.Show(ex.ToString(), "插件错误"); }
             m_canvas.Invalidate();
             SyncView();
@@ -113,7 +113,7 @@ namespace GisHostApp
             m_syncing = false;
             string[] traces = { "矩形", "圆", "线", "多边形", "点", "拉框制图", "无" };
             m_status.Text = (View.ShowingLayout ? "布局视图" : "地图视图") + "    工具: " + View.CurrentTool + "    跟踪: " + traces[Math.Min(View.TraceAction, 6)]
-                + "    选中: " + View.Layout.ElementSelectionCount + "    比例 1:" + Math.Round(View.Layout.MapFrame.MapScale);
+                + "    选中: " + View.Layout.ElementSelectionCount;
         }
 
         ViewTransform Transform { get { return new ViewTransform(View.ActiveView.VisibleExtent, new RectangleF(10, 10, m_canvas.ClientSize.Width - 20, m_canvas.ClientSize.Height - 20)); } }
