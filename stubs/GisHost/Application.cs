@@ -121,8 +121,6 @@ namespace GeoStarCore
         public Tool CurrentTool { get; private set; }
         public int TraceAction { get; private set; } = TraceNone;
         public geoMousePointerConstants MouseState { get; private set; }
-        public IEnvelope SheetExtent { get; private set; }
-        public double SheetScale { get; private set; }
         /// <summary>Raised whenever the shown view must be drawn again.</summary>
         public static event Action Repaint;
         public static void RequestRepaint() { Repaint?.Invoke(); }
@@ -196,12 +194,6 @@ namespace GeoStarCore
                 case geoEventType.geoRefreshShowView:
                 case geoEventType.geoMsgCmdRefreshLayout:
                     RequestRepaint();
-                    break;
-                case geoEventType.geoMsgCmdGeoSetLayoutPageSize:
-                    SheetExtent = value as IEnvelope;
-                    break;
-                case geoEventType.geoMsgCmdGeoSetLayoutPageMouth:
-                    SheetScale = Convert.ToDouble(value);
                     break;
             }
             return null;

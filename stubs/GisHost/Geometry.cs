@@ -25,7 +25,6 @@ namespace GeoStarCore
         void Intersect(IEnvelope other);
     }
     public interface IRing : IGeometry { }
-    public interface IPolyline : IGeometry { }
     public interface IPolygon : IGeometry { }
     public interface Polygon : IPolygon { }
     public interface IGeometryCollection { void Add(IGeometry geometry); }
@@ -108,7 +107,7 @@ namespace GeoStarCore
         protected override void Map(Func<double, double, double[]> f) { Points = Points.Select(p => f(p[0], p[1])).ToList(); }
     }
     public class RingClass : PathClass, IRing { }
-    public class PolylineClass : PathClass, IPolyline { }
+    public class PolylineClass : PathClass { }
 
     /// <summary>A polygon made of parts (rings or any other geometry the host adds).</summary>
     public class PolygonClass : GeometryBase, Polygon, IGeometryCollection
