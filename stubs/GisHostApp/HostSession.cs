@@ -1,5 +1,5 @@
 // Stand-in for the GIS desktop host (no window): creates the application object with the
-// command bands the layout plug-in fills, a demo map, loads the plug-in and turns host actions
+// command bands the layout plug-in fills and its open map, loads the plug-in and turns host actions
 // (clicks, traced shapes, selection, Delete, leaving the page) into the events it handles.
 using System;
 using System.Collections.Generic;
@@ -68,7 +68,7 @@ namespace GisHostApp
             ((CommandControlsClass)main.Controls).Add(menu);
             App.Bands.Add(main);
 
-            DemoMap.Fill((MapClass)View.Map);
+            StartMap.Fill((MapClass)View.Map);
             var addIn = new CLayout();
             ((IExtensibility)addIn).OnConnection(App, "Layout");
             AddIn = addIn;
@@ -134,8 +134,8 @@ namespace GisHostApp
         public void LeavePage() { Send(geoEventType.geoEventApplicationComboBoxChanged, null, "View"); }
     }
 
-    /// <summary>A small demo map: water, a road group and settlements, in Gauss-Kruger metres near 116°E 40°N.</summary>
-    public static class DemoMap
+    /// <summary>The map the host has open: a lake, and a group of a road and a village, in Gauss-Kruger metres inside sheet J50G002033.</summary>
+    public static class StartMap
     {
         public static void Fill(MapClass map)
         {
@@ -146,25 +146,13 @@ namespace GisHostApp
                 return p;
             };
             var lake = new PolygonClass();
-            lake.Add(path(new[] { 116.02, 39.935, 116.035, 39.95, 116.03, 39.96, 116.012, 39.955, 116.008, 39.94, 116.02, 39.935 }, new RingClass()));
-            var field = new PolygonClass();
-            field.Add(path(new[] { 116.04, 39.925, 116.058, 39.925, 116.058, 39.935, 116.04, 39.935, 116.04, 39.925 }, new RingClass()));
-            var water = Layer("水系", geoGEOMETRYTYPE.geoPolygon, new SimpleFillSymbolClass { Color = 0xf0c080 }, lake, field);
-            var river = Layer("河流", geoGEOMETRYTYPE.geoPolyline, new SimpleLineSymbolClass { Color = 0xd08000, Width = 0.6 },
-                path(new[] { 116.0, 39.93, 116.02, 39.935, 116.045, 39.945, 116.0625, 39.952 }, new PolylineClass()));
-            var roads = Layer("道路", geoGEOMETRYTYPE.geoPolyline, new SimpleLineSymbolClass { Color = 0x3060c0, Width = 0.4 },
-                path(new[] { 116.0, 39.925, 116.0625, 39.955 }, new PolylineClass()),
-                path(new[] { 116.03, 39.917, 116.035, 39.958 }, new PolylineClass()));
-            var towns = Layer("居民地", geoGEOMETRYTYPE.geoPoint, new SimplePointSymbolClass { Color = 0x0000c0, Size = 3 });
-            foreach (var ll in new[] { new[] { 116.01, 39.92 }, new[] { 116.05, 39.945 }, new[] { 116.025, 39.928 } })
-            {
-                var xy = sr.Project(ll[0], ll[1]);
-                towns.Features.Add(new PointClass { X = xy[0], Y = xy[1] });
-            }
+            lake.Add(path(new[] { 116.01, 39.93, 116.03, 39.95, 116.05, 39.93, 116.01, 39.93 }, new RingClass()));
+            var village = sr.Project(116.04, 39.945);
             var group = new GroupLayerClass { Name = "交通与居民地" };
-            group.Layers.Add(roads);
-            group.Layers.Add(towns);
-            map.Layers.AddRange(new ILayer[] { water, river, group });
+            group.Layers.Add(Layer("道路", geoGEOMETRYTYPE.geoPolyline, new SimpleLineSymbolClass { Color = 0x3060c0, Width = 0.4 },
+                path(new[] { 116.0, 39.925, 116.0625, 39.955 }, new PolylineClass())));
+            group.Layers.Add(Layer("居民地", geoGEOMETRYTYPE.geoPoint, new SimplePointSymbolClass { Color = 0x0000c0, Size = 3 }, new PointClass { X = village[0], Y = village[1] }));
+            map.Layers.AddRange(new ILayer[] { Layer("水系", geoGEOMETRYTYPE.geoPolygon, new SimpleFillSymbolClass { Color = 0xf0c080 }, lake), group });
             ((IActiveView)map).VisibleExtent = map.FullExtent;
         }
 

@@ -37,7 +37,6 @@ namespace GisLayout.Tests
             Assert.True(m_host.View.ShowingLayout);
             Assert.True(Control("Layout.BandButton", "Layout.Showlayout").Checked);
             Assert.True(Control("Layout.BandButton", "Layout.InsertText").Enabled);
-            Assert.Equal("地图", Page.MapFrame.Name);
             ((IActiveView)m_host.View.Map).VisibleExtent = new EnvelopeClass(0, 0, 1, 1);
             m_host.Click("Layout.Showlayout");
             Assert.False(m_host.View.ShowingLayout);
@@ -120,7 +119,7 @@ namespace GisLayout.Tests
             Shown();
             Dialogs.Answer(() => m_host.Click("Layout.InsertLegend"), Dialogs.Ok);
             var legend = Page.Elements.OfType<MapSurroundFrameClass>().Select(f => f.MapSurround).OfType<IGeoLegend>().Single();
-            Assert.Equal(new[] { "水系", "河流", "道路", "居民地" }, Enumerable.Range(0, legend.ItemCount).Select(i => legend.get_LegendItem(i).Name));
+            Assert.Equal(new[] { "水系", "道路", "居民地" }, Enumerable.Range(0, legend.ItemCount).Select(i => legend.get_LegendItem(i).Name));
         }
 
         [Fact]

@@ -42,7 +42,7 @@ namespace GisLayout.Tests
                 Dialogs.Ok(f);
             });
             Assert.Equal("水系图", TextOf("图名"));
-            Assert.Equal(new[] { "水系", "河流", "交通与居民地" }, ((MapClass)m_host.View.Map).Layers.Select(l => l.Name));
+            Assert.Equal(new[] { "水系", "交通与居民地" }, ((MapClass)m_host.View.Map).Layers.Select(l => l.Name));
             Assert.Equal(extent.XMin, ((IActiveView)m_host.View.Map).VisibleExtent.XMin);
         }
 
@@ -67,7 +67,7 @@ namespace GisLayout.Tests
             other.Click("Layout.Showlayout");
             Dialogs.Answer(() => other.Click("Layout.OpenTemplate"), Dialogs.Yes, Dialogs.File(path));
             Assert.Equal("Text", other.View.Layout.Elements.OfType<TextElementClass>().Single().Symbol.Text);
-            Assert.Equal(new[] { "水系", "河流", "交通与居民地" }, ((MapClass)other.View.Map).Layers.Select(l => l.Name));
+            Assert.Equal(new[] { "水系", "交通与居民地" }, ((MapClass)other.View.Map).Layers.Select(l => l.Name));
             Dialogs.Answer(() => other.Click("Layout.TemplateCells"), f =>
             {
                 var row = Dialogs.Find<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Single();
@@ -95,7 +95,7 @@ namespace GisLayout.Tests
             Assert.Equal("J50G001033", Surround<IGeoJoinMapTable>().get_SheetName(7));
             Assert.Equal("J50G002033", Page.MapFrame.StandardBorder.MapCode);
             var leaves = MapClass.AllLayers(((MapClass)m_host.View.Map).Layers).OfType<FeatureLayerClass>().ToList();
-            Assert.Equal(4, leaves.Count);
+            Assert.Equal(3, leaves.Count);
             Assert.All(leaves, l => Assert.NotNull(l.ClipGeometry));
             Assert.True(leaves.All(l => l.Visible));
         }
