@@ -75,6 +75,17 @@ namespace Layout.FunctionControl
             SetInfo();
         }
 
+        /// <summary>Opens the symbol picker on a symbol: the symbol chosen, or null when cancelled.</summary>
+        internal static ISymbol SelectSymbol(ISymbol pSym)
+        {
+            IGeoSymbolSelect pSymSel = new GeoSymbolSelectClass();
+            pSymSel.AddSymbol(pSym);
+            bool bRes = false;
+            pSymSel.SelectSymbol(0, out bRes);
+            pSymSel.GetSymbolAt(0, out pSym);
+            return bRes ? pSym : null;
+        }
+
         private static void ShowValue(TextBox box, double value)
         {
             box.Text = value.ToString("0.##");

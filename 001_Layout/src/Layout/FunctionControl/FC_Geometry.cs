@@ -40,15 +40,10 @@ namespace Layout.FunctionControl
 
         private void btnSymbol_Click(object sender, EventArgs e)
         {
-            IGeoSymbolSelect pSymSel = new GeoSymbolSelectClass();
-            if (m_Sym == null)
-                return;
-            pSymSel.AddSymbol(m_Sym);
-            bool bRes = false;
-            pSymSel.SelectSymbol(0, out bRes);
-            if (bRes)
+            ISymbol pSym = m_Sym == null ? null : FC_General.SelectSymbol(m_Sym);
+            if (pSym != null)
             {
-                pSymSel.GetSymbolAt(0, out m_Sym);
+                m_Sym = pSym;
                 SendPageChange();
             }
         }

@@ -59,14 +59,9 @@ namespace Layout.FunctionControl
 
         private void btnTitleSym_Click(object sender, EventArgs e)
         {
-            IGeoSymbolSelect pSymSel = new GeoSymbolSelectClass();
-            pSymSel.AddSymbol(m_TitleSym as ISymbol);
-            bool bRes = false;
-            pSymSel.SelectSymbol(0, out bRes);
-            if (bRes)
+            ISymbol pSym = FC_General.SelectSymbol(m_TitleSym);
+            if (pSym != null)
             {
-                ISymbol pSym = null;
-                pSymSel.GetSymbolAt(0, out pSym);
                 m_TitleSym = pSym as ITextSymbol;
                 SendPageChange();
             }

@@ -45,14 +45,9 @@ namespace Layout.FunctionControl
 
         private void btnLineSym_Click(object sender, EventArgs e)
         {
-            IGeoSymbolSelect pSymSel = new GeoSymbolSelectClass();
-            pSymSel.AddSymbol(m_pLineSym as ISymbol);
-            bool bRes = false;
-            pSymSel.SelectSymbol(0, out bRes);
-            if (bRes)
+            ISymbol pSym = FC_General.SelectSymbol(m_pLineSym);
+            if (pSym != null)
             {
-                ISymbol pSym = null;
-                pSymSel.GetSymbolAt(0, out pSym);
                 m_pLineSym = pSym as ILineSymbol;
                 SendPageChange();
             }

@@ -54,14 +54,9 @@ namespace Layout.FunctionControl
 
         private void btnSymbol_Click(object sender, EventArgs e)
         {
-            IGeoSymbolSelect pSymSel = new GeoSymbolSelectClass();
-            pSymSel.AddSymbol(m_LabelSym as ISymbol);
-            bool bRes = false;
-            pSymSel.SelectSymbol(0, out bRes);
-            if (bRes)
+            ISymbol pSym = FC_General.SelectSymbol(m_LabelSym);
+            if (pSym != null)
             {
-                ISymbol pSym = null;
-                pSymSel.GetSymbolAt(0, out pSym);
                 m_LabelSym = pSym as ITextSymbol;
                 SendPageChange();
             }
