@@ -15,7 +15,6 @@ namespace GisHostApp
         readonly HostSession m_session = new HostSession();
         readonly Canvas m_canvas = new Canvas();
         readonly ToolStripComboBox m_viewBox = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-        readonly ToolStripStatusLabel m_status = new ToolStripStatusLabel();
         readonly ContextMenuStrip m_pageMenu = new ContextMenuStrip();
         bool m_syncing;
         Point m_down;
@@ -39,9 +38,6 @@ namespace GisHostApp
             Controls.Add(m_canvas);
 
             var bands = m_session.App.Bands;
-            var status = new StatusStrip();
-            status.Items.Add(m_status);
-            Controls.Add(status);
             var edit = Strip((CommandBandClass)bands["Layout.EditBandButton"]);
             Controls.Add(edit);
             var tools = Strip((CommandBandClass)bands["Layout.BandButton"]);
@@ -111,9 +107,6 @@ namespace GisHostApp
             m_syncing = true;
             m_viewBox.SelectedIndex = View.ShowingLayout ? 1 : 0;
             m_syncing = false;
-            string[] traces = { "矩形", "圆", "线", "多边形", "点", "拉框制图", "无" };
-            m_status.Text = (View.ShowingLayout ? "布局视图" : "地图视图") + "    工具: " + View.CurrentTool + "    跟踪: " + traces[Math.Min(View.TraceAction, 6)]
-                + "    选中: " + View.Layout.ElementSelectionCount;
         }
 
         ViewTransform Transform { get { return new ViewTransform(View.ActiveView.VisibleExtent, new RectangleF(10, 10, m_canvas.ClientSize.Width - 20, m_canvas.ClientSize.Height - 20)); } }

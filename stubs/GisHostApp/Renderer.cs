@@ -59,7 +59,6 @@ namespace GisHostApp
         {
             var p0 = t.ToScreen(0, page.PageData.Height);
             var p1 = t.ToScreen(page.PageData.Width, 0);
-            g.FillRectangle(Brushes.Gray, p0.X + 4, p0.Y + 4, p1.X - p0.X, p1.Y - p0.Y);
             g.FillRectangle(Brushes.White, p0.X, p0.Y, p1.X - p0.X, p1.Y - p0.Y);
             foreach (var e in page.Elements) DrawElement(g, e, t.ToScreen, t.Scale);
             foreach (var e in page.Selection)
