@@ -1,4 +1,4 @@
-// Stand-in for the GIS host application's add-in API (GeoStarCore, GeoStarDesktop6): the
+// Stand-in for the GIS host application's add-in API: the
 // application object, its command bands, events, and the view that answers the add-in's
 // requests. The host itself can't be had; stubs/GisHostApp shows this view in a window.
 using System;

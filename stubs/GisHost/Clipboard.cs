@@ -1,4 +1,4 @@
-// Stand-in for the GIS host's clipboard library (GeoStarCore): an in-process clipboard with
+// Stand-in for the GIS host's clipboard library: an in-process clipboard with
 // named formats and handles; the element stream holds deep copies. The host itself can't be had.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the GIS host's page-layout library (GeoStarCore): the page, its ordered element
+// Stand-in for the GIS host's page-layout library: the page, its ordered element
 // list with one shared cursor, selection, and the element kinds with real move/scale
 // arithmetic. The host itself can't be had.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the GIS host's geometry library (GeoStarCore): envelopes, points, rings,
+// Stand-in for the GIS host's geometry library: envelopes, points, rings,
 // polylines and polygons with real move/scale arithmetic. The host itself can't be had.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the GIS host's map library (GeoStarCore): maps, layers, renderers, symbols, the
+// Stand-in for the GIS host's map library: maps, layers, renderers, symbols, the
 // symbol picker and spatial references. The host itself can't be had.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Part of the GIS host stand-in (GeoStarCore): deep copies of host objects (symbol clones,
+// Part of the GIS host stand-in: deep copies of host objects (symbol clones,
 // clipboard streams, template instances) and the template file's text form, in which each
 // object is written as "@id Type" followed by "field = value" lines.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the GIS host's map surrounds (GeoStarCore): north arrow, scale bars, legend,
+// Stand-in for the GIS host's map surrounds: north arrow, scale bars, legend,
 // three-north line, joined map table, slope ruler, map border, standard sheet border and map
 // grids. Each surround lays itself out as plain elements in its frame (get_Graphics), which is
 // what the host draws and what "to graphic" hands back. The host itself can't be had.

@@ -1,4 +1,4 @@
-// Stand-in for the GIS host's template library (GeoStarCore): element-position pairs, template
+// Stand-in for the GIS host's template library: element-position pairs, template
 // cells, templates saved to and loaded from a text file, and template instantiation with the
 // user's map. The host itself can't be had.
 using System;
