@@ -1,4 +1,4 @@
-// Stand-in for the GIS host application's add-in API (GeoStarCore, GeoStarDesktop6): the
+// Stand-in for the GIS host application's add-in API: the
 // application object, its command bands, events, and the view that answers the add-in's
 // requests. The host itself can't be had; stubs/GisHostApp shows this view in a window.
 using System;
@@ -121,8 +121,6 @@ namespace GeoStarCore
         public Tool CurrentTool { get; private set; }
         public int TraceAction { get; private set; } = TraceNone;
         public geoMousePointerConstants MouseState { get; private set; }
-        public IEnvelope SheetExtent { get; private set; }
-        public double SheetScale { get; private set; }
         /// <summary>Raised whenever the shown view must be drawn again.</summary>
         public static event Action Repaint;
         public static void RequestRepaint() { Repaint?.Invoke(); }
@@ -185,7 +183,7 @@ namespace GeoStarCore
                     RequestRepaint();
                     break;
                 case geoEventType.geoDeleteSelectedElements:
-                    foreach (var e in Layout.Selection.ToList()) Layout.DeleteElement(e);
+                    foreach (var e in Layout.Selection.Where(e => !(e is MapFrameClass)).ToList()) Layout.DeleteElement(e);
                     RequestRepaint();
                     break;
                 case geoEventType.geoMsgCmdGeoSelectAll:
@@ -196,12 +194,6 @@ namespace GeoStarCore
                 case geoEventType.geoRefreshShowView:
                 case geoEventType.geoMsgCmdRefreshLayout:
                     RequestRepaint();
-                    break;
-                case geoEventType.geoMsgCmdGeoSetLayoutPageSize:
-                    SheetExtent = value as IEnvelope;
-                    break;
-                case geoEventType.geoMsgCmdGeoSetLayoutPageMouth:
-                    SheetScale = Convert.ToDouble(value);
                     break;
             }
             return null;
