@@ -187,11 +187,6 @@ internal unsafe partial class Module1
 		return s_collections.Count;
 	}
 
-	internal static int SMCollection_GetId(ImageCollectionManager* mgr, int index)
-	{
-		return s_collections[index].id;
-	}
-
 	internal static string SMCollection_GetName(ImageCollection* collection)
 	{
 		return Collection(collection->id).name;

@@ -50,7 +50,6 @@ namespace StyleBuilderUI
 		bool OpenTemplateAsCollection(string filename);
 		bool OpenFolderAsCollection(string folder);
 		void GenerateTemplate(string filename, uint strokesPerSet, int[] strokeLengths);
-		int GetCollectionId(int index);
 		string GetCollectionName(int collectionId);
 		System.Drawing.Bitmap GetCollectionImage(int collectionId, int index);
 		bool IsCollectionInUse(int collectionId);

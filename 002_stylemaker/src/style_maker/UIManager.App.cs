@@ -302,11 +302,6 @@ namespace style_maker
 				bitmap.Save(filename, System.Drawing.Imaging.ImageFormat.Png);
 		}
 
-		public unsafe int GetCollectionId(int index)
-		{
-			return Module1.SMCollection_GetId(Module1.nm(Module1.nw()), index);
-		}
-
 		public unsafe string GetCollectionName(int collectionId)
 		{
 			ImageCollection* pColn = Module1.le(Module1.nm(Module1.nw()), collectionId);
