@@ -19,24 +19,11 @@ namespace StyleBuilderUI
 			m_controller = controller;
 			if (controller.AppInterface.GetNumberOfStrokesPerSet() > 0)
 				m_strokesPerSet.Value = Math.Min(controller.AppInterface.GetNumberOfStrokesPerSet(), 20);
-			Text = Module1.gm("Generate Template");
-			FormBorderStyle = FormBorderStyle.FixedDialog;
-			MaximizeBox = MinimizeBox = ShowInTaskbar = false;
-			StartPosition = FormStartPosition.CenterParent;
-			Button save = new Button { Text = Module1.gm("Save..."), DialogResult = DialogResult.None };
-			Button cancel = new Button { Text = Module1.gm("Cancel"), DialogResult = DialogResult.Cancel };
+			Button save = new Button { Text = Module1.gm("Save...") };
 			save.Click += OnSaveClick;
-			TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2 };
-			table.Controls.Add(new Label { Text = Module1.gm("Strokes per length"), AutoSize = true });
-			table.Controls.Add(m_strokesPerSet);
-			table.Controls.Add(new Label { Text = Module1.gm("Stroke lengths"), AutoSize = true });
-			table.Controls.Add(m_lengths);
-			table.Controls.Add(save);
-			table.Controls.Add(cancel);
-			Controls.Add(table);
-			AcceptButton = save;
-			CancelButton = cancel;
-			ClientSize = new System.Drawing.Size(320, 100);
+			Preferences.LayOut(this, Module1.gm("Generate Template"), save,
+				new Label { Text = Module1.gm("Strokes per length"), AutoSize = true }, m_strokesPerSet,
+				new Label { Text = Module1.gm("Stroke lengths"), AutoSize = true }, m_lengths);
 		}
 
 		/// <summary>Writes the template to the file; false if the lengths can't be read.</summary>

@@ -17,25 +17,27 @@ namespace StyleBuilderUI
 
 		public Preferences()
 		{
-			Text = Module1.gm("Preferences");
-			FormBorderStyle = FormBorderStyle.FixedDialog;
-			MaximizeBox = MinimizeBox = ShowInTaskbar = false;
-			StartPosition = FormStartPosition.CenterParent;
-			Button ok = new Button { Text = Module1.gm("OK"), DialogResult = DialogResult.OK };
+			LayOut(this, Module1.gm("Preferences"), new Button { Text = Module1.gm("OK"), DialogResult = DialogResult.OK },
+				new Label { Text = Module1.gm("Stroke width"), AutoSize = true }, m_strokeWidth, new Label(), m_scaleStrokes,
+				new Label { Text = Module1.gm("Strokes per set"), AutoSize = true }, m_strokesPerSet);
+		}
+
+		// a fixed dialog: the controls in two columns, then the accept and Cancel buttons
+		internal static void LayOut(Form dialog, string title, Button accept, params Control[] controls)
+		{
+			dialog.Text = title;
+			dialog.FormBorderStyle = FormBorderStyle.FixedDialog;
+			dialog.MaximizeBox = dialog.MinimizeBox = dialog.ShowInTaskbar = false;
+			dialog.StartPosition = FormStartPosition.CenterParent;
 			Button cancel = new Button { Text = Module1.gm("Cancel"), DialogResult = DialogResult.Cancel };
 			TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2 };
-			table.Controls.Add(new Label { Text = Module1.gm("Stroke width"), AutoSize = true });
-			table.Controls.Add(m_strokeWidth);
-			table.Controls.Add(new Label());
-			table.Controls.Add(m_scaleStrokes);
-			table.Controls.Add(new Label { Text = Module1.gm("Strokes per set"), AutoSize = true });
-			table.Controls.Add(m_strokesPerSet);
-			table.Controls.Add(ok);
+			table.Controls.AddRange(controls);
+			table.Controls.Add(accept);
 			table.Controls.Add(cancel);
-			Controls.Add(table);
-			AcceptButton = ok;
-			CancelButton = cancel;
-			ClientSize = new System.Drawing.Size(320, 120);
+			dialog.Controls.Add(table);
+			dialog.AcceptButton = accept;
+			dialog.CancelButton = cancel;
+			dialog.ClientSize = new System.Drawing.Size(320, 30 * (controls.Length / 2 + 1));
 		}
 
 		public void Setup(IStyleMakerApp app)
