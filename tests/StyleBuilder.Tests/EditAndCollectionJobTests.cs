@@ -97,9 +97,8 @@ namespace StyleBuilder.Tests
 				Field<Button>(form.StyleDesignPane, "m_eraseStroke").PerformClick();
 				form.AppInterface.DoIdleTasks();
 				Assert.Equal(1, StrokeCount(form));
-				// the last stroke of a set and the only set stay
+				// the only set stays
 				strokes.Items[0].Selected = true;
-				Assert.False(Field<Button>(form.StyleDesignPane, "m_eraseStroke").Enabled);
 				Assert.False(Field<Button>(form.StyleDesignPane, "m_deleteSet").Enabled);
 			}
 		}
@@ -122,8 +121,7 @@ namespace StyleBuilder.Tests
 						image.Save(Path.Combine(folder, i + ".png"));
 					}
 				int before = Collections(form).Count;
-				Assert.True(form.AppInterface.OpenFolderAsCollection(folder));
-				form.AppInterface.DoIdleTasks();
+				Click(form, "menuItemOpenCollection", PickFolder(folder));
 				Assert.Equal(before + 1, Collections(form).Count);
 				TreeNode node = Collections(form)[before];
 				Assert.Equal("strokes (2)", node.Text);

@@ -106,6 +106,31 @@ namespace StyleBuilder.Tests
 			};
 		}
 
+		// expands a folder dialog's tree down to the folder, selects it and presses OK
+		public static Action<Form> PickFolder(string path)
+		{
+			return f =>
+			{
+				TreeView tree = Controls(f).OfType<TreeView>().First();
+				TreeNode node;
+				while ((node = Nodes(tree.Nodes).LastOrDefault(n => n.Tag is string tag && !n.IsExpanded
+					&& (tag == "MyComputer://" || (path + "/").StartsWith(tag.TrimEnd('/') + "/")))) != null)
+					node.Expand();
+				tree.SelectedNode = Nodes(tree.Nodes).First(n => path.Equals(n.Tag));
+				Controls(f).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+			};
+		}
+
+		static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+		{
+			foreach (TreeNode node in nodes)
+			{
+				yield return node;
+				foreach (TreeNode child in Nodes(node.Nodes))
+					yield return child;
+			}
+		}
+
 		public static IEnumerable<Control> Controls(Control c)
 		{
 			foreach (Control child in c.Controls)

@@ -1,7 +1,7 @@
 using System.IO;
-using System.Reflection;
 using style_maker;
 using Xunit;
+using static StyleBuilder.Tests.Harness;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -9,11 +9,6 @@ namespace StyleBuilder.Tests
 {
 	public class LicenseTests
 	{
-		private static object Field(object o, string name)
-		{
-			return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-		}
-
 		[Fact]
 		public unsafe void RefusedLicenceFileStopsTheStartAndNamesTheFile()
 		{
@@ -22,9 +17,9 @@ namespace StyleBuilder.Tests
 
 			Assert.False(license.InitLicenseFromLicenseFile(folder, null));
 			// status 0 makes the box say "Error finding/using license file <path>"
-			Assert.Equal(0, Field(license, "license_status_"));
-			Assert.Equal(Path.Combine(folder, "StyleBuilder.lf"), Field(license, "license_file_path_"));
-			Assert.Equal(0, Field(license, "license_file_handle_"));
+			Assert.Equal(0, Field<int>(license, "license_status_"));
+			Assert.Equal(Path.Combine(folder, "StyleBuilder.lf"), Field<string>(license, "license_file_path_"));
+			Assert.Equal(0, Field<int>(license, "license_file_handle_"));
 		}
 	}
 }
