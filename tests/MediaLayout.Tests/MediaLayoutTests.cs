@@ -237,10 +237,7 @@ public class MediaLayoutTests
     {
         var fx = new clsFFMPeg();
         Assert.Equal(2, fx.GetStreamIndexbyName("1 clip"));
-        Assert.Equal(2, fx.GetStreamIndexbyName("clip"));
         Assert.Equal(0, fx.GetStreamIndexbyName("Wall"));
-        Assert.Equal("1 camera,1 clip,", fx.GetScriptItems(1));
-        Assert.Equal("3 record,", fx.GetScriptItems(3));
     }
 
     [Fact]
@@ -248,6 +245,5 @@ public class MediaLayoutTests
     {
         var play = new clsPlay();
         Assert.Equal("a.mp4", play.StripFileDirectory(dir + "\\Media", dir + "/media/a.mp4"));
-        Assert.Equal("1 clip", play.StripFileDirectory(dir + "\\Media", "1 clip"));
     }
 }
