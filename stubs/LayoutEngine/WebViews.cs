@@ -1,9 +1,8 @@
-// Stand-in for the web engine's page views: a web view lives in a host control and shows its page
-// as a title and a column of links; following a link hands the link's address to the host. No page
-// is fetched: the welcome page is made here from its start actions, and its "Open a File..." link
-// asks for the file as the page's file input would.
+// Stand-in for the web engine's pages with links: a web view (as in WebEngine.cs) that shows its
+// page as a title and a column of links; following a link hands the link's address to the host.
+// No page is fetched: the welcome page is made here from its start actions, and its "Open a
+// File..." link asks for the file as the page's file input would.
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -12,8 +11,6 @@ namespace dorviza.webengine
 {
 	public static unsafe class WebViewHost
 	{
-		static readonly Dictionary<IntPtr, PageView> s_views = new Dictionary<IntPtr, PageView>();
-
 		sealed class PageView : FlowLayoutPanel
 		{
 			public Action<string> Navigate;
@@ -22,8 +19,6 @@ namespace dorviza.webengine
 		/// <summary>A web view filling the host; navigate gets the address of each link followed.</summary>
 		public static WebView* Create(Control host, Action<string> navigate)
 		{
-			WebView* view = (WebView*)Marshal.AllocHGlobal(sizeof(WebView));
-			*view = default(WebView);
 			PageView page = new PageView();
 			page.Navigate = navigate;
 			page.Dock = DockStyle.Fill;
@@ -31,14 +26,21 @@ namespace dorviza.webengine
 			page.FlowDirection = FlowDirection.TopDown;
 			page.Padding = new Padding(40);
 			host.Controls.Add(page);
-			s_views[(IntPtr)view] = page;
+			WebView* view = (WebView*)Marshal.AllocHGlobal(sizeof(WebView));
+			*view = default(WebView);
+			view->control_ = GCHandle.ToIntPtr(GCHandle.Alloc(page));
 			return view;
+		}
+
+		static PageView Page(WebView* view)
+		{
+			return (PageView)GCHandle.FromIntPtr(view->control_).Target;
 		}
 
 		/// <summary>The welcome page: its start actions, as links.</summary>
 		public static void LoadWelcomePage(WebView* view)
 		{
-			PageView page = s_views[(IntPtr)view];
+			PageView page = Page(view);
 			page.Controls.Clear();
 			Label title = new Label();
 			title.Text = "Welcome";
@@ -73,7 +75,7 @@ namespace dorviza.webengine
 		/// <summary>Follows a link of the page to the address.</summary>
 		public static void Navigate(WebView* view, string url)
 		{
-			s_views[(IntPtr)view].Navigate(url);
+			Page(view).Navigate(url);
 		}
 	}
 }

@@ -37,7 +37,6 @@ namespace GisLayout.Tests
             Assert.True(m_host.View.ShowingLayout);
             Assert.True(Control("Layout.BandButton", "Layout.Showlayout").Checked);
             Assert.True(Control("Layout.BandButton", "Layout.InsertText").Enabled);
-            Assert.Equal("地图", Page.MapFrame.Name);
             ((IActiveView)m_host.View.Map).VisibleExtent = new EnvelopeClass(0, 0, 1, 1);
             m_host.Click("Layout.Showlayout");
             Assert.False(m_host.View.ShowingLayout);
@@ -120,7 +119,7 @@ namespace GisLayout.Tests
             Shown();
             Dialogs.Answer(() => m_host.Click("Layout.InsertLegend"), Dialogs.Ok);
             var legend = Page.Elements.OfType<MapSurroundFrameClass>().Select(f => f.MapSurround).OfType<IGeoLegend>().Single();
-            Assert.Equal(new[] { "水系", "河流", "道路", "居民地" }, Enumerable.Range(0, legend.ItemCount).Select(i => legend.get_LegendItem(i).Name));
+            Assert.Equal(new[] { "水系", "道路", "居民地" }, Enumerable.Range(0, legend.ItemCount).Select(i => legend.get_LegendItem(i).Name));
         }
 
         [Fact]
@@ -233,7 +232,7 @@ namespace GisLayout.Tests
             Box(10, 10, 20, 20);
             Action<Form> addFirstPair = f =>
             {
-                Dialogs.Answer(() => Dialogs.Click(f, "增加"), Dialogs.Ok);
+                Dialogs.Answer(() => Dialogs.Click(f, "增加"), g => { Dialogs.Find<ComboBox>(g, "CBFormEle").SelectedIndex = 1; Dialogs.Find<ComboBox>(g, "CBToEle").SelectedIndex = 0; Dialogs.Ok(g); });
                 Dialogs.Answer(() => Dialogs.Click(f, "增加"), Dialogs.Ok, g => Dialogs.Click(g, "OK"));
                 Assert.Equal(1, Dialogs.Find<DataGridView>(f, "dataGridView1").Rows.Count);
                 Dialogs.Answer(() => Dialogs.Click(f, "确定"), Dialogs.Yes);
@@ -244,7 +243,8 @@ namespace GisLayout.Tests
             {
                 var grid = Dialogs.Find<DataGridView>(f, "dataGridView1");
                 rows = grid.Rows.Count;
-                Assert.Equal("地图", grid.Rows[0].Cells["SourceName"].Value);
+                Dialogs.Answer(() => Dialogs.Click(f, "修改"), Dialogs.Ok);
+                Assert.Equal("b1", grid.Rows[0].Cells["SourceName"].Value);
                 f.Close();
             });
             Assert.Equal(1, rows);

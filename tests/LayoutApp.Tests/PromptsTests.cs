@@ -348,6 +348,25 @@ namespace LayoutApp.Tests
 		}
 
 		[Fact]
+		public void ColorDraggedOntoAColorPanelBecomesItsColor()
+		{
+			using (ColorForm form = new ColorForm())
+			{
+				ColorPanel panel = (ColorPanel)form.Controls.Find("colorPanel", true)[0];
+				DragEventArgs over = new DragEventArgs(new ColorDrag(this, Color.Teal), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
+				RaiseOn(panel, "OnDragEnter", over);
+				Assert.Equal(DragDropEffects.Copy, over.Effect);
+				RaiseOn(panel, "OnDragDrop", new DragEventArgs(new ColorDrag(this, Color.Teal), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+				Assert.Equal(Color.Teal.ToArgb(), panel.ForeColor.ToArgb());
+			}
+		}
+
+		static void RaiseOn(Control control, string method, EventArgs e)
+		{
+			typeof(Control).GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { e });
+		}
+
+		[Fact]
 		public void ClipboardDataSurvivesSerialization()
 		{
 			byte[] bytes = { 1, 2, 3, 250 };

@@ -1,10 +1,8 @@
-using System.Windows.Forms;
-
 namespace layout
 {
 	internal partial class VisibilityComparator
 	{
-		/// <summary>Hidden tags before visible ones (ascending); a tree row's visibility is its check.</summary>
+		/// <summary>Hidden tags before visible ones (ascending).</summary>
 		public int Compare(object x, object y)
 		{
 			int order = Visible(x).CompareTo(Visible(y));
@@ -14,7 +12,7 @@ namespace layout
 		private static bool Visible(object item)
 		{
 			TagListViewItem tag = item as TagListViewItem;
-			return tag != null ? tag.GetVisible() : ((ListViewItem)item).Checked;
+			return tag != null ? tag.GetVisible() : ((TagTreeListItem)item).GetVisible();
 		}
 	}
 }
