@@ -53,23 +53,23 @@ namespace layout
 		/// <summary>
 		/// Runs the command of a menu item: one line per key.
 		/// </summary>
-		public void RunCommand(string key)
+		public unsafe void RunCommand(string key)
 		{
 			switch (key)
 			{
 				case ToolKey.kFileExit: Application.Exit(); break;
 
-				case ToolKey.kEditLayoutPreferences: break;
+				case ToolKey.kEditLayoutPreferences: StartAppPreferencesForm(AppPreferencesForm.lastPrefsPaneIndex); break;
 
-				case ToolKey.kEditFind: break;
-				case ToolKey.kTextFind: break;
-				case ToolKey.kTextFindInDocument: break;
+				case ToolKey.kEditFind: m_findTextForm = FindTextForm.Start(this, m_findTextForm, FindContext.kFindInPage); break;
+				case ToolKey.kTextFind: m_findTextForm = FindTextForm.Start(this, m_findTextForm, FindContext.kFindInSelection); break;
+				case ToolKey.kTextFindInDocument: m_findTextForm = FindTextForm.Start(this, m_findTextForm, FindContext.kFindInDocument); break;
 
-				case ToolKey.kFileDocumentSetup: break;
-				case ToolKey.kViewGroupEditHideRestOfDocument: break;
-				case ToolKey.kTextSpacingCustom: break;
-				case ToolKey.kToolsLabel: break;
-				case ToolKey.kViewFullScreen: break;
+				case ToolKey.kFileDocumentSetup: DocInfoForm.ShowForDocument(this, DocInfoForm.kUnitsPaneIndex); break;
+				case ToolKey.kViewGroupEditHideRestOfDocument: DocInfoForm.ShowForDocument(this, DocInfoForm.kGroupPaneIndex); break;
+				case ToolKey.kTextSpacingCustom: if (GetPageViewController() != null) using (TextSpacingForm form = new TextSpacingForm(GetPageViewController())) form.ShowDialog(this); break;
+				case ToolKey.kToolsLabel: if (GetPageViewController() != null) new LabelFlyoutPickerWrapper(Module1.NewLabelFlyout(GetPageViewController()), this); break;
+				case ToolKey.kViewFullScreen: if (GetPageViewController() != null) new FullScreenForm(GetPageViewController()).Show(this); break;
 
 				case ToolKey.kFileNew: NewDocument(); break;
 				case ToolKey.kFileNewFromTemplate: RunOpenTemplateForm(OpenTemplateForm.kOpenMode_SpecTemplate); break;
@@ -90,9 +90,9 @@ namespace layout
 				case ToolKey.kWindowNewInspectorTray: m_inspectorManager.AddTray(); break;
 				case ToolKey.kViewRestoreDefaultLayout: m_inspectorManager.RestoreDefaultLayout(); break;
 
-				case ToolKey.kFileRevertToSaved: break;
-				case ToolKey.kHelpWelcomeDialog: break;
-				case ToolKey.kHelpCheckWebForUpdate: break;
+				case ToolKey.kFileRevertToSaved: PromptRevertForm.RevertToSaved(this); break;
+				case ToolKey.kHelpWelcomeDialog: s_welcomeDialog = PUWelcomeDialog.Run(this, s_welcomeDialog, false); break;
+				case ToolKey.kHelpCheckWebForUpdate: Module1.CheckWebForUpdate(this, false); break;
 			}
 		}
 	}
