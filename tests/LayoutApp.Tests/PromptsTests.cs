@@ -69,7 +69,7 @@ namespace LayoutApp.Tests
 		string NewFile(string name)
 		{
 			string path = Path.Combine(m_dir, name);
-			File.WriteAllText(path, "saved");
+			File.WriteAllText(path, "page Saved\n");
 			return path;
 		}
 
@@ -143,6 +143,7 @@ namespace LayoutApp.Tests
 
 			PUWelcomeDialog dialog = null;
 			WhenShown<PUWelcomeDialog>(f => { dialog = f; dorviza.webengine.WebViewHost.Navigate(f.WebView(), "welcome:template"); });
+			WhenShown<OpenTemplateForm>(f => f.Close());
 			m_mainForm.RunCommand(ToolKey.kHelpWelcomeDialog);
 			Assert.Equal(Rensario.eWelcomeResult.NewFromTemplate, dialog.GetResultingAction());
 			Assert.Equal(path, ActiveModel().Path);
