@@ -228,9 +228,12 @@ namespace LayoutApp.Tests
 			Close(form);
 		}
 
+		/// <summary>The shortcut runs its command at once, and again after a restart.</summary>
 		[Fact]
 		public void ShortcutsPaneGivesAFilteredCommandAShortcut()
 		{
+			m_mainForm.Show();
+			Application.DoEvents();
 			AppPreferencesForm form = Open(AppPreferencesForm.kShortcutsPaneIndex);
 			Find<TextBox>(form, "filterTB").Text = "PREF";
 			ListView commands = Find<ListView>(form, "menuItemsView");
@@ -240,6 +243,9 @@ namespace LayoutApp.Tests
 			Find<Button>(form, "addShortcutB").PerformClick();
 			Assert.Equal("Ctrl+Shift+P", commands.Items[0].SubItems[1].Text);
 			Close(form);
+			object[] key = { Message.Create(m_mainForm.Handle, 0x100, (IntPtr)Keys.P, IntPtr.Zero), Keys.Control | Keys.Shift | Keys.P };
+			typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m_mainForm, key);
+			Close(m_mainForm.OwnedForms.OfType<AppPreferencesForm>().Single(f => !f.IsDisposed));
 
 			Restart(PreferenceConstants.ShortcutsTable, new System.Collections.Hashtable());
 			using (MainForm restarted = new MainForm())

@@ -73,7 +73,10 @@ namespace layout
 		{
 			DocForm docForm = new DocForm(Document.New(model));
 			docForm.MdiParent = this;
-			docForm.WindowState = FormWindowState.Maximized;
+			// Filled rather than maximized: Mono shows a maximized child's menu bar as a copy of
+			// the menu, which later shortcut and check changes do not reach.
+			docForm.FormBorderStyle = FormBorderStyle.None;
+			docForm.Dock = DockStyle.Fill;
 			docForm.Show();
 			return docForm;
 		}
@@ -133,6 +136,8 @@ namespace layout
 				AppPreferencesForm form = m_appPreferencesForm;
 				m_appPreferencesForm = null;
 				form.Close();
+				// The main window takes the keys again (Mono does not activate the owner itself).
+				Activate();
 			}
 		}
 
