@@ -152,12 +152,6 @@ namespace layout
 		{
 		}
 
-		public static void CloseWelcomeWindow()
-		{
-			if (s_welcomeDialog != null)
-				s_welcomeDialog.Close();
-		}
-
 		public static void DestroyWelcomeWindow()
 		{
 			if (s_welcomeDialog != null)

@@ -1,33 +1,20 @@
-using System;
 using System.Windows.Forms;
 
 namespace layout
 {
 	/// <summary>
-	/// A pane of the preferences dialog: AppPreferencesForm shows its content panel.
+	/// The Performance pane of the preferences dialog. Nothing in the program reads a performance
+	/// preference, so the pane shows an empty panel and saves nothing.
 	/// </summary>
 	public partial class PerformancePrefsForm : Form
 	{
-		private Panel contentPanel;
-
-		public PerformancePrefsForm()
-		{
-			InitializeComponent();
-		}
-
-		private void InitializeComponent()
-		{
-			contentPanel = new Panel();
-			contentPanel.Dock = DockStyle.Fill;
-			Controls.Add(contentPanel);
-		}
+		private Panel contentPanel = new Panel();
 
 		public Panel GetContentPanel()
 		{
 			return contentPanel;
 		}
 
-		/// <summary>Writes the pane's settings into the preferences.</summary>
 		public void SavePrefs()
 		{
 		}

@@ -1,27 +1,17 @@
-using System;
 using System.Windows.Forms;
 
 namespace layout
 {
 	/// <summary>
-	/// A pane of the preferences dialog: AppPreferencesForm shows its content panel.
+	/// The Startup pane of the preferences dialog. Nothing in the program reads a startup
+	/// preference, so the pane shows an empty panel and saves nothing.
 	/// </summary>
 	public partial class StartupPrefsForm : Form
 	{
-		private MainForm m_mainFormP;
-		private Panel contentPanel;
+		private Panel contentPanel = new Panel();
 
 		public StartupPrefsForm(MainForm mainFormP)
 		{
-			m_mainFormP = mainFormP;
-			InitializeComponent();
-		}
-
-		private void InitializeComponent()
-		{
-			contentPanel = new Panel();
-			contentPanel.Dock = DockStyle.Fill;
-			Controls.Add(contentPanel);
 		}
 
 		public Panel GetContentPanel()
@@ -29,7 +19,6 @@ namespace layout
 			return contentPanel;
 		}
 
-		/// <summary>Writes the pane's settings into the preferences.</summary>
 		public void SavePrefs()
 		{
 		}

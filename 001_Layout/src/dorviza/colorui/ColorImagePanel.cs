@@ -32,7 +32,6 @@ namespace dorviza.colorui
 		public Color Color
 		{
 			get { return m_color; }
-			set { m_color = value; }
 		}
 
 		private void FreeShown()

@@ -45,7 +45,6 @@ namespace dorviza.colorui
 		public Color SelectedColor
 		{
 			get { return m_selectedColor; }
-			set { m_selectedColor = value; }
 		}
 
 		public int CellCount
