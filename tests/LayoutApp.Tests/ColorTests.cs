@@ -234,28 +234,26 @@ namespace LayoutApp.Tests
 			Assert.Equal(1.0, wheel.Saturation, 3);
 		}
 
+		/// <summary>
+		/// The image chosen gives the colour under the mouse and is shown again in the next run;
+		/// after Reset the default is.
+		/// </summary>
 		[Fact]
-		public void ChosenImageGivesTheColorUnderTheMouse()
+		public void ChosenImageGivesItsColorsAndIsKeptUntilReset()
 		{
-			SelectTab("imageTabPage");
-			ColorImagePanel image = Find<ColorImagePanel>("imageTab_colorImagePanel");
-			GetColorForm().ChooseImage(MakeImage(Color.FromArgb(255, 0, 0, 200)));
-			Click(image, image.Width / 2, image.Height / 2);
-			Assert.Equal(Color.FromArgb(255, 0, 0, 200), Swatch);
-		}
-
-		/// <summary>The chosen image is shown again in the next run; after Reset the default is.</summary>
-		[Fact]
-		public void ChosenImageIsKeptUntilReset()
-		{
+			Color chosen = Color.FromArgb(255, 0, 0, 200);
 			Image defaultImage = Find<ColorImagePanel>("imageTab_colorImagePanel").Image;
-			GetColorForm().ChooseImage(MakeImage(Color.Blue));
+			SelectTab("imageTabPage");
+			PreferencesTests.PickFile(Find<Button>("chooseImageBtn"), MakeImage(chosen));
+			ColorImagePanel image = Find<ColorImagePanel>("imageTab_colorImagePanel");
+			Click(image, image.Width / 2, image.Height / 2);
+			Assert.Equal(chosen, Swatch);
 			CloseInspector();
 
 			m_inspector = OpenInspector();
-			ColorImagePanel image = Find<ColorImagePanel>("imageTab_colorImagePanel");
+			image = Find<ColorImagePanel>("imageTab_colorImagePanel");
 			Paint(image);
-			Assert.Equal(Color.Blue.ToArgb(), ((Bitmap)image.Image).GetPixel(0, 0).ToArgb());
+			Assert.Equal(chosen.ToArgb(), ((Bitmap)image.Image).GetPixel(0, 0).ToArgb());
 			SelectTab("imageTabPage");
 			Find<Button>("resetImageBtn").PerformClick();
 			CloseInspector();
@@ -264,7 +262,7 @@ namespace LayoutApp.Tests
 			image = Find<ColorImagePanel>("imageTab_colorImagePanel");
 			Paint(image);
 			Assert.Equal(defaultImage.Size, image.Image.Size);
-			Assert.NotEqual(Color.Blue.ToArgb(), ((Bitmap)image.Image).GetPixel(0, 0).ToArgb());
+			Assert.NotEqual(chosen.ToArgb(), ((Bitmap)image.Image).GetPixel(0, 0).ToArgb());
 		}
 
 		[Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -55,16 +56,19 @@ namespace LayoutApp.Tests
 			Preferences.Load();
 		}
 
-		/// <summary>Runs the action when the next modal dialog is up.</summary>
-		static void WhenDialogShows(Action<Form> action)
+		/// <summary>Clicks the button and, once its file dialog is up, opens the file there.</summary>
+		internal static void PickFile(Button button, string path)
 		{
 			Timer timer = new Timer { Interval = 200 };
 			timer.Tick += delegate
 			{
 				timer.Dispose();
-				action(Application.OpenForms.Cast<Form>().Last());
+				Form dialog = Application.OpenForms.Cast<Form>().Last();
+				dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+				dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
 			};
 			timer.Start();
+			button.PerformClick();
 		}
 
 		static void PressKeys(Control control, Keys keys)
@@ -95,12 +99,7 @@ namespace LayoutApp.Tests
 			string editor = Path.Combine(Path.GetTempPath(), "editor-" + Guid.NewGuid());
 			File.WriteAllText(editor, "");
 			AppPreferencesForm form = Open(AppPreferencesForm.kAppsPrefsPaneIndex);
-			WhenDialogShows(dialog =>
-			{
-				dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = editor;
-				dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-			});
-			Find<Button>(form, "textButton").PerformClick();
+			PickFile(Find<Button>(form, "textButton"), editor);
 			Assert.Equal(editor, Find<Label>(form, "text_editor_filename").Text);
 			Close(form);
 			File.Delete(editor);
@@ -123,14 +122,20 @@ namespace LayoutApp.Tests
 			Assert.Equal(150, Preferences.getPreferenceInt(PreferenceConstants.AutorecoverOnOpenTimerInterval));
 		}
 
+		/// <summary>Leaving the period box is refused while it is no number or under a second.</summary>
 		[Fact]
 		public void AutoSaveIntervalMustBeAtLeastASecond()
 		{
-			int seconds;
-			Assert.False(BackupPrefsForm.TryGetInterval("ten", out seconds));
-			Assert.False(BackupPrefsForm.TryGetInterval((0.001).ToString(), out seconds));
-			Assert.True(BackupPrefsForm.TryGetInterval((1.5).ToString(), out seconds));
-			Assert.Equal(90, seconds);
+			AppPreferencesForm form = Open(AppPreferencesForm.kBackupPrefsPaneIndex);
+			TextBox period = Find<TextBox>(form, "periodEdt");
+			Assert.Equal(new[] { true, true, false }, new[] { "ten", (0.001).ToString(), (1.5).ToString() }.Select(text =>
+			{
+				period.Text = text;
+				CancelEventArgs leave = new CancelEventArgs();
+				typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(period, new object[] { leave });
+				return leave.Cancel;
+			}));
+			Close(form);
 		}
 
 		[Fact]

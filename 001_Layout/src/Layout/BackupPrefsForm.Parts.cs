@@ -19,7 +19,7 @@ namespace layout
 		/// The auto-save period in minutes, in the current culture, as whole seconds: at least one
 		/// second and no more than an int holds.
 		/// </summary>
-		internal static bool TryGetInterval(string minutesText, out int seconds)
+		private static bool TryGetInterval(string minutesText, out int seconds)
 		{
 			double minutes;
 			seconds = 0;

@@ -66,15 +66,6 @@ namespace layout
 				return new Bitmap(image);
 		}
 
-		/// <summary>Shows the image file on the image tab and keeps its path for the next runs.</summary>
-		internal void ChooseImage(string path)
-		{
-			imageTab_colorImagePanel.Image = LoadImage(path);
-			m_imageChooserImageLoaded = true;
-			Directory.CreateDirectory(s_settingsFolder);
-			File.WriteAllText(ChooserImageFile, path);
-		}
-
 		/// <summary>The named colours of the system's colour table (not the user-interface colours).</summary>
 		private void FillColorList()
 		{
@@ -214,13 +205,18 @@ namespace layout
 			this.m_modifyingInternal = false;
 		}
 
+		/// <summary>Shows the image file chosen on the image tab and keeps its path for the next runs.</summary>
 		private void chooseImageBtn_Click(object sender, EventArgs e)
 		{
 			using (OpenFileDialog dialog = new OpenFileDialog())
 			{
 				dialog.Filter = "Images|*.bmp;*.gif;*.jpg;*.jpeg;*.png;*.tif;*.tiff|All files|*.*";
-				if (dialog.ShowDialog() == DialogResult.OK)
-					this.ChooseImage(dialog.FileName);
+				if (dialog.ShowDialog() != DialogResult.OK)
+					return;
+				this.imageTab_colorImagePanel.Image = LoadImage(dialog.FileName);
+				this.m_imageChooserImageLoaded = true;
+				Directory.CreateDirectory(s_settingsFolder);
+				File.WriteAllText(this.ChooserImageFile, dialog.FileName);
 			}
 		}
 
