@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Drawing;
 using System.IO;
 using System.Text.RegularExpressions;
@@ -73,8 +72,7 @@ namespace layout
 		{
 			DocForm docForm = new DocForm(Document.New(model));
 			docForm.MdiParent = this;
-			// Filled rather than maximized: Mono shows a maximized child's menu bar as a copy of
-			// the menu, which later shortcut and check changes do not reach.
+			// Filled, not maximized: Mono's menu bar over a maximized child is a copy that misses later changes.
 			docForm.FormBorderStyle = FormBorderStyle.None;
 			docForm.Dock = DockStyle.Fill;
 			docForm.Show();
