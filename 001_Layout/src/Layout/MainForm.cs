@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Drawing;
 using System.IO;
 using System.Text.RegularExpressions;
@@ -73,7 +72,9 @@ namespace layout
 		{
 			DocForm docForm = new DocForm(Document.New(model));
 			docForm.MdiParent = this;
-			docForm.WindowState = FormWindowState.Maximized;
+			// Filled, not maximized: Mono's menu bar over a maximized child is a copy that misses later changes.
+			docForm.FormBorderStyle = FormBorderStyle.None;
+			docForm.Dock = DockStyle.Fill;
 			docForm.Show();
 			return docForm;
 		}
@@ -150,6 +151,8 @@ namespace layout
 				AppPreferencesForm form = m_appPreferencesForm;
 				m_appPreferencesForm = null;
 				form.Close();
+				// The main window takes the keys again (Mono does not activate the owner itself).
+				Activate();
 			}
 		}
 
@@ -162,12 +165,6 @@ namespace layout
 		/// <summary>The tip-of-the-day window is not part of the program: nothing is shown.</summary>
 		public void StartTOTDForm()
 		{
-		}
-
-		public static void CloseWelcomeWindow()
-		{
-			if (s_welcomeDialog != null)
-				s_welcomeDialog.Close();
 		}
 
 		public static void DestroyWelcomeWindow()
