@@ -1,7 +1,8 @@
-// Stand-in for the native layout engine's reading of document files, as far as the scrapbooks
-// inspector opens them: a plain text file, one line per page ("page <name>") and per shape on the
-// page before it ("shape <x> <y> <width> <height> <text>", inches), optionally "size <width>
-// <height>". The scrapbooks that come with the program are in the Scrapbooks folder beside it.
+// Stand-in for the native layout engine's reading of document files (opened as documents, as
+// templates and by the scrapbooks inspector; Files.cs writes them): a plain text file, one line
+// per page ("page <name>") and per shape on the page before it ("shape <x> <y> <width> <height>
+// <text>", inches), optionally "size <width> <height>". The scrapbooks that come with the program
+// are in the Scrapbooks folder beside it.
 using System;
 using System.Globalization;
 using System.IO;
