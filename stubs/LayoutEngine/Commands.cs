@@ -1,5 +1,5 @@
 // Stand-in for the native engine's menu commands (dorviza::ui::Command): a command runs its action
-// and tells whether it is enabled and checked now.
+// and tells whether it is enabled and checked now; the last reference given back frees it.
 using System;
 using System.Runtime.InteropServices;
 
@@ -26,6 +26,15 @@ namespace dorviza.ui
 		private Impl Target
 		{
 			get { return (Impl)GCHandle.FromIntPtr(impl_).Target; }
+		}
+
+		public void Release()
+		{
+			if (--refs > 0)
+				return;
+			GCHandle.FromIntPtr(impl_).Free();
+			fixed (Command* self = &this)
+				Marshal.FreeHGlobal((IntPtr)self);
 		}
 
 		public void Execute() { Target.Execute(); }

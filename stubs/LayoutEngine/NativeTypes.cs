@@ -50,7 +50,6 @@ namespace dorviza.ui
 	{
 		public int refs;
 		public void AddRef() { refs++; }
-		public void Release() { refs--; }
 	}
 }
 

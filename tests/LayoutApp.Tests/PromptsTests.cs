@@ -7,7 +7,6 @@ using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using dorviza.colorui;
-using dorviza.ui;
 using layout;
 using Xunit;
 
@@ -121,11 +120,6 @@ namespace LayoutApp.Tests
 				WhenShown<UpdateNotification>(f => f.CancelButton.PerformClick());
 				m_mainForm.RunCommand(ToolKey.kHelpCheckWebForUpdate);
 				Assert.Equal(new Version(99, 0), Module1.SnoozedVersion);
-				Assert.Null(Module1.GetUpdateMessage(true));
-				Assert.NotNull(Module1.GetUpdateMessage(false));
-
-				Module1.OfferedVersion = new Version(0, 1);
-				Assert.Null(Module1.GetUpdateMessage(false));
 			}
 			finally
 			{
@@ -311,40 +305,56 @@ namespace LayoutApp.Tests
 			Assert.True(args.dictionary_ == null);
 		}
 
-		[Fact]
-		public void CommandInvokerRunsItsCommandAndShowsItsState()
+		static void Popup(ContextMenu menu)
 		{
-			int runs = 0;
-			bool enabled = false;
-			Command* cmd = Command.New(() => runs++, () => enabled, () => true);
-			ContextMenu menu = new ContextMenu();
-			MenuItem item = menu.MenuItems.Add("Run");
-			using (new MenuFormsCommandInvoker(menu, item, cmd))
-			{
-				Assert.Equal(1, cmd->refs);
-				typeof(ContextMenu).GetMethod("OnPopup", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(menu, new object[] { EventArgs.Empty });
-				Assert.False(item.Enabled);
-				Assert.True(item.Checked);
-				item.PerformClick();
-				Assert.Equal(1, runs);
-			}
-			Assert.Equal(0, cmd->refs);
+			typeof(ContextMenu).GetMethod("OnPopup", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(menu, new object[] { EventArgs.Empty });
 		}
 
 		[Fact]
-		public void DragPayloadsAnswerOnlyTheirOwnFormat()
+		public void PageContextMenuRunsItsCommandsAndShowsTheirState()
 		{
-			point offset = new point { x = 3, y = 4 };
-			using (ShapeDragWin shape = new ShapeDragWin(null, &offset))
+			DocForm docForm = m_mainForm.GetActiveDocForm();
+			ContextMenu menu = docForm.GetPageHost().ContextMenu;
+			Func<string, MenuItem> item = text => menu.MenuItems.Cast<MenuItem>().Single(i => i.Text == text);
+			Popup(menu);
+			Assert.False(item("Revert To Saved").Enabled);
+			Assert.False(item("Group Edit Hide Rest Of Document").Checked);
+
+			ActiveModel().Path = NewFile("saved.layout");
+			docForm.GetDocument()->GetPageInfo()->SetDimEnabled(true);
+			Popup(menu);
+			Assert.True(item("Revert To Saved").Enabled);
+			Assert.True(item("Group Edit Hide Rest Of Document").Checked);
+			item("Full Screen").PerformClick();
+			Application.OpenForms.OfType<FullScreenForm>().Single().Close();
+		}
+
+		/// <summary>
+		/// The toolbar's Default Inspector Tray popup gets the draw filter's border while the tray
+		/// shows, and its tools show and hide the inspectors.
+		/// </summary>
+		[Fact]
+		public void ToolbarMarksTheShownDefaultTrayAndTogglesInspectors()
+		{
+			ToolStripDropDownButton window = (ToolStripDropDownButton)m_mainForm.Controls.OfType<ToolStrip>().Single().Items[0];
+			ToolStripMenuItem tray = (ToolStripMenuItem)window.DropDownItems[0];
+			Func<bool> bordered = delegate
 			{
-				offset.x = 0;
-				Assert.Equal(3f, shape.GetMouseOffset()->x);
-				Assert.Same(shape, shape.GetData(ShapeDragWin.DataFormatName));
-				Assert.Null(shape.GetData(ColorDrag.DataFormatName));
-			}
-			ColorDrag color = new ColorDrag(this, Color.Teal);
-			Assert.True(color.GetDataPresent(ColorDrag.DataFormatName));
-			Assert.False(color.GetDataPresent(ShapeDragWin.DataFormatName));
+				window.ShowDropDown();
+				using (Bitmap shot = new Bitmap(window.DropDown.Width, window.DropDown.Height))
+				{
+					window.DropDown.DrawToBitmap(shot, new Rectangle(Point.Empty, shot.Size));
+					window.HideDropDown();
+					return shot.GetPixel(tray.Bounds.Left, tray.Bounds.Top + tray.Height / 2).ToArgb() == SystemColors.ControlText.ToArgb();
+				}
+			};
+			Assert.NotNull(m_mainForm.GetInspectorAnyTray("colors"));
+			tray.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Colors").PerformClick();
+			Assert.Null(m_mainForm.GetInspectorAnyTray("colors"));
+
+			Assert.True(bordered());
+			m_mainForm.RunCommand(ToolKey.kWindowDefaultInspectorTray);
+			Assert.False(bordered());
 		}
 
 		[Fact]

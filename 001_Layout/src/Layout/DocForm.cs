@@ -12,6 +12,7 @@ namespace layout
 		private Document* m_docP;
 		private PageViewController* m_controllerP;
 		private PageEditPanel m_pagePanel;
+		private dorviza.ui.ContextMenuHandlerPanel m_pageHost;
 
 		public DocForm(Document* docP)
 		{
@@ -20,7 +21,10 @@ namespace layout
 			m_pagePanel.Dock = DockStyle.Fill;
 			m_pagePanel.BackColor = SystemColors.AppWorkspace;
 			m_pagePanel.Resize += delegate { m_pagePanel.SetScale(m_pagePanel.CalcScale(true)); };
-			Controls.Add(m_pagePanel);
+			m_pageHost = new dorviza.ui.ContextMenuHandlerPanel();
+			m_pageHost.Dock = DockStyle.Fill;
+			m_pageHost.Controls.Add(m_pagePanel);
+			Controls.Add(m_pageHost);
 			m_controllerP = PageViewController.New(docP, m_pagePanel);
 			m_pagePanel.SetPage(m_controllerP->GetPage());
 			Text = docP->Model.Title;
@@ -29,6 +33,12 @@ namespace layout
 		public Document* GetDocument()
 		{
 			return m_docP;
+		}
+
+		/// <summary>The panel around the page, which shows the page's context menu.</summary>
+		public dorviza.ui.ContextMenuHandlerPanel GetPageHost()
+		{
+			return m_pageHost;
 		}
 
 		public PageViewController* GetPageViewController()

@@ -33,6 +33,7 @@ namespace layout
 			m_inspectorFactory = CreateInspectorFactory();
 			m_inspectorManager = new InspectorManager(m_inspectorFactory);
 			InitInspectors();
+			BuildToolbar();
 			MdiChildActivate += MainForm_MdiChildActivate;
 			OpenDocument(new DocumentModel());
 		}
@@ -73,6 +74,7 @@ namespace layout
 		{
 			DocForm docForm = new DocForm(Document.New(model));
 			docForm.MdiParent = this;
+			AddPageContextMenu(docForm);
 			docForm.WindowState = FormWindowState.Maximized;
 			docForm.Show();
 			return docForm;
