@@ -13,7 +13,7 @@ namespace layout
 	public class LayerModel
 	{
 		public string Name;
-		public bool Visible = true, Locked, Shared;
+		public bool Visible = true, Locked;
 		public LayerModel(string name) { Name = name; }
 	}
 

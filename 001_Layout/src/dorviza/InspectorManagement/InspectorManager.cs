@@ -20,11 +20,6 @@ namespace Dorviza.InspectorManagement
 			m_factory = factory;
 		}
 
-		public IInspectorFactory Factory
-		{
-			get { return m_factory; }
-		}
-
 		public List<ucInspectorTray> Trays
 		{
 			get { return m_trays; }
