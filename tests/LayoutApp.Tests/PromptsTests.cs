@@ -68,7 +68,7 @@ namespace LayoutApp.Tests
 		string NewFile(string name)
 		{
 			string path = Path.Combine(m_dir, name);
-			File.WriteAllText(path, "saved");
+			File.WriteAllText(path, "page Saved\n");
 			return path;
 		}
 
