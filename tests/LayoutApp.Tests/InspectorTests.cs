@@ -320,9 +320,11 @@ namespace LayoutApp.Tests
 		/// <summary>
 		/// A click on the Name column sorts the tags by name, folders first and the tags in a
 		/// folder too; a second click reverses the order, and the order is kept in the preferences.
+		/// Another column keeps the order: visibility (descending) puts the hidden tag last, then
+		/// first; line style (ascending) puts the tag of the highest dash style last, then first.
 		/// </summary>
 		[Fact]
-		public void TagListSortsByName()
+		public void TagListSortsByEachColumn()
 		{
 			ListView tags = Open<ListView>("skpModel", "tagsListView");
 			SKPTagSettings settings = Field<SKPTagSettings>(Field<SKPLayoutSettings>(Form("skpModel"), "m_pSKPLayoutSettings"), "m_pSKPTagSettings");
@@ -331,6 +333,15 @@ namespace LayoutApp.Tests
 			Call(settings, "tagsListView_ColumnClick", tags, new ColumnClickEventArgs(1));
 			Assert.Equal(new[] { "Walls", "Interior", "Exterior", "Untagged", "Roof", "Hidden lines", "Furniture" }, tags.Items.Cast<TagTreeListItem>().Select(i => i.GetName()));
 			Assert.Equal(new object[] { 1, (int)SortOrder.Descending }, new[] { Preferences.s_values[PreferenceConstants.TagSortColumnInt], Preferences.s_values[PreferenceConstants.TagSortOrderInt] });
+			Func<int, string[]> sortBy = column =>
+			{
+				Call(settings, "tagsListView_ColumnClick", tags, new ColumnClickEventArgs(column));
+				return tags.Items.Cast<TagTreeListItem>().Select(i => i.GetName()).ToArray();
+			};
+			Assert.Equal("Hidden lines", sortBy(0)[6]);
+			Assert.Equal("Hidden lines", sortBy(0)[3]);
+			Assert.Equal("Furniture", sortBy(2)[6]);
+			Assert.Equal("Furniture", sortBy(2)[3]);
 			Preferences.s_values.Remove(PreferenceConstants.TagSortColumnInt);
 			Preferences.s_values.Remove(PreferenceConstants.TagSortOrderInt);
 		}

@@ -254,26 +254,6 @@ namespace LayoutApp.Tests
 			Assert.Equal("second", File.ReadAllText(Path.Combine(folder, "sub", "b.txt")));
 		}
 
-		[Fact]
-		public void TagComparatorsOrderByEachColumnBothWays()
-		{
-			TagListViewItem a = new TagListViewItem(1, "beta", new DashPattern { style = 2 }, 1, 1, Color.Black, true);
-			TagListViewItem b = new TagListViewItem(2, "Alpha", new DashPattern { style = 1 }, 3, 1, Color.Black, false);
-			TagListViewItem c = new TagListViewItem(3, "gamma", new DashPattern { style = 1 }, 2, 1, Color.Black, true);
-			Func<IComparer, string> order = comparer =>
-			{
-				ArrayList items = new ArrayList { a, b, c };
-				items.Sort(comparer);
-				return string.Join(",", items.Cast<TagListViewItem>().Select(i => i.GetPid()));
-			};
-			Assert.Equal("2,1,3", order(new NameComparator(true)));
-			Assert.Equal("3,1,2", order(new NameComparator(false)));
-			Assert.Equal("3,2,1", order(new LineStyleComparator(true)));
-			Assert.Equal("1,2,3", order(new LineStyleComparator(false)));
-			Assert.StartsWith("2,", order(new VisibilityComparator(true)));
-			Assert.EndsWith(",2", order(new VisibilityComparator(false)));
-		}
-
 		/// <summary>Raises Application's modal event as a modal loop does (Mono's loop raises none).</summary>
 		static void RaiseThreadModal(string name)
 		{

@@ -5,22 +5,11 @@ namespace layout
 		/// <summary>By dash style, then by line width.</summary>
 		public int Compare(object x, object y)
 		{
-			int order = Style(x).style.CompareTo(Style(y).style);
+			TagTreeListItem left = (TagTreeListItem)x, right = (TagTreeListItem)y;
+			int order = left.GetStipple().style.CompareTo(right.GetStipple().style);
 			if (order == 0)
-				order = Width(x).CompareTo(Width(y));
+				order = left.GetWidth().CompareTo(right.GetWidth());
 			return sort_ascending_ ? order : -order;
-		}
-
-		private static DashPattern Style(object item)
-		{
-			TagListViewItem tag = item as TagListViewItem;
-			return tag != null ? tag.GetStipple() : ((TagTreeListItem)item).GetStipple();
-		}
-
-		private static double Width(object item)
-		{
-			TagListViewItem tag = item as TagListViewItem;
-			return tag != null ? tag.GetWidth() : ((TagTreeListItem)item).GetWidth();
 		}
 	}
 }

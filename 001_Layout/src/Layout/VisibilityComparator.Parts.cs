@@ -5,14 +5,8 @@ namespace layout
 		/// <summary>Hidden tags before visible ones (ascending).</summary>
 		public int Compare(object x, object y)
 		{
-			int order = Visible(x).CompareTo(Visible(y));
+			int order = ((TagTreeListItem)x).GetVisible().CompareTo(((TagTreeListItem)y).GetVisible());
 			return sort_ascending_ ? order : -order;
-		}
-
-		private static bool Visible(object item)
-		{
-			TagListViewItem tag = item as TagListViewItem;
-			return tag != null ? tag.GetVisible() : ((TagTreeListItem)item).GetVisible();
 		}
 	}
 }

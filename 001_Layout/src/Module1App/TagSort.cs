@@ -155,8 +155,7 @@ internal partial class Module1
     /// </summary>
     internal static int amne(layout.TagTreeListItem left, layout.TagTreeListItem right, bool ascending)
     {
-        int order = string.Compare(left.GetName(), right.GetName(), StringComparison.CurrentCultureIgnoreCase);
-        return ascending ? order : -order;
+        return new layout.NameComparator(ascending).Compare(left, right);
     }
 
     /// <summary>
