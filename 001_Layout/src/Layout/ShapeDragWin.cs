@@ -26,7 +26,7 @@ using System.ComponentModel;
 /// <summary>
 /// Drag payload for a shape; it answers only its own format name and hands itself back as the data.
 /// </summary>
-unsafe internal partial class ShapeDragWin:  DataObject, IDisposable
+unsafe internal class ShapeDragWin:  DataObject, IDisposable
 {
     public   unsafe Entity* GetEntity()
     {

@@ -6,7 +6,7 @@ namespace layout
 	/// List row that holds one drawing tag's pid, dash pattern, width, scale, colour and
 	/// visibility, exposed only through getters.
 	/// </summary>
-	internal partial class TagListViewItem : ListViewItem
+	internal class TagListViewItem : ListViewItem
 	{
         public long GetPid()
         {
