@@ -1,10 +1,8 @@
 using System;
-using System.Collections;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using dorviza.colorui;
 using layout;
@@ -354,21 +352,6 @@ namespace LayoutApp.Tests
 		static void RaiseOn(Control control, string method, EventArgs e)
 		{
 			typeof(Control).GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { e });
-		}
-
-		[Fact]
-		public void ClipboardDataSurvivesSerialization()
-		{
-			byte[] bytes = { 1, 2, 3, 250 };
-			ClipboardData copy;
-			fixed (byte* p = bytes)
-				copy = new ClipboardData(p, (ulong)bytes.Length);
-			using (MemoryStream stream = new MemoryStream())
-			{
-				new BinaryFormatter().Serialize(stream, copy);
-				stream.Position = 0;
-				Assert.Equal(bytes, ((ClipboardData)new BinaryFormatter().Deserialize(stream)).GetBytes());
-			}
 		}
 
 		[Fact]

@@ -13,7 +13,7 @@ namespace layout
     /// defeats the whole purpose!
     /// </summary>
     [Serializable]
-    internal partial class ClipboardData : ISerializable
+    internal class ClipboardData : ISerializable
     {
         /// <summary>
         /// Deserialization constructor required by ISerializable. The key names must match those
