@@ -32,6 +32,7 @@ namespace layout
 			m_inspectorFactory = CreateInspectorFactory();
 			m_inspectorManager = new InspectorManager(m_inspectorFactory);
 			InitInspectors();
+			BuildToolbar();
 			MdiChildActivate += MainForm_MdiChildActivate;
 			OpenDocument(new DocumentModel());
 		}
@@ -72,6 +73,7 @@ namespace layout
 		{
 			DocForm docForm = new DocForm(Document.New(model));
 			docForm.MdiParent = this;
+			AddPageContextMenu(docForm);
 			// Filled, not maximized: Mono's menu bar over a maximized child is a copy that misses later changes.
 			docForm.FormBorderStyle = FormBorderStyle.None;
 			docForm.Dock = DockStyle.Fill;
