@@ -163,13 +163,14 @@ namespace LayoutApp.Tests
 		{
 			m_main.OpenFile(WriteDocument(m_dir, "Report"), null, MainForm.kOpenFile_Normal);
 			bool refused = false;
-			WhenShown<SaveAsTemplateForm>(f => true, form =>
+			WhenShown<SaveAsTemplateForm>(f => f.ActiveControl != null, form =>
 			{
-				TextBox name = Get<TextBox>(form, "templateNameEdt");
-				name.Focus();
-				refused = !form.ValidateChildren();
-				name.Text = "Plan";
-				Get<Button>(form, "okBtn").PerformClick();
+				// A click on OK first takes the focus from the name box, which keeps it while empty.
+				Button ok = Get<Button>(form, "okBtn");
+				refused = Get<TextBox>(form, "templateNameEdt").Focused && !ok.Focus();
+				Get<TextBox>(form, "templateNameEdt").Text = "Plan";
+				if (ok.Focus())
+					ok.PerformClick();
 			});
 
 			m_main.RunCommand(ToolKey.kFileSaveAsTemplate);
