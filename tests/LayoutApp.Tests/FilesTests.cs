@@ -159,6 +159,19 @@ namespace LayoutApp.Tests
 		}
 
 		[Fact]
+		public void AFileInUseIsOpenedAsAnUntitledCopyWhenAsked()
+		{
+			string path = WriteDocument(m_dir, "Report");
+			WhenShown<LockedFileForm>(f => true, form => form.yes_button_.PerformClick());
+			using (File.Open(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+				Assert.True(m_main.OpenFile(path, null, MainForm.kOpenFile_Normal));
+
+			Assert.Null(ActiveModel.Path);
+			Assert.Equal("Detail", ActiveModel.Pages[1].Entities[0].Text);
+			Assert.Empty(DocumentFile.GetRecentFiles());
+		}
+
+		[Fact]
 		public void SaveAsTemplateRefusesAnEmptyNameThenWritesTheTemplate()
 		{
 			m_main.OpenFile(WriteDocument(m_dir, "Report"), null, MainForm.kOpenFile_Normal);

@@ -185,7 +185,6 @@ namespace LayoutApp.Tests
 			Assert.Equal(DialogResult.No, Answer<PromptUnlockGroupForm>("ungroupBtn").DialogResult);
 			Assert.Equal(DialogResult.OK, Answer<PromptMakeLayerVisibleForm>("okBtn").DialogResult);
 			Assert.Equal(DialogResult.No, Answer<PromptMakeLayerVisibleForm>("cancelBtn").DialogResult);
-			Assert.Equal(DialogResult.OK, Answer<LockedFileForm>("yes_button_").DialogResult);
 			Assert.Equal(DialogResult.Cancel, Answer<DontShowAgainForm>("cancel_button_").DialogResult);
 
 			PromptAutoTextDeleteForm autoText = new PromptAutoTextDeleteForm();

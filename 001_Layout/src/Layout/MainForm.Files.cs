@@ -53,6 +53,20 @@ namespace layout
 			}
 		}
 
+		/// <summary>Whether the file can't be opened for writing: it is read-only, or in use.</summary>
+		private static bool IsLocked(string path)
+		{
+			try
+			{
+				File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+				return false;
+			}
+			catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+			{
+				return true;
+			}
+		}
+
 		private void OpenFileCommand()
 		{
 			using (OpenFileDialog dialog = new OpenFileDialog())

@@ -103,13 +103,24 @@ namespace layout
 		/// <summary>
 		/// Opens the file in a new document window; false when it does not exist or can't be read
 		/// (then a message says why). A file opened as itself becomes the newest recent file; a
-		/// template (kOpenFile_Template) or a recovered file (kOpenFile_Recovered) gives an untitled
-		/// document with its content.
+		/// template (kOpenFile_Template), a recovered file (kOpenFile_Recovered) or, when the user
+		/// agrees, a file that is locked or in use gives an untitled document with its content.
 		/// </summary>
 		public bool OpenFile(string path, string templatePath, int openMode)
 		{
 			if (!File.Exists(path))
 				return false;
+			if (openMode == kOpenFile_Normal && IsLocked(path))
+			{
+				using (LockedFileForm form = new LockedFileForm())
+				{
+					form.infoTB.Text = path + Module1.uwm(" is locked or in use elsewhere, so it can't be saved. Open a copy of it?");
+					form.picture_box_.Image = SystemIcons.Warning.ToBitmap();
+					if (form.ShowDialog(this) != DialogResult.OK)
+						return false;
+				}
+				openMode = kOpenFile_Template;
+			}
 			Document* doc = Module1.OpenDocumentFile(path);
 			if (doc == null)
 			{
