@@ -168,7 +168,7 @@ namespace layout
 			using (PageSetupDialog dialog = new PageSetupDialog())
 			{
 				dialog.Document = GetPrintDocument();
-				TryPrinting(() => dialog.ShowDialog(this) == DialogResult.OK);
+				dialog.ShowDialog(this);
 			}
 		}
 
@@ -185,10 +185,10 @@ namespace layout
 				dialog.AllowSomePages = true;
 				document.PrinterSettings.MinimumPage = document.PrinterSettings.FromPage = 1;
 				document.PrinterSettings.MaximumPage = document.PrinterSettings.ToPage = docForm.GetDocument()->Model.Pages.Count;
-				if (TryPrinting(() => dialog.ShowDialog(this) == DialogResult.OK))
+				if (dialog.ShowDialog(this) == DialogResult.OK)
 				{
 					document.PrintController = new SafePrintController();
-					TryPrinting(() => { document.Print(); return true; });
+					document.Print();
 				}
 			}
 		}
@@ -200,21 +200,7 @@ namespace layout
 			using (PrintPreviewDialog dialog = new PrintPreviewDialog())
 			{
 				dialog.Document = GetPrintDocument();
-				TryPrinting(() => dialog.ShowDialog(this) == DialogResult.OK);
-			}
-		}
-
-		/// <summary>Runs a printing step; without a printer the framework's message is shown instead.</summary>
-		private bool TryPrinting(Func<bool> step)
-		{
-			try
-			{
-				return step();
-			}
-			catch (InvalidPrinterException ex)
-			{
-				MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-				return false;
+				dialog.ShowDialog(this);
 			}
 		}
 
@@ -222,11 +208,6 @@ namespace layout
 		private void PrintDocument_BeginPrint(object sender, PrintEventArgs e)
 		{
 			m_printDocForm = GetActiveDocForm();
-			if (m_printDocForm == null)
-			{
-				e.Cancel = true;
-				return;
-			}
 			PrinterSettings settings = m_printDocument.PrinterSettings;
 			bool some = settings.PrintRange == PrintRange.SomePages;
 			m_printPage = some ? settings.FromPage - 1 : 0;

@@ -29,12 +29,10 @@ namespace layout
 			m_recentFilesImageList = new ArrayList();
 			m_recoveredFileNames = new StringCollection();
 			m_recoveredFilesImageList = new ArrayList();
-			m_initializing = true;
 			InitializeComponent();
 			alwaysUseCB.Checked = DocumentFile.DefaultTemplate != null;
 			if (openMode == kOpenMode_MRUFiles)
 				tabControl.SelectedTab = filesTab;
-			m_initializing = false;
 		}
 
 		/// <summary>
