@@ -197,14 +197,6 @@ namespace LayoutApp.Tests
 			Assert.Equal("Detail", scrapbook.Pages[1].Entities[0].Text);
 		}
 
-		/// <summary>The export dialog, with the file dialog's answer put in its place.</summary>
-		static void ChooseExportFile(ImageExportForm form, string folder, string name)
-		{
-			Set(form, "root_export_folder_", folder);
-			Set(form, "root_export_file_name_", name);
-			Get<CheckBox>(form, "viewImageCheckBox").Checked = false;
-		}
-
 		[Fact]
 		public void ExportImagesWritesTheChosenPagesAtTheChosenSize()
 		{
@@ -215,7 +207,10 @@ namespace LayoutApp.Tests
 				range.PageRangeText = "1-2";
 				range.RangeIsAll = false;
 				Get<TextBox>(form, "sizeWidthEdit").Text = "1100";
-				ChooseExportFile(form, m_dir, "Plan");
+				// The file dialog's answer, put in its place; the images are not opened afterwards.
+				Set(form, "root_export_folder_", m_dir);
+				Set(form, "root_export_file_name_", "Plan");
+				Get<CheckBox>(form, "viewImageCheckBox").Checked = false;
 				Call(form, "StartExport");
 			});
 
