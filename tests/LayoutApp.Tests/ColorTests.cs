@@ -282,7 +282,7 @@ namespace LayoutApp.Tests
 			using (Form target = new Form())
 			{
 				target.StartPosition = FormStartPosition.Manual;
-				// the bottom-right corner of the screen, where the other test programs' windows don't go
+				// the bottom-right corner of the screen
 				target.Location = new Point(1180, 940);
 				target.Size = new Size(90, 70);
 				target.BackColor = Color.FromArgb(30, 160, 90);
