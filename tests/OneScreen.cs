@@ -18,7 +18,6 @@ namespace System.Runtime.CompilerServices
 internal static class OneScreen
 {
 	private static FileStream s_lock;
-	private static IntPtr s_display;
 
 	[DllImport("libc")]
 	private static extern int flock(int fd, int operation);
@@ -31,7 +30,7 @@ internal static class OneScreen
 	{
 		s_lock = new FileStream(Path.Combine(Path.GetTempPath(), "layout-tests.screen"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
 		flock((int)s_lock.SafeFileHandle.DangerousGetHandle(), 2);
-		for (int i = 0; i < 100 && (s_display = XOpenDisplay(IntPtr.Zero)) == IntPtr.Zero; i++)
+		for (int i = 0; i < 100 && XOpenDisplay(IntPtr.Zero) == IntPtr.Zero; i++)
 			Thread.Sleep(100);
 	}
 }
