@@ -98,12 +98,8 @@ namespace GeoStarCore
         public int LayerCount { get { return Layers.Count; } }
         public ILayer get_Layer(int index) { return Layers[index]; }
         public ISpatialReference SpatialReference { get; set; } = new SpatialReferenceClass();
-        /// <summary>Detaches every surround (legend, scale bar...) from this map.</summary>
-        public void RemoveAllMapSurround()
-        {
-            foreach (var s in Surrounds.ToList()) s.Map = null;
-            Surrounds.Clear();
-        }
+        /// <summary>Empties this map's list of surrounds (legend, scale bar...); each surround keeps its map.</summary>
+        public void RemoveAllMapSurround() { Surrounds.Clear(); }
         /// <summary>The extent of all features of all layers.</summary>
         public IEnvelope FullExtent
         {
