@@ -145,7 +145,12 @@ namespace GeoStarCore
         public GeoMapBorder MapBorder { get; set; }
         public IGeoStandardBorder StandardBorder { get; set; }
         public void AddMapSurroundFrame(MapSurroundFrame frame) { SurroundFrames.Add(frame); }
-        public void DeleteMapSurroundFrame(MapSurroundFrame frame) { SurroundFrames.Remove(frame); }
+        /// <summary>Removes the frame and takes its surround off the map's list (the surround keeps its map).</summary>
+        public void DeleteMapSurroundFrame(MapSurroundFrame frame)
+        {
+            SurroundFrames.Remove(frame);
+            (Map as MapClass)?.Surrounds.Remove(frame?.MapSurround);
+        }
         public int MapSurroundFrameCount { get { return SurroundFrames.Count; } }
         public IMapSurroundFrame GetMapSurroundFrame(int index) { return SurroundFrames[index]; }
         public int Count { get { return Grids.Count; } }

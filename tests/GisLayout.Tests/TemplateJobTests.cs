@@ -28,6 +28,7 @@ namespace GisLayout.Tests
             Assert.Equal(297, Page.PageData.Width);
             Assert.Equal("制图单位", TextOf("制图单位"));
             Assert.NotNull(Surround<IGeoNorthArrow>());
+            Assert.Same(Page.MapFrame.Map, Surround<IGeoScaleBar>().Map);
         }
 
         [Fact]
@@ -75,6 +76,17 @@ namespace GisLayout.Tests
                 Assert.Equal("MapTitle", row.Cells["CellName"].Value);
                 f.Close();
             });
+        }
+
+        [Fact]
+        public void ADeletedElementIsLeftOutOfTheSavedTemplate()
+        {
+            m_host.Click("Layout.InsertThreeNorth");
+            m_host.Select(Page.Elements.Last());
+            m_host.PressDelete();
+            string path = Temp("gislayout-deleted.gst");
+            Dialogs.Answer(() => m_host.Click("Layout.SaveAs"), Dialogs.File(path));
+            Assert.DoesNotContain("GeoThreeNorthLineClass", File.ReadAllText(path));
         }
 
         [Fact]
