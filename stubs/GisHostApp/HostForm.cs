@@ -28,6 +28,7 @@ namespace GisHostApp
         {
             Text = "GIS 桌面 (宿主替身)";
             Size = new Size(1280, 860);
+            StartPosition = FormStartPosition.Manual;
             m_canvas.Dock = DockStyle.Fill;
             m_canvas.Paint += (s, e) => Draw(e.Graphics);
             m_canvas.MouseDown += OnDown;
@@ -47,7 +48,12 @@ namespace GisHostApp
             tools.Items.Insert(0, m_viewBox);
             Controls.Add(tools);
             var menu = new MenuStrip();
-            foreach (CommandControlClass c in bands["MainMenu"].Controls) menu.Items.Add(Item(c, true));
+            foreach (CommandPopupClass p in bands["MainMenu"].Controls)
+            {
+                var top = new ToolStripMenuItem(p.Caption);
+                foreach (CommandControlClass c in p.Controls) Group(top, c.Name).DropDownItems.Add(Item(c, true));
+                menu.Items.Add(top);
+            }
             Controls.Add(menu);
             MainMenuStrip = menu;
             foreach (CommandControlClass c in bands["View.LayoutBandButton"].Controls) m_pageMenu.Items.Add(Item(c, true));
@@ -56,9 +62,23 @@ namespace GisHostApp
             SyncView();
         }
 
+        static readonly Dictionary<string, string[][]> MenuGroups = new Dictionary<string, string[][]>
+        {
+            { "布局工具", HostSession.Commands }, { "对齐与分布", HostSession.EditCommands }, { "编辑", HostSession.RightCommands.Concat(HostSession.LevelCommands).ToArray() },
+        };
+        /// <summary>A menu command that a band (toolbar or page menu) lists too goes in that band's submenu, so the menu fits on the screen.</summary>
+        static ToolStripMenuItem Group(ToolStripMenuItem menu, string name)
+        {
+            var group = MenuGroups.FirstOrDefault(g => g.Value.Any(c => c[0] == name)).Key;
+            if (group == null) return menu;
+            var sub = menu.DropDownItems.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.Text == group);
+            if (sub == null) menu.DropDownItems.Add(sub = new ToolStripMenuItem(group));
+            return sub;
+        }
+
         ToolStrip Strip(CommandBandClass band)
         {
-            var strip = new ToolStrip();
+            var strip = new ToolStrip { LayoutStyle = ToolStripLayoutStyle.Flow };
             foreach (CommandControlClass c in band.Controls) strip.Items.Add(Item(c, false));
             return strip;
         }
