@@ -91,9 +91,16 @@ namespace GisHostApp
                     break;
                 case TextElementClass text when box != null:
                     var s = text.Symbol;
+                    var at = toScreen(box.XMin, box.YMax);
                     using (var font = new Font(s.Font, Math.Max(1f, (float)(s.Height * 25.4 / 72 * pxPerMM)), GraphicsUnit.Pixel))
                     using (var brush = new SolidBrush(ToColor(s.Color)))
-                        g.DrawString(s.Text, font, brush, toScreen(box.XMin, box.YMax));
+                    using (var path = new GraphicsPath())
+                    {
+                        // Characters Width points wide against their Height, as the symbol measures its size.
+                        path.AddString(s.Text, font.FontFamily, (int)font.Style, font.Size, PointF.Empty, StringFormat.GenericDefault);
+                        path.Transform(new Matrix((float)(s.Width / Math.Max(s.Height, 1)), 0, 0, 1, at.X, at.Y));
+                        g.FillPath(brush, path);
+                    }
                     break;
                 case PictureElementClass pic when box != null && pic.Image != null:
                     var tl = toScreen(box.XMin, box.YMax);
