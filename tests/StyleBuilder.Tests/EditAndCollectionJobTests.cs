@@ -68,9 +68,24 @@ namespace StyleBuilder.Tests
 				{
 					Bitmap before = Preview(form);
 					Control control = Inspector<Control>(form, edit.field);
-					control.GetType().GetProperty(control is CheckBox ? "Checked" : control is TextBox ? "Text" : "Value").SetValue(control, edit.value);
+					var shown = control.GetType().GetProperty(control is CheckBox ? "Checked" : "Text");
+					object old = shown.GetValue(control);
+					// typed letter by letter over the text (the halo length's box holds 0), then the box is left
+					control.Focus();
+					if (control is CheckBox box)
+						box.Checked = (bool)edit.value;
+					else
+						for (int i = 1; i <= edit.value.ToString().Length; i++)
+							control.Text = edit.value.ToString().Substring(0, i);
+					Inspector<Button>(form, "m_color").Focus();
 					Assert.Equal("Undo Change " + edit.name, form.AppInterface.UndoMenuText);
 					Assert.NotSame(before, Preview(form));
+					// the edit is one step to undo
+					form.AppInterface.Undo();
+					form.AppInterface.DoIdleTasks();
+					Assert.Equal(old, shown.GetValue(control));
+					form.AppInterface.Redo();
+					form.AppInterface.DoIdleTasks();
 				}
 				// the colour button: red strokes in the preview
 				Inspector<Button>(form, "m_color").BackColor = Color.Red;

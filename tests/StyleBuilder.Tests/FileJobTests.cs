@@ -65,7 +65,10 @@ namespace StyleBuilder.Tests
 				form.AppInterface.ChangeNumberOfStrokesPerSet(2);
 				form.AppInterface.AddStrokeSetToDocument(40);
 				form.AppInterface.AddStrokeSetToDocument(90);
+				// the name is taken when its box is left
+				Inspector<TextBox>(form, "m_name").Focus();
 				Inspector<TextBox>(form, "m_name").Text = "Pencil";
+				Inspector<CheckBox>(form, "m_depthCue").Focus();
 				Inspector<CheckBox>(form, "m_depthCue").Checked = true;
 				Inspector<NumericUpDown>(form, "m_fadeOut").Value = 2.5m;
 				form.AppInterface.SaveStyleToFile(path);

@@ -6,7 +6,8 @@ namespace StyleBuilderUI
 {
 	/// <summary>
 	/// One control for each setting of the style, bound to the application's one-row table of
-	/// settings: a change goes to the table at once, and the table's changes show here.
+	/// settings: a change goes to the table at once (a typed name or number when its box is left),
+	/// and the table's changes show here.
 	/// </summary>
 	public class SettingsInspector : UserControl
 	{
@@ -39,7 +40,18 @@ namespace StyleBuilderUI
 
 		private static NumericUpDown Number(decimal min, decimal max, int decimals)
 		{
-			return new NumericUpDown { Minimum = min, Maximum = max, DecimalPlaces = decimals };
+			return new NumberBox { Minimum = min, Maximum = max, DecimalPlaces = decimals };
+		}
+
+		// Mono's box misses the first text typed after it wrote its own text again unchanged (0 over
+		// 0): the text is taken as the value when the box is validated as it is left
+		private class NumberBox : NumericUpDown
+		{
+			protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
+			{
+				ValidateEditText();
+				base.OnValidating(e);
+			}
 		}
 
 		// label and value side by side, below the rows before them
@@ -57,7 +69,7 @@ namespace StyleBuilderUI
 		public void Init(ApplicationController controller)
 		{
 			DataTable settings = (DataTable)controller.AppInterface.GetBindingDataSource();
-			Bind(m_name, "Text", settings, "StyleName");
+			m_name.DataBindings.Add("Text", settings, "StyleName", true, DataSourceUpdateMode.OnValidation);
 			Bind(m_color, "BackColor", settings, "StkColor");
 			Bind(m_width, "Text", settings, "StkWidthTxt");
 			Bind(m_dropOut, "Value", settings, "StkDropOutLength");
