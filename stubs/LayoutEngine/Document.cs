@@ -1,7 +1,8 @@
 // Stand-in for the native layout engine's document: an in-memory document of pages, layers and
 // entities with text. The native types the app holds pointers to (Document, PageInfo, Page,
 // Entity, PageViewController) are unmanaged structs; each Document keeps a handle to its managed
-// DocumentModel, which holds the content.
+// DocumentModel, which holds the content (and, in memory that doesn't move, the document's page
+// info and units, so that a model read from a file keeps them in the document opened on it).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -34,8 +35,11 @@ namespace layout
 	}
 
 	/// <summary>The content of a document.</summary>
-	public partial class DocumentModel
+	public unsafe partial class DocumentModel
 	{
+		/// <summary>The native document's page info and units, which stay with the content.</summary>
+		internal readonly PageInfo* PageInfoP = (PageInfo*)Marshal.AllocHGlobal(sizeof(PageInfo));
+		internal readonly dorviza.utils.LengthInfo* LengthInfoP = (dorviza.utils.LengthInfo*)Marshal.AllocHGlobal(sizeof(dorviza.utils.LengthInfo));
 		public string Path;
 		public bool Modified;
 		public SizeF PageSize = new SizeF(11f, 8.5f);
@@ -46,6 +50,10 @@ namespace layout
 		/// <summary>A new document has one page and one layer.</summary>
 		public DocumentModel()
 		{
+			*PageInfoP = default(PageInfo);
+			PageInfoP->SetFadeAmount(0.5f);
+			*LengthInfoP = default(dorviza.utils.LengthInfo);
+			LengthInfoP->info.precision = 2;
 			Pages.Add(new PageModel("Page 1"));
 			Layers.Add(new LayerModel("Default"));
 		}
@@ -70,17 +78,12 @@ namespace layout
 	public unsafe struct Document
 	{
 		private IntPtr model_;
-		internal PageInfo pageInfo_;
-		internal dorviza.utils.LengthInfo lengthInfo_;
 
 		/// <summary>A native document over the given content; freed by Delete.</summary>
 		public static Document* New(DocumentModel model)
 		{
 			Document* doc = (Document*)Marshal.AllocHGlobal(sizeof(Document));
-			*doc = default(Document);
 			doc->model_ = GCHandle.ToIntPtr(GCHandle.Alloc(model));
-			doc->pageInfo_.SetFadeAmount(0.5f);
-			doc->lengthInfo_.info.precision = 2;
 			return doc;
 		}
 
@@ -97,7 +100,7 @@ namespace layout
 
 		public PageInfo* GetPageInfo()
 		{
-			fixed (PageInfo* p = &pageInfo_) return p;
+			return Model.PageInfoP;
 		}
 
 		public void SetModified() { Model.Modified = true; }

@@ -1,9 +1,10 @@
 // Stand-in for the native layout engine's 3D models (its renderer and model reader are not
 // rebuilt): a model reference holds the view of one model on a page - scene, standard view,
 // camera, render mode, line settings, shadows, fog and the tags with their overrides - and
-// "renders" it by writing those settings as the text of its shape on the page. There is no model
-// file reader and no selection tool, so a view's selection is the 3D model of its page, which the
-// stand-in places there (a small fixed model) the first time the view is asked for it.
+// "renders" it by writing those settings as the text of its shape on the page. The model view is
+// part of the document (a "model" record of its file: the model's path, scenes and tags with it).
+// There is no model file reader and no selection tool, so a view's selection is the selected 3D
+// model of its page, or else the page's first.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -41,8 +42,8 @@ namespace layout
 		public readonly string Name;
 		public readonly List<SkpTag> Children;
 		public readonly TagOverrides* Overrides;
-		readonly bool m_modelVisible;
-		readonly DashPattern m_modelStipple;
+		public readonly bool ModelVisible;
+		public readonly DashPattern ModelStipple;
 		public bool Visible;
 		public DashPattern Stipple;
 		public double Width = 1, Scale = 1;
@@ -53,8 +54,8 @@ namespace layout
 		{
 			Name = name;
 			Children = children.Length > 0 ? new List<SkpTag>(children) : null;
-			Visible = m_modelVisible = visible;
-			Stipple.style = m_modelStipple.style = dashStyle;
+			Visible = ModelVisible = visible;
+			Stipple.style = ModelStipple.style = dashStyle;
 			Overrides = TagOverrides.New(++s_nextPid, this);
 		}
 
@@ -67,10 +68,10 @@ namespace layout
 		public void Reset(bool visibility, bool dashes)
 		{
 			if (visibility)
-				Visible = m_modelVisible;
+				Visible = ModelVisible;
 			if (dashes)
 			{
-				Stipple = m_modelStipple;
+				Stipple = ModelStipple;
 				Width = Scale = 1;
 			}
 			if (Children != null)
@@ -84,21 +85,23 @@ namespace layout
 		}
 	}
 
-	/// <summary>The view of one 3D model on a page.</summary>
-	public class SkpModel
+	public partial class EntityModel
+	{
+		/// <summary>The 3D model view this shape shows, or null.</summary>
+		public SkpModel Model;
+	}
+
+	/// <summary>The view of one 3D model on a page: the model's file, scenes and tags, and the view's settings.</summary>
+	public unsafe class SkpModel
 	{
 		public static readonly string[] StandardViewNames = { "Current", "Top", "Bottom", "Front", "Back", "Left", "Right", "Iso", "Last Saved" };
 		public static readonly string[] RenderModeNames = { "Vector", "Raster", "Hybrid" };
 
-		public string Path = "House.skp";
-		public readonly List<string> Scenes = new List<string> { "Scene 1", "Scene 2", "Scene 3" };
-		public readonly SkpTag Tags = new SkpTag("", true, 0,
-			new SkpTag("Untagged", true, 0),
-			new SkpTag("Walls", true, 0, new SkpTag("Exterior", true, 0), new SkpTag("Interior", true, 0)),
-			new SkpTag("Roof", true, 0),
-			new SkpTag("Hidden lines", false, 1),
-			new SkpTag("Furniture", true, 2));
-		public readonly EntityModel Entity = new EntityModel { Bounds = new RectangleF(1, 1, 4.5f, 2.5f) };
+		public readonly string Path;
+		public readonly List<string> Scenes;
+		public readonly SkpTag Tags;
+		public readonly EntityModel Entity;
+		public readonly SkpModelRef* Ref;
 
 		public int Scene, StandardView, RenderMode;
 		public bool Ortho, ConstantSize, Locked, Shadows, Fog, OverrideFogColor, NeedsRender;
@@ -107,10 +110,14 @@ namespace layout
 		public DateTime ShadowTime;
 		public Color FogColor;
 
-		public SkpModel()
+		public SkpModel(string path, List<string> scenes, SkpTag tags, EntityModel entity)
 		{
-			ResetAll();
-			Render();
+			Path = path;
+			Scenes = scenes;
+			Tags = tags;
+			Entity = entity;
+			entity.Model = this;
+			Ref = SkpModelRef.New(this);
 		}
 
 		public void ResetCamera()
@@ -187,7 +194,7 @@ namespace layout
 			get { return NativeGlobals.ActiveViewController; }
 		}
 
-		/// <summary>Reads the selected model's file again (the stand-in's model is fixed) and redraws it.</summary>
+		/// <summary>Reads the selected model's file again (the stand-in reads none: it renders the model) and redraws it.</summary>
 		public static void RelinkModel(PageViewController* controller)
 		{
 			SkpModelRef* model = Module1.GetSelectedModel(controller);
@@ -208,9 +215,10 @@ namespace layout
 			PageViewController* controller = CurrentPageViewController;
 			if (controller != null)
 			{
-				foreach (KeyValuePair<PageModel, IntPtr> m in Module1.s_models)
-					if (page ? m.Key == controller->page.Model : controller->page.doc->Model.Pages.Contains(m.Key))
-						((SkpModelRef*)m.Value)->Model.Render();
+				foreach (PageModel p in controller->page.doc->Model.Pages)
+					if (!page || p == controller->page.Model)
+						foreach (EntityModel e in p.Entities)
+							e.Model?.Render();
 				controller->Redraw(now, page);
 			}
 			Module1.PostNotification(Module1.GetNotificationCenter(), Module1.RenderStoppedNotification, null);
@@ -232,21 +240,10 @@ internal static unsafe partial class Module1
 	internal static readonly dorviza.NotificationId* RenderStoppedNotification = dorviza.NotificationId.New("RenderStopped");
 	internal static readonly dorviza.NotificationId* AutoRenderChangedNotification = dorviza.NotificationId.New("AutoRenderChanged");
 
-	internal static readonly Dictionary<PageModel, IntPtr> s_models = new Dictionary<PageModel, IntPtr>();
-
-	/// <summary>The 3D model selected in the view: its page's model, placed there on first use.</summary>
+	/// <summary>The 3D model selected in the view: the selected one of its page, else the page's first; null when it has none.</summary>
 	internal static SkpModelRef* GetSelectedModel(PageViewController* controller)
 	{
-		PageModel page = controller->page.Model;
-		IntPtr model;
-		if (!s_models.TryGetValue(page, out model))
-		{
-			SkpModel skp = new SkpModel();
-			page.Entities.Add(skp.Entity);
-			model = (IntPtr)SkpModelRef.New(skp);
-			s_models.Add(page, model);
-			controller->Redraw(false, true);
-		}
-		return (SkpModelRef*)model;
+		EntityModel e = controller->page.Model.Entities.Where(x => x.Model != null).OrderBy(x => !x.Selected).FirstOrDefault();
+		return e == null ? null : e.Model.Ref;
 	}
 }

@@ -30,7 +30,7 @@ internal static unsafe partial class Module1
 
 	internal static dorviza.utils.LengthInfo* GetLengthInfo(Document* doc)
 	{
-		return &doc->lengthInfo_;
+		return doc->Model.LengthInfoP;
 	}
 
 	internal static int GetPrecision(dorviza.utils.UnitsInfo* info) { return info->precision; }

@@ -160,6 +160,36 @@ namespace LayoutApp.Tests
 			Assert.True(r.OverrideRenderMode);
 		}
 
+		/// <summary>The units, grid, rendering, group fade and text spacing set are saved with the document and read back.</summary>
+		[Fact]
+		public void DocumentSettingsComeBackWhenTheSavedFileIsOpened()
+		{
+			AddText("Title").Selected = true;
+			RunModal<DocInfoForm>(ToolKey.kFileDocumentSetup, f =>
+			{
+				Get<ComboBox>(Pane<DocUnitsInfoForm>(f, DocInfoForm.kUnitsPaneIndex, "m_unitsForm"), "unitsCMB").SelectedIndex = 2;
+				GridForm grid = Pane<GridForm>(f, DocInfoForm.kGridPaneIndex, "m_gridForm");
+				Get<CheckBox>(grid, "showgridCB").Checked = true;
+				Get<NumericUpDown>(grid, "minorDivisionsSpinner").Value = 8;
+				Get<ComboBox>(Pane<RenderingInfoForm>(f, DocInfoForm.kRenderingPaneIndex, "m_renderingForm"), "imageOutputQualityComboBox").SelectedIndex = 0;
+				Get<CheckBox>(Pane<GroupForm>(f, DocInfoForm.kGroupPaneIndex, "m_groupForm"), "dim_checkbox").Checked = true;
+			});
+			RunModal<TextSpacingForm>(ToolKey.kTextSpacingCustom, f =>
+			{
+				Get<NumericUpDown>(f, "beforeSpaceUpdown").Value = 6;
+				Get<Button>(f, "okBtn").PerformClick();
+			});
+			string path = doc->Model.Path = System.IO.Path.GetTempFileName();
+			main.RunCommand(ToolKey.kFileSave);
+			Assert.True(main.OpenFile(path, null, MainForm.kOpenFile_Normal));
+			Document* opened = main.GetActiveDocForm().GetDocument();
+			System.IO.File.Delete(path);
+			Assert.NotEqual((IntPtr)doc, (IntPtr)opened);
+			Assert.Equal(2, Module1.GetLengthInfo(opened)->info.units);
+			Assert.Equal(new object[] { true, 8, 0, true, 6f }, new object[] { opened->Model.Grid.Show, opened->Model.Grid.MinorDivisions,
+				opened->Model.Rendering.ImageOutputQuality, opened->GetPageInfo()->IsDimEnabled(), opened->Model.Pages[0].Entities[0].Spacing.before });
+		}
+
 		[Fact]
 		public void GroupEditCommandSetsTheFadeOfTheDocument()
 		{

@@ -16,6 +16,8 @@ namespace LayoutApp.Tests
 		readonly string m_userScrapbooks = AppFoldersMgr.ScrapbookFolders[0];
 		/// <summary>The user's scrapbook folder while a test runs: a new, empty one.</summary>
 		readonly string m_scrapbooks = Path.Combine(Path.GetTempPath(), "scrapbooks-" + Guid.NewGuid());
+		/// <summary>The sample document: one 3D model view on its page.</summary>
+		static readonly string Sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Samples", "House.layout");
 
 		public InspectorTests()
 		{
@@ -224,6 +226,29 @@ namespace LayoutApp.Tests
 		}
 
 		/// <summary>
+		/// A new document has no 3D model: the inspector shows none. The sample document's model
+		/// view shows; its settings are saved with it, in the file's one record of the view, and
+		/// come back when the file is opened.
+		/// </summary>
+		[Fact]
+		public void ModelViewIsKeptInTheDocument()
+		{
+			Label file = Open<Label>("skpModel", "fileNameLabel");
+			Assert.Equal("", file.Text);
+			Assert.False(Find<CheckBox>("skpModel", "orthoCB").Enabled);
+			Assert.True(m_main.OpenFile(Sample, null, MainForm.kOpenFile_Template));
+			Assert.Equal("House.skp", file.Text);
+			Find<CheckBox>("skpModel", "orthoCB").Checked = true;
+			Directory.CreateDirectory(m_scrapbooks);
+			string saved = m_main.GetActiveDocForm().GetDocument()->Model.Path = Path.Combine(m_scrapbooks, "House.layout");
+			m_main.RunCommand(ToolKey.kFileSave);
+			Assert.Single(File.ReadAllLines(saved), line => line.StartsWith("model ") || line.StartsWith("shape "));
+			Assert.True(m_main.OpenFile(saved, null, MainForm.kOpenFile_Template));
+			Assert.True(Find<CheckBox>("skpModel", "orthoCB").Checked);
+			Assert.Equal(7, Find<ListView>("skpModel", "tagsListView").Items.Count);
+		}
+
+		/// <summary>
 		/// The 3D model inspector shows the model selected in the view and sets each of its
 		/// settings; the model's shape on the page shows them, at once with auto-render, else
 		/// when Render is clicked. Reopened, the inspector shows them again.
@@ -231,6 +256,7 @@ namespace LayoutApp.Tests
 		[Fact]
 		public void ModelInspectorSetsTheModelsSettings()
 		{
+			m_main.OpenFile(Sample, null, MainForm.kOpenFile_Template);
 			Open<Label>("skpModel", "fileNameLabel");
 			SkpModel model = Module1.GetSelectedModel(NativeGlobals.ActiveViewController)->Model;
 			Assert.Contains(model.Entity, NativeGlobals.ActiveViewController->page.Model.Entities);
@@ -292,6 +318,7 @@ namespace LayoutApp.Tests
 		[Fact]
 		public void TagListChangesTheModelsTags()
 		{
+			m_main.OpenFile(Sample, null, MainForm.kOpenFile_Template);
 			ListView tags = Open<ListView>("skpModel", "tagsListView");
 			SkpModel model = Module1.GetSelectedModel(NativeGlobals.ActiveViewController)->Model;
 			Assert.Equal(new[] { "Untagged", "Walls", "Exterior", "Interior", "Roof", "Hidden lines", "Furniture" }, tags.Items.Cast<TagTreeListItem>().Select(i => i.GetName()));
@@ -326,6 +353,7 @@ namespace LayoutApp.Tests
 		[Fact]
 		public void TagListSortsByEachColumn()
 		{
+			m_main.OpenFile(Sample, null, MainForm.kOpenFile_Template);
 			ListView tags = Open<ListView>("skpModel", "tagsListView");
 			SKPTagSettings settings = Field<SKPTagSettings>(Field<SKPLayoutSettings>(Form("skpModel"), "m_pSKPLayoutSettings"), "m_pSKPTagSettings");
 			Call(settings, "tagsListView_ColumnClick", tags, new ColumnClickEventArgs(1));
