@@ -162,6 +162,13 @@ namespace layout
 			fixed (Page* p = &page) return p;
 		}
 
+		/// <summary>Shows the document's page at the index in the view's control.</summary>
+		public void ShowPage(int index)
+		{
+			page.index = index;
+			fixed (Page* p = &page) ((PagePanel)GCHandle.FromIntPtr(control_).Target).SetPage(p);
+		}
+
 		/// <summary>Repaints the view's control.</summary>
 		public void Redraw(bool now, bool all)
 		{

@@ -1,7 +1,7 @@
 // Stand-in for the native layout engine's text search: it finds a string in the text of a
-// document's entities (the selected ones, those of the shown page, or all), selects a match and
-// replaces matches. The matches come in a vector laid out as the native one: a 24-byte block
-// holding the first, last and end pointers of 16-byte FindTextData elements.
+// document's entities (the selected ones, those of the shown page, or all), selects a match
+// (showing its page) and replaces matches. The matches come in a vector laid out as the native
+// one: a 24-byte block holding the first, last and end pointers of 16-byte FindTextData elements.
 using System;
 using System.Collections.Generic;
 using layout;
@@ -86,13 +86,19 @@ internal static unsafe partial class Module1
 		return index >= 0 && index < text.Length && (char.IsLetterOrDigit(text[index]) || text[index] == '_');
 	}
 
-	/// <summary>Selects the match's entity alone; the observers of the selection hear of it.</summary>
+	/// <summary>
+	/// Selects the match's entity alone, on its page in the active view when that shows the
+	/// document; the observers of the selection hear of it.
+	/// </summary>
 	internal static void SelectFoundText(Document* doc, FindTextData* match)
 	{
 		List<PageModel> pages = doc->Model.Pages;
 		FindTextData found = *match;
+		PageViewController* view = NativeGlobals.ActiveViewController;
 		ChangePageViewController(delegate
 		{
+			if (view != null && view->GetDocument() == doc)
+				view->ShowPage(found.page);
 			for (int p = 0; p < pages.Count; p++)
 				for (int i = 0; i < pages[p].Entities.Count; i++)
 					pages[p].Entities[i].Selected = p == found.page && i == found.entity;

@@ -247,6 +247,16 @@ namespace LayoutApp.Tests
 		}
 
 		[Fact]
+		public void FindShowsThePageOfAMatchOnAnotherPage()
+		{
+			doc->Model.Pages.Add(new PageModel("Details"));
+			doc->Model.Pages[1].Entities.Add(new EntityModel { Text = "Legend", Layer = doc->Model.Layers[0] });
+			FindTextForm find = StartFind(ToolKey.kTextFindInDocument);
+			Assert.Equal("1 of 1", Press(find, "nextButton", "legend"));
+			Assert.Equal(1, Get<PageEditPanel>(main.GetActiveDocForm(), "m_pagePanel").GetPage()->index);
+		}
+
+		[Fact]
 		public void FindStepsForwardAndBackAndWraps()
 		{
 			AddText("one"); AddText("one two one");
