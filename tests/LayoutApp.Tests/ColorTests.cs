@@ -327,28 +327,39 @@ namespace LayoutApp.Tests
 		}
 
 		/// <summary>
-		/// A click activates the grid's colour well: the inspector shows its colour, and from then
-		/// on the colour picked goes to the well.
+		/// A click activates the grid's colour well of Document Setup, which stays open beside the
+		/// main window: the inspector shows its colour, and from then on the colour picked goes to
+		/// the document's grid, which the page is drawn with.
 		/// </summary>
 		[Fact]
-		public void ActiveColorPanelOfAnotherScreenTakesTheColor()
+		public unsafe void ActiveColorPanelOfAnotherScreenTakesTheColor()
 		{
-			using (GridForm gridForm = new GridForm())
+			m_mainForm.RunCommand(ToolKey.kFileDocumentSetup);
+			using (DocInfoForm setup = m_mainForm.OwnedForms.OfType<DocInfoForm>().Single())
 			{
-				ColorPanel major = (ColorPanel)gridForm.GetContentPanel().Controls.Find("majorColorPanel", true).Single();
-				major.ForeColor = Color.FromArgb(255, 0, 0, 255);
+				setup.ChangeSelectedPane(DocInfoForm.kGridPaneIndex);
+				((CheckBox)setup.Controls.Find("showgridCB", true).Single()).Checked = true;
+				ColorPanel major = (ColorPanel)setup.Controls.Find("majorColorPanel", true).Single();
 				Click(major, 2, 2);
 				Assert.Same(major, ColorPanel.ActiveColorPanel);
 				Assert.Equal(major.ForeColor, Swatch);
 
 				SelectTab("rgbTabPage");
 				Find<TextBox>("rgbTab_greenTextBox").Text = "128";
-				Assert.Equal(Color.FromArgb(255, 0, 128, 255), major.ForeColor);
+				Color picked = Color.FromArgb(255, 160, 128, 255);
+				Assert.Equal(picked, major.ForeColor);
+				Assert.Equal(picked, m_mainForm.GetActiveDocForm().GetDocument()->Model.Grid.MajorColor);
+				Control page = m_mainForm.GetActiveDocForm().GetPageHost().Controls[0];
+				using (Bitmap shot = new Bitmap(page.Width, page.Height))
+				{
+					page.DrawToBitmap(shot, page.ClientRectangle);
+					Assert.Contains(picked.ToArgb(), Enumerable.Range(0, shot.Width).Select(x => shot.GetPixel(x, shot.Height / 2).ToArgb()));
+				}
 
 				Click(major, 2, 2);
 				Assert.Null(ColorPanel.ActiveColorPanel);
 				Find<TextBox>("rgbTab_greenTextBox").Text = "0";
-				Assert.Equal(Color.FromArgb(255, 0, 128, 255), major.ForeColor);
+				Assert.Equal(picked, major.ForeColor);
 			}
 		}
 	}

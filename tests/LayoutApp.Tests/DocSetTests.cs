@@ -42,33 +42,36 @@ namespace LayoutApp.Tests
 		}
 
 		/// <summary>
-		/// Runs the command; when its dialog T shows, acts on it and closes it. The timer goes on
-		/// ticking, so that the modal loop wakes to see the dialog closed.
+		/// Runs the command; when its dialog T shows (modal, or left open by the command), acts on
+		/// it and closes it. The timer goes on ticking, so that the modal loop wakes to see the
+		/// dialog closed.
 		/// </summary>
 		private void RunModal<T>(string command, Action<T> act) where T : Form
 		{
 			Exception error = null;
 			bool done = false;
+			EventHandler tick = delegate
+			{
+				T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+				if (form == null || done)
+					return;
+				done = true;
+				try { act(form); }
+				catch (Exception e)
+				{
+					error = e;
+					form.AutoValidate = AutoValidate.Disable;
+				}
+				if (form.Visible)
+					form.Close();
+			};
 			using (Timer timer = new Timer { Interval = 20 })
 			{
-				timer.Tick += delegate
-				{
-					T form = Application.OpenForms.OfType<T>().FirstOrDefault();
-					if (form == null || done)
-						return;
-					done = true;
-					try { act(form); }
-					catch (Exception e)
-					{
-						error = e;
-						form.AutoValidate = AutoValidate.Disable;
-					}
-					if (form.Visible)
-						form.Close();
-				};
+				timer.Tick += tick;
 				timer.Start();
 				main.RunCommand(command);
 			}
+			tick(null, EventArgs.Empty);
 			if (error != null)
 				throw new Exception(typeof(T).Name, error);
 		}

@@ -1,11 +1,12 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace layout
 {
 	/// <summary>
-	/// The document setup dialog: the content panels of the units, grid, rendering and groups
+	/// The document setup window: the content panels of the units, grid, rendering and groups
 	/// forms, one at a time as picked in the list. Each pane changes the document at once.
 	/// </summary>
 	public unsafe partial class DocInfoForm : Form
@@ -41,13 +42,22 @@ namespace layout
 			paneLB.SelectedIndex = startupPaneIndex;
 		}
 
-		/// <summary>Shows the dialog for the active document at the pane until it is closed.</summary>
+		/// <summary>
+		/// Shows the dialog, owned by the main window, for the active document at the pane, or
+		/// brings the one shown to the front; it closes with its document's window.
+		/// </summary>
 		public static void ShowForDocument(MainForm mainForm, int pane)
 		{
 			DocForm docForm = mainForm.GetActiveDocForm();
-			if (docForm != null)
-				using (DocInfoForm form = new DocInfoForm(docForm.GetDocument(), pane))
-					form.ShowDialog(mainForm);
+			DocInfoForm form = mainForm.OwnedForms.OfType<DocInfoForm>().FirstOrDefault();
+			if (form == null && docForm != null)
+			{
+				form = new DocInfoForm(docForm.GetDocument(), pane);
+				docForm.FormClosing += delegate { form.Close(); };
+				form.Show(mainForm);
+			}
+			if (form != null)
+				form.Activate();
 		}
 
 		/// <summary>Fills the pane with the document's current values.</summary>
@@ -81,7 +91,7 @@ namespace layout
 			dialogPanel.Bounds = new Rectangle(136, 0, 440, 380);
 			closeBtn.Bounds = new Rectangle(480, 390, 88, 26);
 			closeBtn.Text = Module1.uwm("Close");
-			closeBtn.DialogResult = DialogResult.OK;
+			closeBtn.Click += delegate { Close(); };
 			ClientSize = new Size(576, 424);
 			Controls.AddRange(new Control[] { paneLB, dialogPanel, closeBtn });
 			FormBorderStyle = FormBorderStyle.FixedDialog;
