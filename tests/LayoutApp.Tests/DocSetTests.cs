@@ -42,33 +42,36 @@ namespace LayoutApp.Tests
 		}
 
 		/// <summary>
-		/// Runs the command; when its dialog T shows, acts on it and closes it. The timer goes on
-		/// ticking, so that the modal loop wakes to see the dialog closed.
+		/// Runs the command; when its dialog T shows (modal, or left open by the command), acts on
+		/// it and closes it. The timer goes on ticking, so that the modal loop wakes to see the
+		/// dialog closed.
 		/// </summary>
 		private void RunModal<T>(string command, Action<T> act) where T : Form
 		{
 			Exception error = null;
 			bool done = false;
+			EventHandler tick = delegate
+			{
+				T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+				if (form == null || done)
+					return;
+				done = true;
+				try { act(form); }
+				catch (Exception e)
+				{
+					error = e;
+					form.AutoValidate = AutoValidate.Disable;
+				}
+				if (form.Visible)
+					form.Close();
+			};
 			using (Timer timer = new Timer { Interval = 20 })
 			{
-				timer.Tick += delegate
-				{
-					T form = Application.OpenForms.OfType<T>().FirstOrDefault();
-					if (form == null || done)
-						return;
-					done = true;
-					try { act(form); }
-					catch (Exception e)
-					{
-						error = e;
-						form.AutoValidate = AutoValidate.Disable;
-					}
-					if (form.Visible)
-						form.Close();
-				};
+				timer.Tick += tick;
 				timer.Start();
 				main.RunCommand(command);
 			}
+			tick(null, EventArgs.Empty);
 			if (error != null)
 				throw new Exception(typeof(T).Name, error);
 		}
@@ -160,6 +163,36 @@ namespace LayoutApp.Tests
 			Assert.True(r.OverrideRenderMode);
 		}
 
+		/// <summary>The units, grid, rendering, group fade and text spacing set are saved with the document and read back.</summary>
+		[Fact]
+		public void DocumentSettingsComeBackWhenTheSavedFileIsOpened()
+		{
+			AddText("Title").Selected = true;
+			RunModal<DocInfoForm>(ToolKey.kFileDocumentSetup, f =>
+			{
+				Get<ComboBox>(Pane<DocUnitsInfoForm>(f, DocInfoForm.kUnitsPaneIndex, "m_unitsForm"), "unitsCMB").SelectedIndex = 2;
+				GridForm grid = Pane<GridForm>(f, DocInfoForm.kGridPaneIndex, "m_gridForm");
+				Get<CheckBox>(grid, "showgridCB").Checked = true;
+				Get<NumericUpDown>(grid, "minorDivisionsSpinner").Value = 8;
+				Get<ComboBox>(Pane<RenderingInfoForm>(f, DocInfoForm.kRenderingPaneIndex, "m_renderingForm"), "imageOutputQualityComboBox").SelectedIndex = 0;
+				Get<CheckBox>(Pane<GroupForm>(f, DocInfoForm.kGroupPaneIndex, "m_groupForm"), "dim_checkbox").Checked = true;
+			});
+			RunModal<TextSpacingForm>(ToolKey.kTextSpacingCustom, f =>
+			{
+				Get<NumericUpDown>(f, "beforeSpaceUpdown").Value = 6;
+				Get<Button>(f, "okBtn").PerformClick();
+			});
+			string path = doc->Model.Path = System.IO.Path.GetTempFileName();
+			main.RunCommand(ToolKey.kFileSave);
+			Assert.True(main.OpenFile(path, null, MainForm.kOpenFile_Normal));
+			Document* opened = main.GetActiveDocForm().GetDocument();
+			System.IO.File.Delete(path);
+			Assert.NotEqual((IntPtr)doc, (IntPtr)opened);
+			Assert.Equal(2, Module1.GetLengthInfo(opened)->info.units);
+			Assert.Equal(new object[] { true, 8, 0, true, 6f }, new object[] { opened->Model.Grid.Show, opened->Model.Grid.MinorDivisions,
+				opened->Model.Rendering.ImageOutputQuality, opened->GetPageInfo()->IsDimEnabled(), opened->Model.Pages[0].Entities[0].Spacing.before });
+		}
+
 		[Fact]
 		public void GroupEditCommandSetsTheFadeOfTheDocument()
 		{
@@ -214,6 +247,16 @@ namespace LayoutApp.Tests
 			Assert.Equal("Scale bar", scale.Text);
 			find.Close();
 			Assert.Null(Get<FindTextForm>(main, "m_findTextForm"));
+		}
+
+		[Fact]
+		public void FindShowsThePageOfAMatchOnAnotherPage()
+		{
+			doc->Model.Pages.Add(new PageModel("Details"));
+			doc->Model.Pages[1].Entities.Add(new EntityModel { Text = "Legend", Layer = doc->Model.Layers[0] });
+			FindTextForm find = StartFind(ToolKey.kTextFindInDocument);
+			Assert.Equal("1 of 1", Press(find, "nextButton", "legend"));
+			Assert.Equal(1, Get<PageEditPanel>(main.GetActiveDocForm(), "m_pagePanel").GetPage()->index);
 		}
 
 		[Fact]
