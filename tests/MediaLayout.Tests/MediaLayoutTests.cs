@@ -153,6 +153,12 @@ public class MediaLayoutTests
             f => E(f).bbnLayout.PerformClick(),
             f =>
             {
+                MenuStrip menu = ((frmOutputDesign)f).MenuStrip1;
+                foreach (ToolStripItem item in menu.Items)
+                {
+                    System.Drawing.Rectangle r = menu.RectangleToScreen(item.Bounds);
+                    Assert.True(Screen.FromControl(f).WorkingArea.Contains(r.X + r.Width / 2, r.Y + r.Height / 2), item.Text);
+                }
                 Form clip = f.MdiChildren.Single(c => c.Text == "1 clip");
                 Assert.Equal(new System.Drawing.Rectangle(641, 1, 640, 360), clip.Bounds);
                 clip.Location = new System.Drawing.Point(700, 5);
