@@ -96,8 +96,10 @@ public class MediaLayoutTests
     [Fact]
     public void StartAddsNewLayoutWithInsertedItem()
     {
-        Drive(() => Program.Main(new string[0]),
+        Drive(() => Program.Main(new[] { "Nowhere" }),
             f => { f.Controls.OfType<TextBox>().Single().Text = "Night"; f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick(); },
+            f => E(f).bbnLayout.PerformClick(),
+            f => { Assert.Empty(f.MdiChildren); ((frmOutputDesign)f).DoneToolStripMenuItem.PerformClick(); },
             f => { E(f).lbSources.SetSelected(0, true); E(f).bbnAdd.PerformClick(); },
             f => E(f).bbnSave.PerformClick());
         Assert.EndsWith("\r\nNight$$$$$$1 camera$$None;None$$$$\r", Saved);

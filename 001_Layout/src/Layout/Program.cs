@@ -15,7 +15,7 @@ namespace Layout
         internal static void Main(string[] args)
         {
             ClsLayout lay = new ClsLayout(new clsFFMPeg(), new ClsParser(), new clsPlay());
-            if (lay.EditLayout(false, args.Length > 0 ? args[0] : "") == "Update")
+            if (lay.EditLayout(false, args.Length > 0 && lay.GetLayoutIndexByName(args[0]) > 0 ? args[0] : "") == "Update")
                 lay.SaveLayouts();
         }
     }

@@ -76,7 +76,7 @@ namespace Layout
             string sloc;
             string sName;
             int i, n;
-            sa = lay.GetLayoutItems();
+            sa = lay.GetLayoutItems() ?? new string[0];
             bCtlProcess = false;
             n = Information.UBound(sa, 1);
             for (i = 0; i <= n; i++)
