@@ -85,9 +85,10 @@ public class MediaLayoutTests
         {
             Assert.Equal(new object[] { "1 camera", "1 clip" }, E(f).lbItems.Items.Cast<object>());
             Assert.Equal("Camera and clip side by side", E(f).edtDesc.Text);
-            E(f).edtDesc.Text = "Front";
             E(f).lbOutput.SetSelected(0, false);
             E(f).lbOutput.SetSelected(1, true);
+            Assert.True(E(f).bbnSave.Enabled);
+            E(f).edtDesc.Text = "Front";
             E(f).bbnSave.PerformClick();
         });
         Assert.StartsWith("Wall$$100,50,600,400$$1-1-640-360,641-1-640-360$$1 camera,1 clip$$record;record$$Front$$\r\nLoop$$", Saved);

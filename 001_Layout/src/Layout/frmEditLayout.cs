@@ -742,7 +742,19 @@ namespace Layout
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
+                EventHandler value_SelectedIndexChanged = lbOutput_SelectedIndexChanged;
+                ListBox temp = _lbOutput;
+                if (temp is object)
+                {
+                    temp.SelectedIndexChanged -= value_SelectedIndexChanged;
+                }
+
                 _lbOutput = value;
+                temp = _lbOutput;
+                if (temp is object)
+                {
+                    temp.SelectedIndexChanged += value_SelectedIndexChanged;
+                }
             }
         }
 
