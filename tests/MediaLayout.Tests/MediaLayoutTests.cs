@@ -234,7 +234,7 @@ public class MediaLayoutTests
     public void ProsignsAreReplaced()
     {
         answers.Files = "f1;f2";
-        Assert.Equal("x " + dir + "\\Media f1;f2 -o f1;f2y", answers.ReplaceProsigns("x $MEDIA $FILES$ -o $FILE$y"));
+        Assert.Equal("x " + Path.Combine(dir, "Media") + " f1;f2 -o f1;f2y", answers.ReplaceProsigns("x $MEDIA $FILES$ -o $FILE$y"));
         Assert.Equal(new[] { "files True", "files False" }, answers.Asked);
         Assert.Equal("no tags", answers.CheckPartStr(1, true, "no tags", "$FILE", "$FILE$"));
         answers.Files = "";

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Windows.Forms;
 using Layout;
 using Microsoft.VisualBasic;
@@ -28,12 +29,12 @@ namespace Parser
         }
 
         /// <summary>
-        /// $MEDIA and $CONFIG become the folders of the current directory (cCode.MediaDir,
-        /// cCode.ConfigDir), then $FILES and $FILE are asked for as in CheckPartStr.
+        /// $MEDIA and $CONFIG become the Media and config folders of the current directory, then
+        /// $FILES and $FILE are asked for as in CheckPartStr.
         /// </summary>
         public string ReplaceProsigns(string sCmd)
         {
-            sCmd = sCmd.Replace("$MEDIA", FileSystem.CurDir() + cCode.MediaDir).Replace("$CONFIG", FileSystem.CurDir() + cCode.ConfigDir);
+            sCmd = sCmd.Replace("$MEDIA", Path.Combine(FileSystem.CurDir(), "Media")).Replace("$CONFIG", Path.Combine(FileSystem.CurDir(), "config"));
             sCmd = CheckPartStr(OPTIONFILES, true, sCmd, "$FILES", "$FILES$");
             return CheckPartStr(OPTIONFILE, true, sCmd, "$FILE", "$FILE$");
         }
