@@ -85,9 +85,10 @@ public class MediaLayoutTests
         {
             Assert.Equal(new object[] { "1 camera", "1 clip" }, E(f).lbItems.Items.Cast<object>());
             Assert.Equal("Camera and clip side by side", E(f).edtDesc.Text);
-            E(f).edtDesc.Text = "Front";
             E(f).lbOutput.SetSelected(0, false);
             E(f).lbOutput.SetSelected(1, true);
+            Assert.True(E(f).bbnSave.Enabled);
+            E(f).edtDesc.Text = "Front";
             E(f).bbnSave.PerformClick();
         });
         Assert.StartsWith("Wall$$100,50,600,400$$1-1-640-360,641-1-640-360$$1 camera,1 clip$$record;record$$Front$$\r\nLoop$$", Saved);
@@ -96,8 +97,10 @@ public class MediaLayoutTests
     [Fact]
     public void StartAddsNewLayoutWithInsertedItem()
     {
-        Drive(() => Program.Main(new string[0]),
+        Drive(() => Program.Main(new[] { "Nowhere" }),
             f => { f.Controls.OfType<TextBox>().Single().Text = "Night"; f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick(); },
+            f => E(f).bbnLayout.PerformClick(),
+            f => { Assert.Empty(f.MdiChildren); ((frmOutputDesign)f).DoneToolStripMenuItem.PerformClick(); },
             f => { E(f).lbSources.SetSelected(0, true); E(f).bbnAdd.PerformClick(); },
             f => E(f).bbnSave.PerformClick());
         Assert.EndsWith("\r\nNight$$$$$$1 camera$$None;None$$$$\r", Saved);
@@ -153,6 +156,12 @@ public class MediaLayoutTests
             f => E(f).bbnLayout.PerformClick(),
             f =>
             {
+                MenuStrip menu = ((frmOutputDesign)f).MenuStrip1;
+                foreach (ToolStripItem item in menu.Items)
+                {
+                    System.Drawing.Rectangle r = menu.RectangleToScreen(item.Bounds);
+                    Assert.True(Screen.FromControl(f).WorkingArea.Contains(r.X + r.Width / 2, r.Y + r.Height / 2), item.Text);
+                }
                 Form clip = f.MdiChildren.Single(c => c.Text == "1 clip");
                 Assert.Equal(new System.Drawing.Rectangle(641, 1, 640, 360), clip.Bounds);
                 clip.Location = new System.Drawing.Point(700, 5);
@@ -225,7 +234,7 @@ public class MediaLayoutTests
     public void ProsignsAreReplaced()
     {
         answers.Files = "f1;f2";
-        Assert.Equal("x " + dir + "\\Media f1;f2 -o f1;f2y", answers.ReplaceProsigns("x $MEDIA $FILES$ -o $FILE$y"));
+        Assert.Equal("x " + Path.Combine(dir, "Media") + " f1;f2 -o f1;f2y", answers.ReplaceProsigns("x $MEDIA $FILES$ -o $FILE$y"));
         Assert.Equal(new[] { "files True", "files False" }, answers.Asked);
         Assert.Equal("no tags", answers.CheckPartStr(1, true, "no tags", "$FILE", "$FILE$"));
         answers.Files = "";
