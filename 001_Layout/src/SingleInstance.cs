@@ -6,7 +6,7 @@ using zsys;
 using Microsoft.Win32;
 
 	
-	internal class  SingleInstance: IDisposable
+	internal partial class  SingleInstance: IDisposable
 	{
 		/// <summary>
 		/// Mutex name for ignoring multiple instance
@@ -25,6 +25,7 @@ using Microsoft.Win32;
 			// Asks for initial ownership of a named system-wide mutex; m_Owned is true only when
 			// this call created it, so no other copy was running.
 			m_SingleInstanceMutex = new Mutex(true, "LayOut_8AB55091-F8B3-4e8f-AC4A-9CA3ADF1C731",  out m_Owned);
+			m_Owned = m_Owned && LockFile();
 		}
 
 		/// <summary>
@@ -45,6 +46,7 @@ using Microsoft.Win32;
 			if( m_Owned )
 			{
 				m_SingleInstanceMutex.ReleaseMutex();
+				m_lockFile.Close();
 				m_Owned = false;
 			}
 		}

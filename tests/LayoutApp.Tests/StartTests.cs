@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using layout;
@@ -12,13 +14,13 @@ namespace LayoutApp.Tests
 	{
 		/// <summary>
 		/// Main takes the single instance and runs the main window, which shows the welcome dialog;
-		/// while it runs a second copy is refused; the File menu's Exit closes the window and Main
-		/// returns.
+		/// while it runs a second copy (another process) ends at once; the File menu's Exit closes
+		/// the window and Main returns.
 		/// </summary>
 		[Fact]
 		public void MainRunsTheOnlyInstanceUntilExit()
 		{
-			bool secondRefused = false;
+			bool secondEnded = false;
 			MainForm mainForm = null;
 			EventHandler idle = null;
 			PUWelcomeDialog welcome = null;
@@ -35,8 +37,12 @@ namespace LayoutApp.Tests
 				if (welcome.Modal)
 					return;
 				Application.Idle -= idle;
-				using (SingleInstance second = new SingleInstance())
-					secondRefused = !second.OnlyInstance();
+				using (Process second = Process.Start("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LayoutApp.exe") + "\""))
+				{
+					if (!second.WaitForExit(20000))
+						second.Kill();
+					secondEnded = second.HasExited && second.ExitCode == 0;
+				}
 				mainForm = Application.OpenForms.OfType<MainForm>().Single();
 				mainForm.GetCommandItems()[ToolKey.kFileExit].PerformClick();
 			};
@@ -45,7 +51,7 @@ namespace LayoutApp.Tests
 			Program.Main();
 
 			Assert.NotNull(welcome);
-			Assert.True(secondRefused);
+			Assert.True(secondEnded);
 			Assert.True(mainForm.IsDisposed);
 		}
 	}
