@@ -275,7 +275,7 @@ namespace LayoutApp.Tests
 			Assert.Equal(Color.FromArgb(255, 255, 165, 0), Swatch);
 		}
 
-		/// <summary>The dropper takes the screen colour under the mouse, opaque.</summary>
+		/// <summary>The dropper takes the screen colour under the pointer where it is released, opaque.</summary>
 		[Fact]
 		public void DropperPicksTheScreenColor()
 		{
@@ -293,10 +293,10 @@ namespace LayoutApp.Tests
 					System.Threading.Thread.Sleep(50);
 				}
 				ColorDropper dropper = Find<ColorDropper>("colorDropper1");
-				Point p = dropper.PointToClient(target.PointToScreen(new Point(20, 20)));
 				Raise(dropper, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-				Raise(dropper, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, p.X, p.Y, 0));
-				Raise(dropper, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
+				// released with the pointer over the target (Mono's release event does not say where)
+				Cursor.Position = target.PointToScreen(new Point(20, 20));
+				Raise(dropper, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
 				Assert.Equal(Color.FromArgb(255, 30, 160, 90), Swatch);
 			}
 		}

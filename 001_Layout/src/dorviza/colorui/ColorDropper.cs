@@ -6,8 +6,8 @@ namespace dorviza.colorui
 {
 	/// <summary>
 	/// Picks a colour from the screen: pressed, it tracks the colour under the mouse anywhere on
-	/// the screen (ColorTrack); released, that colour is selected (ColorSelect); Escape cancels
-	/// (CancelTrack).
+	/// the screen (ColorTrack); released, the colour under the pointer is selected (ColorSelect);
+	/// Escape cancels (CancelTrack).
 	/// </summary>
 	public partial class ColorDropper : UserControl
 	{
@@ -85,7 +85,8 @@ namespace dorviza.colorui
 			if (!m_tracking)
 				return;
 			m_tracking = false;
-			Color = ScreenColorAt(PointToScreen(e.Location));
+			// The pointer's own position: Mono's release event does not carry it.
+			Color = ScreenColorAt(MousePosition);
 			Capture = false;
 			if (ColorSelect != null)
 				ColorSelect(this, EventArgs.Empty);
