@@ -14,8 +14,8 @@ using PdfSharp.Pdf;
 
 internal static unsafe partial class Module1
 {
-	/// <summary>Resolution of the page images in an exported PDF.</summary>
-	const float kPdfDpi = 150f;
+	/// <summary>Resolution of the page images in an exported PDF and on printed pages.</summary>
+	internal const float kPdfDpi = 150f;
 
 	/// <summary>Draws a page of the document into a new white bitmap of the given size.</summary>
 	internal static Bitmap RenderPage(Document* doc, int pageIndex, int width, int height)

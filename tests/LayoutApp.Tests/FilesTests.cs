@@ -303,7 +303,8 @@ namespace LayoutApp.Tests
 
 		/// <summary>
 		/// A page goes as large as it fits, centred, in the printable area: in a preview the paper
-		/// less its hard margins; on a printer the device's area (PrinterBounds).
+		/// less its hard margins; on a printer the device's area (PrinterBounds). Each page is placed
+		/// like the first.
 		/// </summary>
 		[Fact]
 		public void APrintedPageFillsThePrintableAreaCentred()
@@ -318,15 +319,20 @@ namespace LayoutApp.Tests
 			using (Graphics g = Graphics.FromImage(paper))
 			{
 				Rectangle bounds = new Rectangle(0, 0, 850, 1100);
-				PrintPageEventArgs e = new PrintPageEventArgs(g, bounds, bounds, new PageSettings());
-				Call(m_main, "PrintDocument_PrintPage", document, e);
+				// Mono hands the same graphics to each page.
+				foreach (bool more in new[] { true, false })
+				{
+					g.Clear(Color.Transparent);
+					PrintPageEventArgs e = new PrintPageEventArgs(g, bounds, bounds, new PageSettings());
+					Call(m_main, "PrintDocument_PrintPage", document, e);
 
-				Assert.True(e.HasMorePages);
-				// 11 x 8.5 in scaled to 850 wide is 657 high, from y = 221 to 878.
-				Assert.Equal(0, paper.GetPixel(425, 215).A);
-				Assert.Equal(Color.White.ToArgb(), paper.GetPixel(425, 230).ToArgb());
-				Assert.Equal(Color.White.ToArgb(), paper.GetPixel(425, 870).ToArgb());
-				Assert.Equal(0, paper.GetPixel(425, 885).A);
+					Assert.Equal(more, e.HasMorePages);
+					// 11 x 8.5 in scaled to 850 wide is 657 high, from y = 221 to 878.
+					Assert.Equal(0, paper.GetPixel(425, 215).A);
+					Assert.Equal(Color.White.ToArgb(), paper.GetPixel(425, 230).ToArgb());
+					Assert.Equal(Color.White.ToArgb(), paper.GetPixel(425, 870).ToArgb());
+					Assert.Equal(0, paper.GetPixel(425, 885).A);
+				}
 			}
 			Assert.True(PrinterSettings.InstalledPrinters.Count > 0, "printing needs a printer (.ci/run sets up a PDF queue)");
 			PrinterSettings printer = new PrinterSettings();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
@@ -219,10 +220,12 @@ namespace layout
 		/// Draws one page as large as it fits, centred, in the printable area (hundredths of an
 		/// inch). On a printer the area and the hard margins (where the printer's origin lies) come
 		/// from the device; in a preview the origin is the paper's corner and the area is the paper
-		/// less its hard margins.
+		/// less its hard margins. The page is drawn as the PDF export draws it, as an image, and each
+		/// page starts from the device's origin (Mono hands the same graphics to every page).
 		/// </summary>
 		private void PrintDocument_PrintPage(object sender, PrintPageEventArgs e)
 		{
+			GraphicsState state = e.Graphics.Save();
 			Rectangle area;
 			if (m_printDocument.PrintController.IsPreview)
 				area = Rectangle.Inflate(e.PageBounds, -(int)e.PageSettings.HardMarginX, -(int)e.PageSettings.HardMarginY);
@@ -236,10 +239,9 @@ namespace layout
 			SizeF page = doc->Model.PageSize;
 			float scale = Math.Min(area.Width / page.Width, area.Height / page.Height);
 			e.Graphics.TranslateTransform(area.X + (area.Width - page.Width * scale) / 2, area.Y + (area.Height - page.Height * scale) / 2);
-			View view = default(View);
-			view.page.doc = doc;
-			view.page.index = m_printPage;
-			PageViewWin_OnPaint(&view, e.Graphics, scale);
+			using (Bitmap image = Module1.RenderPage(doc, m_printPage, (int)(page.Width * Module1.kPdfDpi), (int)(page.Height * Module1.kPdfDpi)))
+				e.Graphics.DrawImage(image, 0, 0, page.Width * scale, page.Height * scale);
+			e.Graphics.Restore(state);
 			e.HasMorePages = ++m_printPage <= m_printLastPage;
 		}
 	}
