@@ -136,8 +136,9 @@ namespace layout {
         }
 
         /// <summary>
-        /// Each selected recovered file is opened and offered Save As. Its document is closed only
-        /// if the save succeeded, so a cancelled save leaves it open in the main form.
+        /// Each selected recovered file is opened and offered Save As. Its document is closed (when
+        /// the dialog is) only if the save succeeded, so a cancelled save leaves it open in the main
+        /// form.
         /// </summary>
         private void saveAsButton_Click(object sender, EventArgs e) {
             ArrayList selectedIndices = this.recoveredFilesChooserPanel.SelectedIndices;
@@ -149,7 +150,9 @@ namespace layout {
                     {
                         if (m_mainForm.GetActiveDocForm().SaveAsFile())
                         {
-                            m_mainForm.GetActiveDocForm().Close();
+                            // Closed once this dialog is hidden: a window that it disables does not close.
+                            DocForm saved = m_mainForm.GetActiveDocForm();
+                            VisibleChanged += delegate { saved.Close(); };
                         }
                     }
                 }
