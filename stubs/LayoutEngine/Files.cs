@@ -24,8 +24,12 @@ namespace layout
 		/// <summary>Where the documents recovered after a crash are kept.</summary>
 		public static string RecoveredFolder = Path.Combine(AppFoldersMgr.s_root, "Recovered");
 
-		/// <summary>The template File > New starts from without asking; null to ask.</summary>
-		public static string DefaultTemplate;
+		/// <summary>The template File > New starts from without asking (kept with the preferences); null to ask.</summary>
+		public static string DefaultTemplate
+		{
+			get { return Preferences.getPreferenceString(PreferenceConstants.DefaultTemplateString); }
+			set { Preferences.setPreference(PreferenceConstants.DefaultTemplateString, value); Preferences.Save(); }
+		}
 
 		public static void Write(DocumentModel doc, string path)
 		{

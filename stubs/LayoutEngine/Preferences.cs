@@ -39,6 +39,8 @@ namespace layout
 		public const int TemplateFoldersList = 17;
 		public const int ScrapbookFoldersList = 18;
 		public const int PatternFillFoldersList = 19;
+		/// <summary>The template File > New starts from (a path), or null.</summary>
+		public const int DefaultTemplateString = 22;
 	}
 
 	/// <summary>The preference values, shared by every Preferences handle.</summary>
@@ -66,6 +68,7 @@ namespace layout
 			{ PreferenceConstants.TemplateFoldersList, AppFoldersMgr.TemplateFolders },
 			{ PreferenceConstants.ScrapbookFoldersList, AppFoldersMgr.ScrapbookFolders },
 			{ PreferenceConstants.PatternFillFoldersList, AppFoldersMgr.PatternFillFolders },
+			{ PreferenceConstants.DefaultTemplateString, null },
 		};
 		internal static readonly Dictionary<int, object> s_values = new Dictionary<int, object>(s_defaults);
 		internal static Preferences* s_prefs = (Preferences*)Marshal.AllocHGlobal(sizeof(Preferences));
