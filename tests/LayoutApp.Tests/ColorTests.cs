@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using dorviza.colorui;
 using layout;
 using Xunit;
+using static LayoutApp.Tests.Harness;
 
 namespace LayoutApp.Tests
 {
@@ -72,17 +73,12 @@ namespace LayoutApp.Tests
 			get { return Color.FromArgb(Find<ColorPanel>("colorPanel").ForeColor.ToArgb()); }
 		}
 
-		private static void Raise(Control control, string method, EventArgs e)
-		{
-			typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
-		}
-
 		/// <summary>A left click at the point of the control.</summary>
 		private static void Click(Control control, int x, int y)
 		{
 			MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
-			Raise(control, "OnMouseDown", e);
-			Raise(control, "OnMouseUp", e);
+			Call(control, "OnMouseDown", e);
+			Call(control, "OnMouseUp", e);
 		}
 
 		/// <summary>Paints the control off screen, raising its Paint event.</summary>
@@ -90,16 +86,16 @@ namespace LayoutApp.Tests
 		{
 			using (Bitmap bitmap = new Bitmap(Math.Max(1, control.Width), Math.Max(1, control.Height)))
 			using (Graphics g = Graphics.FromImage(bitmap))
-				Raise(control, "OnPaint", new PaintEventArgs(g, control.ClientRectangle));
+				Call(control, "OnPaint", new PaintEventArgs(g, control.ClientRectangle));
 		}
 
 		/// <summary>Focus leaves the text box: it is validated.</summary>
 		private static void Leave(TextBox textBox)
 		{
 			CancelEventArgs cancel = new CancelEventArgs();
-			Raise(textBox, "OnValidating", cancel);
+			Call(textBox, "OnValidating", cancel);
 			if (!cancel.Cancel)
-				Raise(textBox, "OnValidated", EventArgs.Empty);
+				Call(textBox, "OnValidated", EventArgs.Empty);
 		}
 
 		private void SelectTab(string name)
@@ -244,7 +240,8 @@ namespace LayoutApp.Tests
 			Color chosen = Color.FromArgb(255, 0, 0, 200);
 			Image defaultImage = Find<ColorImagePanel>("imageTab_colorImagePanel").Image;
 			SelectTab("imageTabPage");
-			PreferencesTests.PickFile(Find<Button>("chooseImageBtn"), MakeImage(chosen));
+			PickFile(MakeImage(chosen));
+			Find<Button>("chooseImageBtn").PerformClick();
 			ColorImagePanel image = Find<ColorImagePanel>("imageTab_colorImagePanel");
 			Click(image, image.Width / 2, image.Height / 2);
 			Assert.Equal(chosen, Swatch);
@@ -294,9 +291,9 @@ namespace LayoutApp.Tests
 				}
 				ColorDropper dropper = Find<ColorDropper>("colorDropper1");
 				Point p = dropper.PointToClient(target.PointToScreen(new Point(20, 20)));
-				Raise(dropper, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-				Raise(dropper, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, p.X, p.Y, 0));
-				Raise(dropper, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
+				Call(dropper, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+				Call(dropper, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, p.X, p.Y, 0));
+				Call(dropper, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
 				Assert.Equal(Color.FromArgb(255, 30, 160, 90), Swatch);
 			}
 		}
@@ -314,7 +311,7 @@ namespace LayoutApp.Tests
 			ColorTray tray = Find<ColorTray>("colorTray1");
 			Paint(tray);
 			Point cell = tray.PointToScreen(new Point(tray.Width / 2, tray.Height * 3 / 4));
-			Raise(tray, "OnDragDrop", new DragEventArgs(new ColorDrag(swatch, color), 0, cell.X, cell.Y, DragDropEffects.Copy, DragDropEffects.Copy));
+			Call(tray, "OnDragDrop", new DragEventArgs(new ColorDrag(swatch, color), 0, cell.X, cell.Y, DragDropEffects.Copy, DragDropEffects.Copy));
 			swatch.ForeColor = Color.White;
 			Click(tray, tray.Width / 2, tray.Height * 3 / 4);
 			Assert.Equal(color, Swatch);

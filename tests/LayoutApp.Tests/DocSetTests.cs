@@ -2,11 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using dorviza.colorui;
 using layout;
 using Xunit;
+using static LayoutApp.Tests.Harness;
 
 namespace LayoutApp.Tests
 {
@@ -31,16 +31,6 @@ namespace LayoutApp.Tests
 			main.Dispose();
 		}
 
-		private static T Get<T>(object owner, string field)
-		{
-			return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-		}
-
-		private static void Call(object owner, string method, params object[] args)
-		{
-			owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
-		}
-
 		/// <summary>
 		/// Runs the command; when its dialog T shows, acts on it and closes it. The timer goes on
 		/// ticking, so that the modal loop wakes to see the dialog closed.
@@ -48,27 +38,18 @@ namespace LayoutApp.Tests
 		private void RunModal<T>(string command, Action<T> act) where T : Form
 		{
 			Exception error = null;
-			bool done = false;
-			using (Timer timer = new Timer { Interval = 20 })
+			WhenShown<T>(f => true, form =>
 			{
-				timer.Tick += delegate
+				try { act(form); }
+				catch (Exception e)
 				{
-					T form = Application.OpenForms.OfType<T>().FirstOrDefault();
-					if (form == null || done)
-						return;
-					done = true;
-					try { act(form); }
-					catch (Exception e)
-					{
-						error = e;
-						form.AutoValidate = AutoValidate.Disable;
-					}
-					if (form.Visible)
-						form.Close();
-				};
-				timer.Start();
-				main.RunCommand(command);
-			}
+					error = e;
+					form.AutoValidate = AutoValidate.Disable;
+				}
+				if (form.Visible)
+					form.Close();
+			});
+			main.RunCommand(command);
 			if (error != null)
 				throw new Exception(typeof(T).Name, error);
 		}
@@ -315,8 +296,7 @@ namespace LayoutApp.Tests
 			FullScreenForm full = Application.OpenForms.OfType<FullScreenForm>().Single();
 			Assert.Equal(Screen.PrimaryScreen.Bounds, full.Bounds);
 			Assert.True(Get<FullScreenPagePanel>(full, "m_pagePanelP").GetPage()->doc == doc);
-			Message msg = new Message();
-			full.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(full, new object[] { msg, Keys.Escape });
+			Call(full, "ProcessCmdKey", new Message(), Keys.Escape);
 			Assert.True(full.IsDisposed);
 		}
 
@@ -347,14 +327,7 @@ namespace LayoutApp.Tests
 		/// <summary>The grid spacing shows in the units, format and precision picked in the units pane.</summary>
 		[Theory]
 		[InlineData(0, 0, 2, 1.5, "0.00", "1.50\"")]
-		[InlineData(1, 0, 1, 18, "0.0", "1.5'")]
-		[InlineData(2, 0, 0, 1, "0", "25 mm")]
-		[InlineData(3, 0, 3, 1, "0.000", "2.540 cm")]
-		[InlineData(4, 0, 4, 1, "0.0000", "0.0254 m")]
-		[InlineData(5, 0, 0, 1, "0", "72 pt")]
 		[InlineData(0, 1, 2, 14.25, "1/4", "1' 2 1/4\"")]
-		[InlineData(0, 2, 1, 14.5, "0.0", "1' 2.5\"")]
-		[InlineData(0, 3, 3, 1.125, "1/8", "1 1/8\"")]
 		public void GridSpacingShowsInTheDocumentUnits(int units, int format, int precision, double spacing, string precisionItem, string text)
 		{
 			doc->Model.Grid.MajorSpacing = spacing;

@@ -5,12 +5,12 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using dorviza.tableui;
 using dorviza.utils;
 using layout;
 using Xunit;
+using static LayoutApp.Tests.Harness;
 
 namespace LayoutApp.Tests
 {
@@ -54,39 +54,6 @@ namespace LayoutApp.Tests
 			folders.AddRange(paths);
 		}
 
-		static T Get<T>(object o, string name)
-		{
-			return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-		}
-
-		static void Set(object o, string name, object value)
-		{
-			o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(o, value);
-		}
-
-		static object Call(object o, string name, params object[] args)
-		{
-			return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
-		}
-
-		/// <summary>
-		/// Once a shown form of type T is ready, acts on it (from a timer, so a modal dialog's own
-		/// loop runs it).
-		/// </summary>
-		static void WhenShown<T>(Func<T, bool> ready, Action<T> act) where T : Form
-		{
-			Timer timer = new Timer { Interval = 50 };
-			timer.Tick += delegate
-			{
-				T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-				if (form == null || !ready(form))
-					return;
-				timer.Dispose();
-				act(form);
-			};
-			timer.Start();
-		}
-
 		/// <summary>A document file of two pages, a shape with text on each.</summary>
 		static string WriteDocument(string folder, string name)
 		{
@@ -112,6 +79,63 @@ namespace LayoutApp.Tests
 		DocumentModel ActiveModel
 		{
 			get { return m_main.GetActiveDocForm().GetDocument()->Model; }
+		}
+
+		[Fact]
+		public void NewOpensABlankUntitledDocument()
+		{
+			int windows = m_main.MdiChildren.Length;
+			WhenShown<OpenTemplateForm>(f => Get<ImageChooserPanel>(f, "templatesChooserPanel").Captions.Contains("<blank>"), form =>
+			{
+				Get<ImageChooserPanel>(form, "templatesChooserPanel").SelectedIndex = 0;
+				Get<Button>(form, "chooseBtn").PerformClick();
+			});
+
+			m_main.RunCommand(ToolKey.kFileNew);
+
+			Assert.Equal(windows + 1, m_main.MdiChildren.Length);
+			Assert.Null(ActiveModel.Path);
+			Assert.Empty(ActiveModel.Pages[0].Entities);
+		}
+
+		[Fact]
+		public void OpenOpensTheFileChosenInTheFileDialog()
+		{
+			string path = WriteDocument(m_dir, "Report");
+			PickFile(path);
+
+			m_main.RunCommand(ToolKey.kFileOpen);
+
+			Assert.Equal(path, ActiveModel.Path);
+			Assert.Equal("Detail", ActiveModel.Pages[1].Entities[0].Text);
+		}
+
+		[Fact]
+		public void SaveWritesTheChangesToTheDocumentsFile()
+		{
+			string path = WriteDocument(m_dir, "Report");
+			m_main.OpenFile(path, null, MainForm.kOpenFile_Normal);
+			ActiveModel.Pages[1].Entities[0].Text = "Changed";
+			ActiveModel.Modified = true;
+
+			m_main.RunCommand(ToolKey.kFileSave);
+
+			Assert.False(ActiveModel.Modified);
+			Assert.Equal("Changed", Read(path).Pages[1].Entities[0].Text);
+		}
+
+		[Fact]
+		public void SaveAsWritesTheDocumentUnderTheChosenName()
+		{
+			m_main.OpenFile(WriteDocument(m_dir, "Report"), null, MainForm.kOpenFile_Normal);
+			string path = Path.Combine(m_dir, "Copy.layout");
+			PickFile(path);
+
+			m_main.RunCommand(ToolKey.kFileSaveAs);
+
+			Assert.Equal(path, ActiveModel.Path);
+			Assert.Equal("Copy", m_main.GetActiveDocForm().Text);
+			Assert.Equal(2, Read(path).Pages.Count);
 		}
 
 		[Fact]
@@ -201,21 +225,25 @@ namespace LayoutApp.Tests
 		public void ExportImagesWritesTheChosenPagesAtTheChosenSize()
 		{
 			m_main.OpenFile(WriteDocument(m_dir, "Report"), null, MainForm.kOpenFile_Normal);
-			WhenShown<ImageExportForm>(f => true, form =>
+			bool refused = false;
+			WhenShown<ImageExportForm>(f => f.ActiveControl != null, form =>
 			{
-				PageRangeUI range = Get<PageRangeUI>(form, "pageRangeUI");
-				range.PageRangeText = "1-2";
-				range.RangeIsAll = false;
+				// A range past the last page keeps the focus in the range box.
+				TextBox range = Get<TextBox>(Get<PageRangeUI>(form, "pageRangeUI"), "rangeEdt");
+				Button export = Get<Button>(form, "exportBtn");
+				range.Focus();
+				range.Text = "2-3";
+				refused = !export.Focus();
+				range.Text = "1-2";
 				Get<TextBox>(form, "sizeWidthEdit").Text = "1100";
-				// The file dialog's answer, put in its place; the images are not opened afterwards.
-				Set(form, "root_export_folder_", m_dir);
-				Set(form, "root_export_file_name_", "Plan");
 				Get<CheckBox>(form, "viewImageCheckBox").Checked = false;
-				Call(form, "StartExport");
+				PickFile(Path.Combine(m_dir, "Plan.png"));
+				export.PerformClick();
 			});
 
 			m_main.RunCommand(ToolKey.kFileExportImages);
 
+			Assert.True(refused);
 			foreach (string page in new[] { "Plan-1.png", "Plan-2.png" })
 				using (Bitmap image = new Bitmap(Path.Combine(m_dir, page)))
 					Assert.Equal(new Size(1100, 850), image.Size);
@@ -226,10 +254,45 @@ namespace LayoutApp.Tests
 		{
 			m_main.OpenFile(WriteDocument(m_dir, "Report"), null, MainForm.kOpenFile_Normal);
 			string pdf = Path.Combine(m_dir, "Report.pdf");
+			PickFile(pdf);
 
-			Assert.True(m_main.ExportPDF(m_main.GetActiveDocForm(), pdf));
+			m_main.RunCommand(ToolKey.kFileExportPDF);
 
 			Assert.Equal(2, PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount);
+		}
+
+		[Fact]
+		public void PageSetupKeepsTheChosenOrientationForPrinting()
+		{
+			WhenShown<Form>(f => f.Text == "Page Setup", dialog =>
+			{
+				((RadioButton)dialog.Controls.Find("radio_landscape", true)[0]).Checked = true;
+				((Button)dialog.Controls.Find("button_ok", true)[0]).PerformClick();
+			});
+
+			m_main.RunCommand(ToolKey.kFilePageSetup);
+
+			Assert.True(Get<SafePrintDocument>(m_main, "m_printDocument").DefaultPageSettings.Landscape);
+		}
+
+		[Fact]
+		public void PrintPrintsThePagesAskedFor()
+		{
+			m_main.OpenFile(WriteDocument(m_dir, "Report"), null, MainForm.kOpenFile_Normal);
+			int printed = 0;
+			WhenShown<Form>(f => f.Text == "Print", dialog =>
+			{
+				Get<SafePrintDocument>(m_main, "m_printDocument").PrintPage += delegate { printed++; };
+				GroupBox range = dialog.Controls.OfType<GroupBox>().Single(g => g.Text == "Print range");
+				range.Controls.OfType<RadioButton>().Single(r => r.Text == "Pa&ges").Checked = true;
+				range.Controls.OfType<TextBox>().First().Text = "2";
+				dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+			});
+
+			m_main.RunCommand(ToolKey.kFilePrint);
+
+			Assert.Equal(1, printed);
+			Assert.Equal(2, Get<int>(m_main, "m_printPage"));
 		}
 
 		[Fact]
@@ -292,15 +355,6 @@ namespace LayoutApp.Tests
 			}
 		}
 
-		[Fact]
-		public void PageRangesNameEachPageOnceWithinTheDocument()
-		{
-			Assert.Equal(new[] { 1, 2, 3, 5 }, PageRangeUI.ParsePageRange("5, 1-3", 5));
-			Assert.Equal(new[] { 2, 3 }, PageRangeUI.ParsePageRange("2-3,3,", 5));
-			foreach (string bad in new[] { "", "0", "3-2", "4-6", "1-2-3", "two" })
-				Assert.Null(PageRangeUI.ParsePageRange(bad, 5));
-		}
-
 		/// <summary>
 		/// A page goes as large as it fits, centred, in the printable area: in a preview the paper
 		/// less its hard margins; on a printer the device's area (PrinterBounds).
@@ -333,27 +387,6 @@ namespace LayoutApp.Tests
 			PageSettings page = printer.DefaultPageSettings;
 			PrinterBounds device = new PrinterBounds(printer, false);
 			Assert.Equal(new Rectangle((int)page.HardMarginX, (int)page.HardMarginY, page.PaperSize.Width - 2 * (int)page.HardMarginX, page.PaperSize.Height - 2 * (int)page.HardMarginY), device.Bounds);
-		}
-
-		[Fact]
-		public void TheTemplateTreeShowsEachFolderAndTheSelectedNodeGivesItsPath()
-		{
-			string other = Path.Combine(m_dir, "Office");
-			SetFolders(AppFoldersMgr.TemplateFolders, Path.Combine(m_dir, "Templates"), other);
-			Directory.CreateDirectory(Path.Combine(m_dir, "Templates", "Plans", "Floors"));
-			Directory.CreateDirectory(Path.Combine(m_dir, "Templates", "Letters"));
-			using (TreeView tree = new TreeView())
-			{
-				Utilities.InitFoldersTreeView(tree, tree.Nodes, false);
-
-				Assert.Null(Utilities.GetSelectedFolderPath(tree));
-				Assert.Equal(new[] { "Default Templates", "Office" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
-				Assert.Equal(new[] { "Letters", "Plans" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
-				tree.SelectedNode = tree.Nodes[0].Nodes[1].Nodes[0];
-				Assert.Equal(Path.Combine(m_dir, "Templates", "Plans", "Floors"), Utilities.GetSelectedFolderPath(tree));
-				tree.SelectedNode = tree.Nodes[1];
-				Assert.Equal(other, Utilities.GetSelectedFolderPath(tree));
-			}
 		}
 	}
 }

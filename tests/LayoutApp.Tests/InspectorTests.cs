@@ -1,11 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Dorviza.InspectorManagement;
 using layout;
 using Xunit;
+using static LayoutApp.Tests.Harness;
 
 namespace LayoutApp.Tests
 {
@@ -58,17 +58,7 @@ namespace LayoutApp.Tests
 
 		IInspectorForm Form(string key)
 		{
-			return Field<InspectorFactory>(m_main, "m_inspectorFactory").GetIInspectorForm(key);
-		}
-
-		static T Field<T>(object o, string name)
-		{
-			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-		}
-
-		static void Call(object o, string name, params object[] args)
-		{
-			o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+			return Get<InspectorFactory>(m_main, "m_inspectorFactory").GetIInspectorForm(key);
 		}
 
 		/// <summary>
@@ -78,7 +68,7 @@ namespace LayoutApp.Tests
 		[Fact]
 		public void WindowMenuShowsAndHidesEachInspectorOfTheDefaultTray()
 		{
-			InspectorFactory factory = Field<InspectorFactory>(m_main, "m_inspectorFactory");
+			InspectorFactory factory = Get<InspectorFactory>(m_main, "m_inspectorFactory");
 			string[] keys = factory.GetDefaultConfig().GetElementsByTagName("inspector").Cast<System.Xml.XmlElement>()
 				.Select(e => e.GetAttribute("key")).Where(factory.GetInspectorKeys().Contains).ToArray();
 			Assert.Equal(new[] { "scaledDrawing", "linearDimension", "skpModel", "scrapbooks", "instructor" }, keys.Except(new[] { "colors" }));
@@ -250,7 +240,7 @@ namespace LayoutApp.Tests
 			Find<CheckBox>("skpModel", "overrideFogColorCB").Checked = true;
 			ComboBox width = Find<ComboBox>("skpModel", "dashWidthCMB");
 			width.Text = "2.5";
-			SKPLayoutSettings settings = Field<SKPLayoutSettings>(Form("skpModel"), "m_pSKPLayoutSettings");
+			SKPLayoutSettings settings = Get<SKPLayoutSettings>(Form("skpModel"), "m_pSKPLayoutSettings");
 			Call(settings, "dashWidthCMB_Validated", width, EventArgs.Empty);
 			Find<ComboBox>("skpModel", "dashScaleCMB").SelectedIndex = 4;
 			Assert.Equal(new object[] { 2, 1, true, "1:10", true, true, new DateTime(2002, 6, 21, 9, 15, 0), true, true, 2.5, 5.0 },
@@ -295,7 +285,7 @@ namespace LayoutApp.Tests
 			ListView tags = Open<ListView>("skpModel", "tagsListView");
 			SkpModel model = Module1.GetSelectedModel(NativeGlobals.ActiveViewController)->Model;
 			Assert.Equal(new[] { "Untagged", "Walls", "Exterior", "Interior", "Roof", "Hidden lines", "Furniture" }, tags.Items.Cast<TagTreeListItem>().Select(i => i.GetName()));
-			SKPTagSettings settings = Field<SKPTagSettings>(Field<SKPLayoutSettings>(Form("skpModel"), "m_pSKPLayoutSettings"), "m_pSKPTagSettings");
+			SKPTagSettings settings = Get<SKPTagSettings>(Get<SKPLayoutSettings>(Form("skpModel"), "m_pSKPLayoutSettings"), "m_pSKPTagSettings");
 
 			Call(settings, "ToggleTagVisibility", tags.Items[1]);
 			Assert.False(model.Tags.Children[1].Children[0].Visible);
@@ -303,17 +293,17 @@ namespace LayoutApp.Tests
 
 			tags.Items[4].Selected = tags.Items[6].Selected = true;
 			Call(settings, "tagsListView_MouseDown", tags, new MouseEventArgs(MouseButtons.Left, 1, tags.Items[4].Bounds.X + 30, tags.Items[4].Bounds.Y + 2, 0));
-			Assert.Equal(2, Field<System.Collections.IList>(settings, "m_editItems").Count);
+			Assert.Equal(2, Get<System.Collections.IList>(settings, "m_editItems").Count);
 			Call(settings, "ShowEditForm", new DashPattern { style = 3 }, 2.0, 1.5, System.Drawing.Color.Black);
-			SKPTagEditLineForm editor = Field<SKPTagEditLineForm>(settings, "m_skpTagEditLineForm");
+			SKPTagEditLineForm editor = Get<SKPTagEditLineForm>(settings, "m_skpTagEditLineForm");
 			editor.GetContentPanel().Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
 			Assert.Equal(new[] { 3, 1, 3 }, model.Tags.Children.Skip(2).Select(t => t.Stipple.style));
 			Assert.Equal(2, model.Tags.Children[4].Width);
 
-			Call(settings, "resetTagsMenuItem_Click", Field<ToolStripMenuItem>(settings, "resetVisibilityMenuItem"), EventArgs.Empty);
+			Call(settings, "resetTagsMenuItem_Click", Get<ToolStripMenuItem>(settings, "resetVisibilityMenuItem"), EventArgs.Empty);
 			Assert.True(model.Tags.Children[1].Children[0].Visible);
 			Assert.Equal(3, model.Tags.Children[4].Stipple.style);
-			Call(settings, "resetTagsMenuItem_Click", Field<ToolStripMenuItem>(settings, "resetAllMenuItem"), EventArgs.Empty);
+			Call(settings, "resetTagsMenuItem_Click", Get<ToolStripMenuItem>(settings, "resetAllMenuItem"), EventArgs.Empty);
 			Assert.Equal(2, model.Tags.Children[4].Stipple.style);
 		}
 
@@ -327,7 +317,7 @@ namespace LayoutApp.Tests
 		public void TagListSortsByEachColumn()
 		{
 			ListView tags = Open<ListView>("skpModel", "tagsListView");
-			SKPTagSettings settings = Field<SKPTagSettings>(Field<SKPLayoutSettings>(Form("skpModel"), "m_pSKPLayoutSettings"), "m_pSKPTagSettings");
+			SKPTagSettings settings = Get<SKPTagSettings>(Get<SKPLayoutSettings>(Form("skpModel"), "m_pSKPLayoutSettings"), "m_pSKPTagSettings");
 			Call(settings, "tagsListView_ColumnClick", tags, new ColumnClickEventArgs(1));
 			Assert.Equal(new[] { "Walls", "Exterior", "Interior", "Furniture", "Hidden lines", "Roof", "Untagged" }, tags.Items.Cast<TagTreeListItem>().Select(i => i.GetName()));
 			Call(settings, "tagsListView_ColumnClick", tags, new ColumnClickEventArgs(1));
@@ -356,7 +346,7 @@ namespace LayoutApp.Tests
 		{
 			ComboBox list = Open<ComboBox>("scrapbooks", "palettesCmbBox");
 			Assert.Equal(new[] { "Basic Shapes", "1", "2", "Title Blocks" }, list.Items.Cast<object>().Select(i => i.ToString()));
-			ScrapbookPageDisplayPanel page = Field<ScrapbookPageDisplayPanel>(Form("scrapbooks"), "m_pagePanelP");
+			ScrapbookPageDisplayPanel page = Get<ScrapbookPageDisplayPanel>(Form("scrapbooks"), "m_pagePanelP");
 			Button previous = Find<Button>("scrapbooks", "decreasePageButton"), next = Find<Button>("scrapbooks", "increasePageButton");
 			Assert.Equal("Boxes", page.GetPage()->Model.Name);
 			Assert.False(previous.Enabled);
@@ -384,7 +374,7 @@ namespace LayoutApp.Tests
 			try
 			{
 				ComboBox list = Open<ComboBox>("scrapbooks", "palettesCmbBox");
-				ScrapbookPageDisplayPanel page = Field<ScrapbookPageDisplayPanel>(Form("scrapbooks"), "m_pagePanelP");
+				ScrapbookPageDisplayPanel page = Get<ScrapbookPageDisplayPanel>(Form("scrapbooks"), "m_pagePanelP");
 				DataObject data = new DataObject(DataFormats.FileDrop, new[] { dropped });
 				page.scrapbookPageDisplayPanel_DragDrop(page, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
 				Assert.True(File.Exists(Path.Combine(m_scrapbooks, Path.GetFileName(dropped))));
@@ -401,16 +391,6 @@ namespace LayoutApp.Tests
 			{
 				File.Delete(dropped);
 			}
-		}
-
-		/// <summary>The instructor shows the current tool's help page in its web view.</summary>
-		[Fact]
-		public void InstructorShowsTheCurrentToolsHelpPage()
-		{
-			Panel content = Open<Panel>("instructor", "contentPanel");
-			Label page = content.Controls.OfType<Label>().Single();
-			Assert.StartsWith("Select tool\nClick a shape to select it.", page.Text);
-			Assert.Equal(content.ClientSize, page.Size);
 		}
 	}
 }

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using dorviza.colorui;
 using layout;
 using Xunit;
+using static LayoutApp.Tests.Harness;
 
 namespace LayoutApp.Tests
 {
@@ -56,24 +57,9 @@ namespace LayoutApp.Tests
 			Preferences.Load();
 		}
 
-		/// <summary>Clicks the button and, once its file dialog is up, opens the file there.</summary>
-		internal static void PickFile(Button button, string path)
-		{
-			Timer timer = new Timer { Interval = 200 };
-			timer.Tick += delegate
-			{
-				timer.Dispose();
-				Form dialog = Application.OpenForms.Cast<Form>().Last();
-				dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-				dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-			};
-			timer.Start();
-			button.PerformClick();
-		}
-
 		static void PressKeys(Control control, Keys keys)
 		{
-			typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(keys) });
+			Call(control, "OnKeyDown", new KeyEventArgs(keys));
 		}
 
 		[Fact]
@@ -99,7 +85,8 @@ namespace LayoutApp.Tests
 			string editor = Path.Combine(Path.GetTempPath(), "editor-" + Guid.NewGuid());
 			File.WriteAllText(editor, "");
 			AppPreferencesForm form = Open(AppPreferencesForm.kAppsPrefsPaneIndex);
-			PickFile(Find<Button>(form, "textButton"), editor);
+			PickFile(editor);
+			Find<Button>(form, "textButton").PerformClick();
 			Assert.Equal(editor, Find<Label>(form, "text_editor_filename").Text);
 			Close(form);
 			File.Delete(editor);
