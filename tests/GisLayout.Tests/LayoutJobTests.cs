@@ -63,8 +63,9 @@ namespace GisLayout.Tests
             Assert.Equal(HostView.Tool.ZoomOut, m_host.View.CurrentTool);
             m_host.Click("Layout.Pan");
             Assert.Equal(geoMousePointerConstants.geoMousePointHand, m_host.View.MouseState);
-            m_host.Click("Layout.Refresh");
+            m_host.Click("Layout.CenterZoomIn");
             m_host.Click("Layout.ViewFull");
+            Assert.Equal(whole.Width, Page.VisibleExtent.Width, 6);
             m_host.Click("Layout.LayoutSelect");
             Assert.Equal(HostView.Tool.Select, m_host.View.CurrentTool);
             Assert.Equal(HostView.TraceNone, m_host.View.TraceAction);

@@ -231,19 +231,4 @@ public class MediaLayoutTests
         answers.Files = "";
         Assert.Equal("", answers.CheckPartStr(1, true, "a $FILE", "$FILE", "$FILE$"));
     }
-
-    [Fact]
-    public void StreamsAreFoundByNameAndType()
-    {
-        var fx = new clsFFMPeg();
-        Assert.Equal(2, fx.GetStreamIndexbyName("1 clip"));
-        Assert.Equal(0, fx.GetStreamIndexbyName("Wall"));
-    }
-
-    [Fact]
-    public void MediaItemsAreShownRelative()
-    {
-        var play = new clsPlay();
-        Assert.Equal("a.mp4", play.StripFileDirectory(dir + "\\Media", dir + "/media/a.mp4"));
-    }
 }

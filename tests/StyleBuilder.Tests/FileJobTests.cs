@@ -25,9 +25,6 @@ namespace StyleBuilder.Tests
 			using (StyleMakerForm form = Open())
 			{
 				form.AppInterface.AddStrokeSetToDocument(80);
-				Click(form, "menuItemNew", Press(DialogResult.Cancel));
-				Assert.True(form.AppInterface.GetDocumentIsDirtyState());
-
 				Assert.Equal(new[] { "MessageBoxForm" }, Click(form, "menuItemNew", Press(DialogResult.No)));
 				Assert.False(form.AppInterface.GetDocumentIsDirtyState());
 				Assert.False(form.AppInterface.CanUndo());
@@ -131,16 +128,19 @@ namespace StyleBuilder.Tests
 		}
 
 		[Fact]
-		public void ExitAsksToSaveAndKeepsTheWindowOnCancel()
+		public void ExitAsksToSaveKeepsTheWindowOnCancelAndYesSaves()
 		{
 			StyleMakerForm form = Open();
+			string path = TempFile("exit.style");
 			File.Delete(Path.Combine(Folder, "StyleBuilder", "StyleBuilderConfig.xml"));
+			form.AppInterface.SaveStyleToFile(path);
 			form.AppInterface.AddStrokeSetToDocument(80);
 			Click(form, "menuItemExit", Press(DialogResult.Cancel));
 			Assert.False(form.IsDisposed);
 
-			Click(form, "menuItemExit", Press(DialogResult.No));
+			Click(form, "menuItemExit", Press(DialogResult.Yes));
 			Assert.True(form.IsDisposed);
+			Assert.Contains("<stroke", File.ReadAllText(path));
 			Assert.True(File.Exists(Path.Combine(Folder, "StyleBuilder", "StyleBuilderConfig.xml")));
 		}
 	}

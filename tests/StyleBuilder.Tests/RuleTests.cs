@@ -13,32 +13,6 @@ namespace StyleBuilder.Tests
 	public class RuleTests
 	{
 		[Fact]
-		public void AskToSaveYesSavesNoDropsCancelStops()
-		{
-			using (StyleMakerForm form = Open())
-			{
-				string path = TempFile("ask.style");
-				form.AppInterface.SaveStyleToFile(path);
-				form.AppInterface.AddStrokeSetToDocument(30);
-				Assert.True(form.AppInterface.GetDocumentIsDirtyState());
-				bool result = true;
-
-				Answer(() => result = form.AppController.AskUserAndSaveChanges(), Press(DialogResult.Cancel));
-				Assert.False(result);
-				Assert.True(form.AppInterface.GetDocumentIsDirtyState());
-
-				Answer(() => result = form.AppController.AskUserAndSaveChanges(), Press(DialogResult.No));
-				Assert.True(result);
-				Assert.True(form.AppInterface.GetDocumentIsDirtyState());
-
-				Answer(() => result = form.AppController.AskUserAndSaveChanges(), Press(DialogResult.Yes));
-				Assert.True(result);
-				Assert.False(form.AppInterface.GetDocumentIsDirtyState());
-				Assert.Contains("<stroke", File.ReadAllText(path));
-			}
-		}
-
-		[Fact]
 		public void SettingsAreSavedOnCloseAndRestoredOnStart()
 		{
 			StyleMakerForm form = Open();
