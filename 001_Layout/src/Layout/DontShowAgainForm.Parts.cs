@@ -1,10 +1,7 @@
-namespace layout
-{
-	public partial class DontShowAgainForm
-	{
-		public DontShowAgainForm()
-		{
-			InitializeComponent();
-		}
-	}
+namespace layout {
+    public partial class DontShowAgainForm {
+        public DontShowAgainForm() {
+            InitializeComponent();
+        }
+    }
 }

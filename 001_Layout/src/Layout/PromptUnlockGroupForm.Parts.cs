@@ -1,10 +1,7 @@
-namespace layout
-{
-	public partial class PromptUnlockGroupForm
-	{
-		public PromptUnlockGroupForm()
-		{
-			InitializeComponent();
-		}
-	}
+namespace layout {
+    public partial class PromptUnlockGroupForm {
+        public PromptUnlockGroupForm() {
+            InitializeComponent();
+        }
+    }
 }
