@@ -139,16 +139,11 @@ namespace layout
 				dialog.Filter = Module1.uwm("PDF Files (*.pdf)|*.pdf");
 				dialog.FileName = docForm.GetDocument()->Model.Title;
 				if (dialog.ShowDialog(this) == DialogResult.OK)
-					ExportPDF(docForm, dialog.FileName);
-			}
-		}
-
-		internal bool ExportPDF(DocForm docForm, string path)
-		{
-			using (PDFExportStatusForm status = new PDFExportStatusForm())
-			{
-				status.Show(this);
-				return Module1.ExportPDF(docForm.GetDocument(), path, status);
+					using (PDFExportStatusForm status = new PDFExportStatusForm())
+					{
+						status.Show(this);
+						Module1.ExportPDF(docForm.GetDocument(), dialog.FileName, status);
+					}
 			}
 		}
 
