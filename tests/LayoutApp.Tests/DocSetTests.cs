@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using dorviza.colorui;
@@ -79,6 +80,10 @@ namespace LayoutApp.Tests
 		{
 			int posted = 0;
 			DotNetObserver* observer = Module1.AddObserver(Module1.GetNotificationCenter(), Module1.UnitsChangedNotification, a => posted++);
+			// Left open on a second document, it gives way to one on the active document.
+			Assert.True(main.OpenFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Samples", "House.layout"), null, MainForm.kOpenFile_Template));
+			main.RunCommand(ToolKey.kFileDocumentSetup);
+			main.MdiChildren.OfType<DocForm>().First(d => d.GetDocument() == doc).Activate();
 			RunModal<DocInfoForm>(ToolKey.kFileDocumentSetup, f =>
 			{
 				DocUnitsInfoForm units = Pane<DocUnitsInfoForm>(f, DocInfoForm.kUnitsPaneIndex, "m_unitsForm");
@@ -181,8 +186,11 @@ namespace LayoutApp.Tests
 		[Fact]
 		public void GroupEditCommandSetsTheFadeOfTheDocument()
 		{
+			main.RunCommand(ToolKey.kFileDocumentSetup);
+			DocInfoForm shown = main.OwnedForms.OfType<DocInfoForm>().Single();
 			RunModal<DocInfoForm>(ToolKey.kViewGroupEditHideRestOfDocument, f =>
 			{
+				Assert.Same(shown, f);
 				Assert.Equal(DocInfoForm.kGroupPaneIndex, Get<ListBox>(f, "paneLB").SelectedIndex);
 				GroupForm group = Get<GroupForm>(f, "m_groupForm");
 				Get<CheckBox>(group, "dim_checkbox").Checked = true;

@@ -218,7 +218,7 @@ namespace LayoutApp.Tests
 		/// <summary>
 		/// A new document has no 3D model: the inspector shows none. The sample document's model
 		/// view shows; its settings are saved with it, in the file's one record of the view, and
-		/// come back when the file is opened.
+		/// come back when the file is opened. A blank document after it shows no scenes.
 		/// </summary>
 		[Fact]
 		public void ModelViewIsKeptInTheDocument()
@@ -236,6 +236,9 @@ namespace LayoutApp.Tests
 			Assert.True(m_main.OpenFile(saved, null, MainForm.kOpenFile_Template));
 			Assert.True(Find<CheckBox>("skpModel", "orthoCB").Checked);
 			Assert.Equal(7, Find<ListView>("skpModel", "tagsListView").Items.Count);
+			m_main.OpenSelection(OpenFileType.templateFileType, new System.Collections.ArrayList { "" });
+			ComboBox scenes = Find<ComboBox>("skpModel", "sceneList");
+			Assert.True(scenes.Items.Count == 0 && scenes.Text == "");
 		}
 
 		/// <summary>

@@ -10,12 +10,13 @@ using Xunit;
 
 namespace LayoutApp.Tests
 {
-	public class StartTests
+	public unsafe class StartTests
 	{
 		/// <summary>
 		/// Main takes the single instance and runs the main window, which shows the welcome dialog;
 		/// while it runs a second copy (another process) ends at once; the File menu's Exit closes
-		/// the window and Main returns.
+		/// the window and Main returns. With a default template set, the start document is an
+		/// untitled copy of it.
 		/// </summary>
 		[Fact]
 		public void MainRunsTheOnlyInstanceUntilExit()
@@ -24,6 +25,7 @@ namespace LayoutApp.Tests
 			MainForm mainForm = null;
 			EventHandler idle = null;
 			PUWelcomeDialog welcome = null;
+			DocumentModel started = null;
 			idle = delegate
 			{
 				// The welcome dialog shows first; Exit waits until its modal loop is over.
@@ -44,15 +46,19 @@ namespace LayoutApp.Tests
 					secondEnded = second.HasExited && second.ExitCode == 0;
 				}
 				mainForm = Application.OpenForms.OfType<MainForm>().Single();
+				started = mainForm.GetActiveDocForm().GetDocument()->Model;
 				mainForm.GetCommandItems()[ToolKey.kFileExit].PerformClick();
 			};
 			Application.Idle += idle;
 
-			Program.Main();
+			DocumentFile.DefaultTemplate = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Samples", "House.layout");
+			try { Program.Main(); }
+			finally { DocumentFile.DefaultTemplate = null; }
 
 			Assert.NotNull(welcome);
 			Assert.True(secondEnded);
 			Assert.True(mainForm.IsDisposed);
+			Assert.True(started.Path == null && started.Pages[0].Entities.Any(e => e.Model != null));
 		}
 	}
 }

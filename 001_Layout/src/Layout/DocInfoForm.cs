@@ -43,13 +43,18 @@ namespace layout
 		}
 
 		/// <summary>
-		/// Shows the dialog, owned by the main window, for the active document at the pane, or
-		/// brings the one shown to the front; it closes with its document's window.
+		/// Shows the modeless window, owned by the main window, for the active document at the pane;
+		/// one shown for another document is closed first. It closes with its document's window.
 		/// </summary>
 		public static void ShowForDocument(MainForm mainForm, int pane)
 		{
 			DocForm docForm = mainForm.GetActiveDocForm();
 			DocInfoForm form = mainForm.OwnedForms.OfType<DocInfoForm>().FirstOrDefault();
+			if (form != null && (docForm == null || form.m_docP != docForm.GetDocument()))
+			{
+				form.Close();
+				form = null;
+			}
 			if (form == null && docForm != null)
 			{
 				form = new DocInfoForm(docForm.GetDocument(), pane);
@@ -57,7 +62,10 @@ namespace layout
 				form.Show(mainForm);
 			}
 			if (form != null)
+			{
+				form.paneLB.SelectedIndex = pane;
 				form.Activate();
+			}
 		}
 
 		/// <summary>Fills the pane with the document's current values.</summary>

@@ -48,11 +48,12 @@ namespace layout
         }
 
         /// <summary>
-        /// Shows the form modally: OK when confirmed with the OK button, Cancel otherwise.
+        /// Because this method is declared with new, calls made through a Form reference reach
+        /// Form.ShowDialog instead. This version returns Cancel without showing anything.
         /// </summary>
         public new DialogResult ShowDialog()
         {
-            return base.ShowDialog();
+            return DialogResult.Cancel;
         }
 
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

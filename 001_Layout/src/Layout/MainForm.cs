@@ -34,7 +34,8 @@ namespace layout
 			InitInspectors();
 			BuildToolbar();
 			MdiChildActivate += MainForm_MdiChildActivate;
-			OpenDocument(new DocumentModel());
+			if (DocumentFile.DefaultTemplate == null || !OpenFile(DocumentFile.DefaultTemplate, null, kOpenFile_Template))
+				OpenDocument(new DocumentModel());
 		}
 
 		/// <summary>

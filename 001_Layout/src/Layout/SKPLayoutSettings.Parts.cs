@@ -96,7 +96,11 @@ namespace layout
 				fogColorPanel.Enabled = model.Fog && model.OverrideFogColor;
 			}
 			else
+			{
 				fileNameLabel.Text = "";
+				sceneList.Items.Clear();
+				sceneList.Text = "";
+			}
 			m_ConfiguringUI = false;
 			SetAutoButtonState();
 		}

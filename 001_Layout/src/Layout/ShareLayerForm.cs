@@ -21,7 +21,7 @@ namespace layout
 		private System.Windows.Forms.PictureBox appIconPictBox;
 
 		// -1 - cancel, 1 - current page, 2 - merge
-		private int m_resultCode = ResultCode_Current;
+		private int m_resultCode = ResultCode_Cancel;
 		private System.ComponentModel.Container components = null;
 
 		public int GetResultCode()
