@@ -1,7 +1,7 @@
 namespace layout {
-    public partial class DontShowAgainForm {
-        public DontShowAgainForm() {
-            InitializeComponent();
-        }
+  public partial class DontShowAgainForm {
+    public DontShowAgainForm() {
+      InitializeComponent();
     }
+  }
 }

@@ -1,7 +1,7 @@
 namespace layout {
-    public partial class PromptUnlockGroupForm {
-        public PromptUnlockGroupForm() {
-            InitializeComponent();
-        }
+  public partial class PromptUnlockGroupForm {
+    public PromptUnlockGroupForm() {
+      InitializeComponent();
     }
+  }
 }
