@@ -250,26 +250,30 @@ namespace GisLayout.Tests
             m_host.Click("Layout.AddEnvelope");
             m_host.Track(new EnvelopeClass(5, 5, 25, 25));
             var shape = (GeometryElementClass)Page.Elements.Last();
-            var before = shape.Symbol;
             m_host.Select(shape);
             Dialogs.Answer(() => m_host.Click("Layout.Property"), f =>
             {
                 ((TabControl)Dialogs.Find<Control>(f, "tabControl1")).SelectedIndex = 1;
-                Dialogs.Answer(() => Dialogs.Click(f, "选择符号"), Dialogs.Ok);
+                Dialogs.Answer(() => Dialogs.Click(f, "选择符号"), picker =>
+                {
+                    ((ISimpleFillSymbol)Dialogs.All(picker).OfType<PropertyGrid>().Single().SelectedObject).Color = 0xff0000;
+                    Dialogs.Ok(picker);
+                });
                 Dialogs.Ok(f);
             });
-            Assert.NotSame(before, shape.Symbol);
-            string path = Path.Combine(Path.GetTempPath(), "gislayout-pic2.bmp");
-            using (var bmp = new System.Drawing.Bitmap(60, 40)) bmp.Save(path);
+            Assert.Equal(0xff0000, ((ISimpleFillSymbol)((MultiLayerSymbol)shape.Symbol).Layers[0]).Color);
+            string path = Path.Combine(Path.GetTempPath(), "gislayout-pic2.bmp"), other = Path.Combine(Path.GetTempPath(), "gislayout-pic3.bmp");
+            using (var bmp = new System.Drawing.Bitmap(60, 40)) { bmp.Save(path); bmp.Save(other); }
             Dialogs.Answer(() => m_host.Click("Layout.InsertPicture"), Dialogs.File(path));
-            m_host.Select(Page.Elements.Last());
+            var picture = (PictureElementClass)Page.Elements.Last();
+            m_host.Select(picture);
             Dialogs.Answer(() => m_host.Click("Layout.Property"), f =>
             {
                 ((TabControl)Dialogs.Find<Control>(f, "tabControl1")).SelectedIndex = 1;
-                Dialogs.Answer(() => Dialogs.Click(f, "浏览..."), Dialogs.File(path));
-                Assert.Equal(path, Dialogs.Find<Control>(f, "txtPath").Text);
+                Dialogs.Answer(() => Dialogs.Click(f, "浏览..."), Dialogs.File(other));
                 Dialogs.Ok(f);
             });
+            Assert.Equal(other, picture.Path);
         }
     }
 }

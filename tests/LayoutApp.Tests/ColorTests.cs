@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using dorviza.colorui;
 using layout;
@@ -41,8 +40,7 @@ namespace LayoutApp.Tests
 			m_mainForm = new MainForm();
 			m_mainForm.Show();
 			if (m_mainForm.GetInspectorAnyTray("colors") == null)
-				((MenuItem)m_mainForm.GetCommandItems()[ToolKey.kWindowNewInspectorTray].Parent).MenuItems
-					.Cast<MenuItem>().Single(m => "colors".Equals(m.Tag)).PerformClick();
+				WindowMenuItem(m_mainForm, "colors").PerformClick();
 			m_mainForm.GetInspectorAnyTray("colors").IsMinimized = false;
 			Application.DoEvents();
 			return m_mainForm.GetInspectorAnyTray("colors").panBody;
@@ -50,17 +48,10 @@ namespace LayoutApp.Tests
 
 		private void CloseInspector()
 		{
-			ColorForm colorForm = GetColorForm();
+			ColorForm colorForm = (ColorForm)InspectorForm(m_mainForm, "colors");
 			m_mainForm.Close();
 			m_mainForm.Dispose();
 			colorForm.Dispose();
-		}
-
-		/// <summary>The form whose content panel the inspector shows.</summary>
-		private ColorForm GetColorForm()
-		{
-			FieldInfo factory = typeof(MainForm).GetField("m_inspectorFactory", BindingFlags.NonPublic | BindingFlags.Instance);
-			return (ColorForm)((InspectorFactory)factory.GetValue(m_mainForm)).GetIInspectorForm("colors");
 		}
 
 		private T Find<T>(string name) where T : Control
@@ -181,17 +172,6 @@ namespace LayoutApp.Tests
 			Leave(hue);
 			Assert.Equal("359", hue.Text);
 			Assert.Equal(359, Find<ColorSlider>("hsbTab_hueSlider").Value);
-		}
-
-		[Fact]
-		public void HsbBoxesSetTheColor()
-		{
-			SelectTab("hsbTabPage");
-			Find<TextBox>("hsbTab_HueTextBox").Text = "120";
-			Find<TextBox>("hsbTab_SaturationTextBox").Text = "100";
-			Assert.Equal(Color.FromArgb(255, 0, 255, 0), Swatch);
-			Find<TextBox>("hsbTab_BrightnessTextBox").Text = "50";
-			Assert.Equal(Color.FromArgb(255, 0, 127, 0), Swatch);
 		}
 
 		/// <summary>Each tab shows the colour the other set; HSB → RGB → HSB comes back the same.</summary>

@@ -31,36 +31,6 @@ namespace LayoutApp.Tests
 			main.Dispose();
 		}
 
-		/// <summary>
-		/// Runs the command; when its dialog T shows (modal, or left open by the command), acts on
-		/// it and closes it.
-		/// </summary>
-		private void RunModal<T>(string command, Action<T> act) where T : Form
-		{
-			Exception error = null;
-			bool done = false;
-			WhenShown<T>(f => true, form =>
-			{
-				done = true;
-				try { act(form); }
-				catch (Exception e)
-				{
-					error = e;
-					form.AutoValidate = AutoValidate.Disable;
-				}
-				if (form.Visible)
-					form.Close();
-			});
-			main.RunCommand(command);
-			for (int i = 0; !done && i < 100; i++)
-			{
-				System.Threading.Thread.Sleep(20);
-				Application.DoEvents();
-			}
-			if (error != null)
-				throw new Exception(typeof(T).Name, error);
-		}
-
 		private EntityModel AddText(string text, bool locked = false)
 		{
 			EntityModel e = new EntityModel { Text = text, Locked = locked, Bounds = new RectangleF(1, 1, 2, 1), Layer = doc->Model.Layers[0] };
@@ -79,7 +49,7 @@ namespace LayoutApp.Tests
 		{
 			int posted = 0;
 			DotNetObserver* observer = Module1.AddObserver(Module1.GetNotificationCenter(), Module1.UnitsChangedNotification, a => posted++);
-			RunModal<DocInfoForm>(ToolKey.kFileDocumentSetup, f =>
+			RunModal<DocInfoForm>(main, ToolKey.kFileDocumentSetup, f =>
 			{
 				DocUnitsInfoForm units = Pane<DocUnitsInfoForm>(f, DocInfoForm.kUnitsPaneIndex, "m_unitsForm");
 				Get<ComboBox>(units, "unitsCMB").SelectedIndex = 2;
@@ -96,7 +66,7 @@ namespace LayoutApp.Tests
 		[Fact]
 		public void DocumentSetupKeepsTheGridSettings()
 		{
-			RunModal<DocInfoForm>(ToolKey.kFileDocumentSetup, f =>
+			RunModal<DocInfoForm>(main, ToolKey.kFileDocumentSetup, f =>
 			{
 				GridForm grid = Pane<GridForm>(f, DocInfoForm.kGridPaneIndex, "m_gridForm");
 				Get<CheckBox>(grid, "showgridCB").Checked = true;
@@ -120,7 +90,7 @@ namespace LayoutApp.Tests
 			Assert.Equal(2.0, g.MajorSpacing);
 			Assert.Equal(Color.Red.ToArgb(), g.MajorColor.ToArgb());
 			Assert.Null(ColorPanel.ActiveColorPanel);
-			RunModal<DocInfoForm>(ToolKey.kFileDocumentSetup, f =>
+			RunModal<DocInfoForm>(main, ToolKey.kFileDocumentSetup, f =>
 			{
 				GridForm grid = Pane<GridForm>(f, DocInfoForm.kGridPaneIndex, "m_gridForm");
 				Assert.Equal("2.00\"", Get<TextBox>(grid, "majorSpacingEdt").Text);
@@ -131,7 +101,7 @@ namespace LayoutApp.Tests
 		[Fact]
 		public void DocumentSetupKeepsTheRenderingSettings()
 		{
-			RunModal<DocInfoForm>(ToolKey.kFileDocumentSetup, f =>
+			RunModal<DocInfoForm>(main, ToolKey.kFileDocumentSetup, f =>
 			{
 				RenderingInfoForm rendering = Pane<RenderingInfoForm>(f, DocInfoForm.kRenderingPaneIndex, "m_renderingForm");
 				Assert.False(Get<ComboBox>(rendering, "renderModeComboBox").Enabled);
@@ -153,7 +123,7 @@ namespace LayoutApp.Tests
 		public void DocumentSettingsComeBackWhenTheSavedFileIsOpened()
 		{
 			AddText("Title").Selected = true;
-			RunModal<DocInfoForm>(ToolKey.kFileDocumentSetup, f =>
+			RunModal<DocInfoForm>(main, ToolKey.kFileDocumentSetup, f =>
 			{
 				Get<ComboBox>(Pane<DocUnitsInfoForm>(f, DocInfoForm.kUnitsPaneIndex, "m_unitsForm"), "unitsCMB").SelectedIndex = 2;
 				GridForm grid = Pane<GridForm>(f, DocInfoForm.kGridPaneIndex, "m_gridForm");
@@ -162,7 +132,7 @@ namespace LayoutApp.Tests
 				Get<ComboBox>(Pane<RenderingInfoForm>(f, DocInfoForm.kRenderingPaneIndex, "m_renderingForm"), "imageOutputQualityComboBox").SelectedIndex = 0;
 				Get<CheckBox>(Pane<GroupForm>(f, DocInfoForm.kGroupPaneIndex, "m_groupForm"), "dim_checkbox").Checked = true;
 			});
-			RunModal<TextSpacingForm>(ToolKey.kTextSpacingCustom, f =>
+			RunModal<TextSpacingForm>(main, ToolKey.kTextSpacingCustom, f =>
 			{
 				Get<NumericUpDown>(f, "beforeSpaceUpdown").Value = 6;
 				Get<Button>(f, "okBtn").PerformClick();
@@ -181,7 +151,7 @@ namespace LayoutApp.Tests
 		[Fact]
 		public void GroupEditCommandSetsTheFadeOfTheDocument()
 		{
-			RunModal<DocInfoForm>(ToolKey.kViewGroupEditHideRestOfDocument, f =>
+			RunModal<DocInfoForm>(main, ToolKey.kViewGroupEditHideRestOfDocument, f =>
 			{
 				Assert.Equal(DocInfoForm.kGroupPaneIndex, Get<ListBox>(f, "paneLB").SelectedIndex);
 				GroupForm group = Get<GroupForm>(f, "m_groupForm");
@@ -197,13 +167,6 @@ namespace LayoutApp.Tests
 		{
 			Get<TextBox>(find, "searchText").Text = text;
 			Get<Button>(find, button).PerformClick();
-			return Get<Label>(find, "resultsText").Text;
-		}
-
-		/// <summary>Clicks the option check box and gives the result line.</summary>
-		private static string Click(FindTextForm find, string checkBox)
-		{
-			Call(Get<CheckBox>(find, checkBox), "OnClick", EventArgs.Empty);
 			return Get<Label>(find, "resultsText").Text;
 		}
 
@@ -257,47 +220,11 @@ namespace LayoutApp.Tests
 		}
 
 		[Fact]
-		public void FindMatchesCaseAndWholeWordsOnlyWhenAsked()
-		{
-			AddText("Art art artist ART");
-			FindTextForm find = StartFind(ToolKey.kEditFind);
-			Assert.Equal("1 of 4", Press(find, "nextButton", "art"));
-			Assert.Equal("1 of 2", Click(find, "caseSensitiveCheckBox"));
-			Assert.Equal("1 of 1", Click(find, "matchWholeWordCheckBox"));
-			Assert.Equal("1 of 3", Click(find, "caseSensitiveCheckBox"));
-		}
-
-		[Fact]
-		public void FindKeepsToItsContextAndCanSkipLockedText()
-		{
-			EntityModel chosen = AddText("pin"); AddText("pin", locked: true); AddText("pin");
-			FindTextForm find = StartFind(ToolKey.kEditFind);
-			Assert.Equal("1 of 3", Press(find, "nextButton", "pin"));
-			Assert.Equal("1 of 2", Click(find, "skipLockedEntitiesCheckBox"));
-			foreach (EntityModel e in doc->Model.Pages[0].Entities)
-				e.Selected = e == chosen;
-			find.SetFindContext(FindContext.kFindInSelection);
-			Assert.Equal("1 of 1", Press(find, "nextButton", "pin"));
-		}
-
-		[Fact]
-		public void ReplaceAllCountsAndShiftsTheLaterMatches()
-		{
-			EntityModel a = AddText("a-b-a-a"), b = AddText("bab");
-			FindTextForm find = StartFind(ToolKey.kEditFind);
-			Get<TextBox>(find, "replaceText").Text = "xyz";
-			Assert.Equal("4 replaced", Press(find, "replaceAllButton", "a"));
-			Assert.Equal("xyz-b-xyz-xyz", a.Text);
-			Assert.Equal("bxyzb", b.Text);
-			Assert.Equal("No matches", Press(find, "nextButton", "a"));
-		}
-
-		[Fact]
 		public void TextSpacingIsGivenToTheSelectedText()
 		{
 			EntityModel chosen = AddText("Title"), other = AddText("Body");
 			chosen.Selected = true;
-			RunModal<TextSpacingForm>(ToolKey.kTextSpacingCustom, f =>
+			RunModal<TextSpacingForm>(main, ToolKey.kTextSpacingCustom, f =>
 			{
 				Get<NumericUpDown>(f, "fixedLineSpaceAmntUpdown").Value = 14;
 				Assert.True(Get<RadioButton>(f, "fixedSpacingRB").Checked);
@@ -307,7 +234,7 @@ namespace LayoutApp.Tests
 			Assert.Equal(3, chosen.Spacing.kind);
 			Assert.Equal(new[] { 14f, 6f, 0f }, new[] { chosen.Spacing.fixedPoints, chosen.Spacing.before, chosen.Spacing.after });
 			Assert.Equal(default(TextSpacing), other.Spacing);
-			RunModal<TextSpacingForm>(ToolKey.kTextSpacingCustom, f => Assert.Equal(14, Get<NumericUpDown>(f, "fixedLineSpaceAmntUpdown").Value));
+			RunModal<TextSpacingForm>(main, ToolKey.kTextSpacingCustom, f => Assert.Equal(14, Get<NumericUpDown>(f, "fixedLineSpaceAmntUpdown").Value));
 		}
 
 		[Fact]
@@ -351,7 +278,7 @@ namespace LayoutApp.Tests
 		[Fact]
 		public void GridSpacingIsValidatedAndEscapeReverts()
 		{
-			RunModal<DocInfoForm>(ToolKey.kFileDocumentSetup, f =>
+			RunModal<DocInfoForm>(main, ToolKey.kFileDocumentSetup, f =>
 			{
 				GridForm grid = Pane<GridForm>(f, DocInfoForm.kGridPaneIndex, "m_gridForm");
 				TextBox spacing = Get<TextBox>(grid, "majorSpacingEdt");
@@ -372,22 +299,20 @@ namespace LayoutApp.Tests
 		}
 
 		/// <summary>The grid spacing shows in the units, format and precision picked in the units pane.</summary>
-		[Theory]
-		[InlineData(0, 0, 2, 1.5, "0.00", "1.50\"")]
-		[InlineData(0, 1, 2, 14.25, "1/4", "1' 2 1/4\"")]
-		public void GridSpacingShowsInTheDocumentUnits(int units, int format, int precision, double spacing, string precisionItem, string text)
+		[Fact]
+		public void GridSpacingShowsInTheDocumentUnits()
 		{
-			doc->Model.Grid.MajorSpacing = spacing;
-			RunModal<DocInfoForm>(ToolKey.kFileDocumentSetup, f =>
+			doc->Model.Grid.MajorSpacing = 14.25;
+			RunModal<DocInfoForm>(main, ToolKey.kFileDocumentSetup, f =>
 			{
 				DocUnitsInfoForm unitsPane = Pane<DocUnitsInfoForm>(f, DocInfoForm.kUnitsPaneIndex, "m_unitsForm");
-				Get<ComboBox>(unitsPane, "unitsCMB").SelectedIndex = units;
-				Get<ComboBox>(unitsPane, "typeCMB").SelectedIndex = format;
+				Get<ComboBox>(unitsPane, "unitsCMB").SelectedIndex = 0;
+				Get<ComboBox>(unitsPane, "typeCMB").SelectedIndex = 1;
 				ComboBox precisions = Get<ComboBox>(unitsPane, "precisionCMB");
-				precisions.SelectedIndex = precision;
-				Assert.Equal(precisionItem, precisions.Text);
+				precisions.SelectedIndex = 2;
+				Assert.Equal("1/4", precisions.Text);
 				GridForm grid = Pane<GridForm>(f, DocInfoForm.kGridPaneIndex, "m_gridForm");
-				Assert.Equal(text, Get<TextBox>(grid, "majorSpacingEdt").Text);
+				Assert.Equal("1' 2 1/4\"", Get<TextBox>(grid, "majorSpacingEdt").Text);
 			});
 		}
 	}

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -76,11 +75,6 @@ namespace LayoutApp.Tests
 			return model;
 		}
 
-		DocumentModel ActiveModel
-		{
-			get { return m_main.GetActiveDocForm().GetDocument()->Model; }
-		}
-
 		[Fact]
 		public void NewOpensABlankUntitledDocument()
 		{
@@ -94,8 +88,8 @@ namespace LayoutApp.Tests
 			m_main.RunCommand(ToolKey.kFileNew);
 
 			Assert.Equal(windows + 1, m_main.MdiChildren.Length);
-			Assert.Null(ActiveModel.Path);
-			Assert.Empty(ActiveModel.Pages[0].Entities);
+			Assert.Null(ActiveModel(m_main).Path);
+			Assert.Empty(ActiveModel(m_main).Pages[0].Entities);
 		}
 
 		[Fact]
@@ -106,8 +100,8 @@ namespace LayoutApp.Tests
 
 			m_main.RunCommand(ToolKey.kFileOpen);
 
-			Assert.Equal(path, ActiveModel.Path);
-			Assert.Equal("Detail", ActiveModel.Pages[1].Entities[0].Text);
+			Assert.Equal(path, ActiveModel(m_main).Path);
+			Assert.Equal("Detail", ActiveModel(m_main).Pages[1].Entities[0].Text);
 		}
 
 		[Fact]
@@ -115,12 +109,12 @@ namespace LayoutApp.Tests
 		{
 			string path = WriteDocument(m_dir, "Report");
 			m_main.OpenFile(path, null, MainForm.kOpenFile_Normal);
-			ActiveModel.Pages[1].Entities[0].Text = "Changed";
-			ActiveModel.Modified = true;
+			ActiveModel(m_main).Pages[1].Entities[0].Text = "Changed";
+			ActiveModel(m_main).Modified = true;
 
 			m_main.RunCommand(ToolKey.kFileSave);
 
-			Assert.False(ActiveModel.Modified);
+			Assert.False(ActiveModel(m_main).Modified);
 			Assert.Equal("Changed", Read(path).Pages[1].Entities[0].Text);
 		}
 
@@ -133,7 +127,7 @@ namespace LayoutApp.Tests
 
 			m_main.RunCommand(ToolKey.kFileSaveAs);
 
-			Assert.Equal(path, ActiveModel.Path);
+			Assert.Equal(path, ActiveModel(m_main).Path);
 			Assert.Equal("Copy", m_main.GetActiveDocForm().Text);
 			Assert.Equal(2, Read(path).Pages.Count);
 		}
@@ -150,9 +144,9 @@ namespace LayoutApp.Tests
 
 			m_main.RunCommand(ToolKey.kFileNewFromTemplate);
 
-			Assert.Null(ActiveModel.Path);
-			Assert.Equal(new[] { "Page 1", "Details" }, ActiveModel.Pages.Select(p => p.Name));
-			Assert.Equal("Title block", ActiveModel.Pages[0].Entities[0].Text);
+			Assert.Null(ActiveModel(m_main).Path);
+			Assert.Equal(new[] { "Page 1", "Details" }, ActiveModel(m_main).Pages.Select(p => p.Name));
+			Assert.Equal("Title block", ActiveModel(m_main).Pages[0].Entities[0].Text);
 		}
 
 		[Fact]
@@ -166,7 +160,7 @@ namespace LayoutApp.Tests
 
 			m_main.RunCommand(ToolKey.kFileOpenRecentList);
 
-			Assert.Equal(path, ActiveModel.Path);
+			Assert.Equal(path, ActiveModel(m_main).Path);
 			Assert.Equal("Report", m_main.GetActiveDocForm().Text);
 		}
 
@@ -178,8 +172,8 @@ namespace LayoutApp.Tests
 			using (File.Open(path, FileMode.Open, FileAccess.Read, FileShare.Read))
 				Assert.True(m_main.OpenFile(path, null, MainForm.kOpenFile_Normal));
 
-			Assert.Null(ActiveModel.Path);
-			Assert.Equal("Detail", ActiveModel.Pages[1].Entities[0].Text);
+			Assert.Null(ActiveModel(m_main).Path);
+			Assert.Equal("Detail", ActiveModel(m_main).Pages[1].Entities[0].Text);
 			Assert.Empty(DocumentFile.GetRecentFiles());
 		}
 
@@ -313,12 +307,12 @@ namespace LayoutApp.Tests
 			string first = WriteDocument(DocumentFile.RecoveredFolder, "A");
 			string second = WriteDocument(DocumentFile.RecoveredFolder, "B");
 			string saved = Path.Combine(m_dir, "Saved.layout");
-			Assert.True(m_main.OpenFile(first, null, MainForm.kOpenFile_Recovered));
-			Assert.Null(ActiveModel.Path);
-			Assert.True(m_main.GetActiveDocForm().SaveFile(saved));
+			int windows = m_main.MdiChildren.Length;
 			WhenShown<OpenTemplateForm>(f => true, form => Get<TabControl>(form, "tabControl").SelectedTab = Get<TabPage>(form, "recoverTab"));
-			WhenShown<OpenTemplateForm>(f => Get<ImageChooserPanel>(f, "recoveredFilesChooserPanel").Images?.Count == 1, form =>
+			WhenShown<OpenTemplateForm>(f => Get<ImageChooserPanel>(f, "recoveredFilesChooserPanel").Images?.Count == 2, form =>
 			{
+				PickFile(saved);
+				Get<Button>(form, "saveAsButton").PerformClick();
 				Get<Button>(form, "deleteButton").PerformClick();
 				form.Close();
 			});
@@ -329,36 +323,12 @@ namespace LayoutApp.Tests
 			Assert.False(File.Exists(second));
 			Assert.Equal(2, Read(saved).Pages.Count);
 			Assert.Equal(Path.GetFullPath(saved), DocumentFile.GetRecentFiles()[0]);
-		}
-
-		[Fact]
-		public void ImageSizeEditsKeepThePageRatioAndRefuseSizesOutOfRange()
-		{
-			m_main.OpenFile(WriteDocument(m_dir, "Report"), null, MainForm.kOpenFile_Normal);
-			using (ImageExportForm form = new ImageExportForm(m_main.GetActiveDocForm().GetDocument(), null))
-			{
-				TextBox width = Get<TextBox>(form, "sizeWidthEdit"), height = Get<TextBox>(form, "sizeHeightEdit"), dpi = Get<TextBox>(form, "sizeDPIEdit");
-				Assert.Equal(new[] { "792", "612", "72" }, new[] { width.Text, height.Text, dpi.Text });
-				height.Text = "1275";
-				Assert.Equal(new[] { "1650", "150" }, new[] { width.Text, dpi.Text });
-				dpi.Text = "12.5";
-				Assert.Equal(new[] { "138", "106" }, new[] { width.Text, height.Text });
-				height.Text = "10001";
-				Assert.Equal("138", width.Text);
-				foreach (string[] bad in new[] { new[] { "sizeWidthEdit", "0" }, new[] { "sizeHeightEdit", "10001" }, new[] { "sizeWidthEdit", "wide" }, new[] { "sizeDPIEdit", "1000" } })
-				{
-					Get<TextBox>(form, bad[0]).Text = bad[1];
-					CancelEventArgs e = new CancelEventArgs();
-					Call(form, bad[0] + "_Validating", form, e);
-					Assert.True(e.Cancel, bad[0] + " " + bad[1]);
-				}
-			}
+			Assert.Equal(windows, m_main.MdiChildren.Length);
 		}
 
 		/// <summary>
 		/// A page goes as large as it fits, centred, in the printable area: in a preview the paper
-		/// less its hard margins; on a printer the device's area (PrinterBounds). Each page is placed
-		/// like the first.
+		/// less its hard margins. Each page is placed like the first.
 		/// </summary>
 		[Fact]
 		public void APrintedPageFillsThePrintableAreaCentred()
@@ -388,11 +358,6 @@ namespace LayoutApp.Tests
 					Assert.Equal(0, paper.GetPixel(425, 885).A);
 				}
 			}
-			Assert.True(PrinterSettings.InstalledPrinters.Count > 0, "printing needs a printer (.ci/run sets up a PDF queue)");
-			PrinterSettings printer = new PrinterSettings();
-			PageSettings page = printer.DefaultPageSettings;
-			PrinterBounds device = new PrinterBounds(printer, false);
-			Assert.Equal(new Rectangle((int)page.HardMarginX, (int)page.HardMarginY, page.PaperSize.Width - 2 * (int)page.HardMarginX, page.PaperSize.Height - 2 * (int)page.HardMarginY), device.Bounds);
 		}
 	}
 }

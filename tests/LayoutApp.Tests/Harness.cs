@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using layout;
 
 namespace LayoutApp.Tests
 {
@@ -41,15 +42,64 @@ namespace LayoutApp.Tests
 			timer.Start();
 		}
 
+		/// <summary>
+		/// Runs the command; when its dialog T shows (modal, or left open by the command), acts on
+		/// it and closes it.
+		/// </summary>
+		public static void RunModal<T>(MainForm main, string command, Action<T> act) where T : Form
+		{
+			Exception error = null;
+			bool done = false;
+			WhenShown<T>(f => true, form =>
+			{
+				done = true;
+				try { act(form); }
+				catch (Exception e)
+				{
+					error = e;
+					form.AutoValidate = AutoValidate.Disable;
+				}
+				if (form.Visible)
+					form.Close();
+			});
+			main.RunCommand(command);
+			for (int i = 0; !done && i < 100; i++)
+			{
+				System.Threading.Thread.Sleep(20);
+				Application.DoEvents();
+			}
+			if (error != null)
+				throw new Exception(typeof(T).Name, error);
+		}
+
 		/// <summary>Once a file dialog shows, types the path into it and presses its Open or Save button.</summary>
 		public static void PickFile(string path)
 		{
 			Func<Form, Button> pick = f => f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Open" || b.Text == "Save");
-			WhenShown<Form>(f => pick(f) != null, dialog =>
+			Func<Form, ComboBox> name = f => f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+			WhenShown<Form>(f => pick(f) != null && name(f) != null, dialog =>
 			{
-				dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+				name(dialog).Text = path;
 				pick(dialog).PerformClick();
 			});
+		}
+
+		public static unsafe DocumentModel ActiveModel(MainForm main)
+		{
+			return main.GetActiveDocForm().GetDocument()->Model;
+		}
+
+		/// <summary>The Window menu's item that shows or hides the inspector.</summary>
+		public static MenuItem WindowMenuItem(MainForm main, string key)
+		{
+			MenuItem windowMenu = (MenuItem)main.GetCommandItems()[ToolKey.kWindowNewInspectorTray].Parent;
+			return windowMenu.MenuItems.Cast<MenuItem>().SingleOrDefault(item => key.Equals(item.Tag));
+		}
+
+		/// <summary>The form whose content panel the inspector shows.</summary>
+		public static IInspectorForm InspectorForm(MainForm main, string key)
+		{
+			return Get<InspectorFactory>(main, "m_inspectorFactory").GetIInspectorForm(key);
 		}
 	}
 }

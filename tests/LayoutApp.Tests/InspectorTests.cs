@@ -36,18 +36,12 @@ namespace LayoutApp.Tests
 				Directory.Delete(m_scrapbooks, true);
 		}
 
-		MenuItem WindowMenuItem(string key)
-		{
-			MenuItem windowMenu = (MenuItem)m_main.GetCommandItems()[ToolKey.kWindowNewInspectorTray].Parent;
-			return windowMenu.MenuItems.Cast<MenuItem>().SingleOrDefault(item => key.Equals(item.Tag));
-		}
-
 		/// <summary>Opens the inspector from the Window menu (restoring it, if it is minimized) and gives its control.</summary>
 		T Open<T>(string key, string name) where T : Control
 		{
 			ucInspector inspector = m_main.GetInspectorAnyTray(key);
 			if (inspector == null)
-				WindowMenuItem(key).PerformClick();
+				WindowMenuItem(m_main, key).PerformClick();
 			m_main.GetInspectorAnyTray(key).IsMinimized = false;
 			Application.DoEvents();
 			return Find<T>(key, name);
@@ -56,11 +50,6 @@ namespace LayoutApp.Tests
 		T Find<T>(string key, string name) where T : Control
 		{
 			return (T)m_main.GetInspectorAnyTray(key).panBody.Controls.Find(name, true).Single();
-		}
-
-		IInspectorForm Form(string key)
-		{
-			return Get<InspectorFactory>(m_main, "m_inspectorFactory").GetIInspectorForm(key);
 		}
 
 		/// <summary>
@@ -78,23 +67,23 @@ namespace LayoutApp.Tests
 			Assert.Equal(keys, tray.Controls.Cast<ucInspector>().OrderBy(i => i.Top).Select(i => i.Key));
 			Assert.False(m_main.GetInspectorAnyTray("scaledDrawing").IsMinimized);
 			Assert.True(m_main.GetInspectorAnyTray("instructor").IsMinimized);
-			Assert.Null(WindowMenuItem("pages"));
+			Assert.Null(WindowMenuItem(m_main, "pages"));
 			foreach (string key in keys)
 			{
 				ucInspector inspector = m_main.GetInspectorAnyTray(key);
-				WindowMenuItem(key).PerformClick();
+				WindowMenuItem(m_main, key).PerformClick();
 				Assert.Null(m_main.GetInspectorAnyTray(key));
-				WindowMenuItem(key).PerformClick();
+				WindowMenuItem(m_main, key).PerformClick();
 				Assert.Same(inspector, m_main.GetInspectorAnyTray(key));
 				Assert.False(inspector.IsMinimized);
 			}
 			m_main.RunCommand(ToolKey.kWindowDefaultInspectorTray);
 			Assert.False(tray.Visible);
-			WindowMenuItem("scrapbooks").PerformClick();
+			WindowMenuItem(m_main, "scrapbooks").PerformClick();
 			Assert.True(tray.Visible);
 			m_main.RunCommand(ToolKey.kWindowNewInspectorTray);
-			WindowMenuItem("instructor").PerformClick();
-			WindowMenuItem("instructor").PerformClick();
+			WindowMenuItem(m_main, "instructor").PerformClick();
+			WindowMenuItem(m_main, "instructor").PerformClick();
 			Assert.NotSame(tray, m_main.GetInspectorAnyTray("instructor").ParentTray);
 			m_main.RunCommand(ToolKey.kViewRestoreDefaultLayout);
 			Assert.Equal(keys, m_main.GetInspectorAnyTray("instructor").ParentTray.Controls.Cast<ucInspector>().OrderBy(i => i.Top).Select(i => i.Key));
@@ -171,9 +160,9 @@ namespace LayoutApp.Tests
 			Find<RadioButton>("linearDimension", "perpendicularButton").Checked = true;
 			TextBox endLength = Find<TextBox>("linearDimension", "endOffsetLength");
 			endLength.Text = "5";
-			Call(Form("linearDimension"), "endOffsetLength_KeyDown", endLength, new KeyEventArgs(Keys.Enter));
-			WindowMenuItem("linearDimension").PerformClick();
-			WindowMenuItem("linearDimension").PerformClick();
+			Call(InspectorForm(m_main, "linearDimension"), "endOffsetLength_KeyDown", endLength, new KeyEventArgs(Keys.Enter));
+			WindowMenuItem(m_main, "linearDimension").PerformClick();
+			WindowMenuItem(m_main, "linearDimension").PerformClick();
 
 			Assert.Equal(values, combos.Select(name => DimensionCombo(name).SelectedIndex));
 			Assert.Equal(new[] { false, true, true, true, true }, new[] { "displayUnitsCheckBox", "displayDashesCheckBox", "autoScaleCheckBox" }
@@ -196,7 +185,7 @@ namespace LayoutApp.Tests
 			TextBox start = Find<TextBox>("linearDimension", "startOffsetLength"), end = Find<TextBox>("linearDimension", "endOffsetLength");
 			startType.SelectedIndex = 1;
 			start.Text = "0.5";
-			Call(Form("linearDimension"), "startOffsetLength_KeyDown", start, new KeyEventArgs(Keys.Enter));
+			Call(InspectorForm(m_main, "linearDimension"), "startOffsetLength_KeyDown", start, new KeyEventArgs(Keys.Enter));
 			Assert.Equal(0, endType.SelectedIndex);
 			Assert.Equal("0.13\"", end.Text);
 
@@ -206,12 +195,12 @@ namespace LayoutApp.Tests
 
 			endType.SelectedIndex = 0;
 			end.Text = "0.25";
-			Call(Form("linearDimension"), "endOffsetLength_KeyDown", end, new KeyEventArgs(Keys.Enter));
+			Call(InspectorForm(m_main, "linearDimension"), "endOffsetLength_KeyDown", end, new KeyEventArgs(Keys.Enter));
 			Assert.Equal(0, startType.SelectedIndex);
 			Assert.Equal("0.25\"", start.Text);
 
 			start.Text = "wide";
-			Call(Form("linearDimension"), "startOffsetLength_KeyDown", start, new KeyEventArgs(Keys.Enter));
+			Call(InspectorForm(m_main, "linearDimension"), "startOffsetLength_KeyDown", start, new KeyEventArgs(Keys.Enter));
 			Assert.Equal("0.25\"", start.Text);
 		}
 
@@ -266,7 +255,7 @@ namespace LayoutApp.Tests
 			Find<CheckBox>("skpModel", "overrideFogColorCB").Checked = true;
 			ComboBox width = Find<ComboBox>("skpModel", "dashWidthCMB");
 			width.Text = "2.5";
-			SKPLayoutSettings settings = Get<SKPLayoutSettings>(Form("skpModel"), "m_pSKPLayoutSettings");
+			SKPLayoutSettings settings = Get<SKPLayoutSettings>(InspectorForm(m_main, "skpModel"), "m_pSKPLayoutSettings");
 			Call(settings, "dashWidthCMB_Validated", width, EventArgs.Empty);
 			Find<ComboBox>("skpModel", "dashScaleCMB").SelectedIndex = 4;
 			Assert.Equal(new object[] { 2, 1, true, "1:10", true, true, new DateTime(2002, 6, 21, 9, 15, 0), true, true, 2.5, 5.0 },
@@ -291,8 +280,8 @@ namespace LayoutApp.Tests
 			Find<Button>("skpModel", "resetEffectsButton").PerformClick();
 			Assert.False(model.Shadows || model.Fog);
 			Assert.True(model.Ortho);
-			WindowMenuItem("skpModel").PerformClick();
-			WindowMenuItem("skpModel").PerformClick();
+			WindowMenuItem(m_main, "skpModel").PerformClick();
+			WindowMenuItem(m_main, "skpModel").PerformClick();
 			Assert.Equal("1:10", Find<ComboBox>("skpModel", "scaleValues").Text);
 			Assert.Equal("Raster", Find<Button>("skpModel", "vectorPopupMenuButton").Text);
 			Find<Button>("skpModel", "resetAllButton").PerformClick();
@@ -312,7 +301,7 @@ namespace LayoutApp.Tests
 			ListView tags = Open<ListView>("skpModel", "tagsListView");
 			SkpModel model = Module1.GetSelectedModel(NativeGlobals.ActiveViewController)->Model;
 			Assert.Equal(new[] { "Untagged", "Walls", "Exterior", "Interior", "Roof", "Hidden lines", "Furniture" }, tags.Items.Cast<TagTreeListItem>().Select(i => i.GetName()));
-			SKPTagSettings settings = Get<SKPTagSettings>(Get<SKPLayoutSettings>(Form("skpModel"), "m_pSKPLayoutSettings"), "m_pSKPTagSettings");
+			SKPTagSettings settings = Get<SKPTagSettings>(Get<SKPLayoutSettings>(InspectorForm(m_main, "skpModel"), "m_pSKPLayoutSettings"), "m_pSKPTagSettings");
 
 			Call(settings, "ToggleTagVisibility", tags.Items[1]);
 			Assert.False(model.Tags.Children[1].Children[0].Visible);
@@ -345,7 +334,7 @@ namespace LayoutApp.Tests
 		{
 			m_main.OpenFile(Sample, null, MainForm.kOpenFile_Template);
 			ListView tags = Open<ListView>("skpModel", "tagsListView");
-			SKPTagSettings settings = Get<SKPTagSettings>(Get<SKPLayoutSettings>(Form("skpModel"), "m_pSKPLayoutSettings"), "m_pSKPTagSettings");
+			SKPTagSettings settings = Get<SKPTagSettings>(Get<SKPLayoutSettings>(InspectorForm(m_main, "skpModel"), "m_pSKPLayoutSettings"), "m_pSKPTagSettings");
 			Call(settings, "tagsListView_ColumnClick", tags, new ColumnClickEventArgs(1));
 			Assert.Equal(new[] { "Walls", "Exterior", "Interior", "Furniture", "Hidden lines", "Roof", "Untagged" }, tags.Items.Cast<TagTreeListItem>().Select(i => i.GetName()));
 			Call(settings, "tagsListView_ColumnClick", tags, new ColumnClickEventArgs(1));
@@ -374,7 +363,7 @@ namespace LayoutApp.Tests
 		{
 			ComboBox list = Open<ComboBox>("scrapbooks", "palettesCmbBox");
 			Assert.Equal(new[] { "Basic Shapes", "1", "2", "Title Blocks" }, list.Items.Cast<object>().Select(i => i.ToString()));
-			ScrapbookPageDisplayPanel page = Get<ScrapbookPageDisplayPanel>(Form("scrapbooks"), "m_pagePanelP");
+			ScrapbookPageDisplayPanel page = Get<ScrapbookPageDisplayPanel>(InspectorForm(m_main, "scrapbooks"), "m_pagePanelP");
 			Button previous = Find<Button>("scrapbooks", "decreasePageButton"), next = Find<Button>("scrapbooks", "increasePageButton");
 			Assert.Equal("Boxes", page.GetPage()->Model.Name);
 			Assert.False(previous.Enabled);
@@ -402,7 +391,7 @@ namespace LayoutApp.Tests
 			try
 			{
 				ComboBox list = Open<ComboBox>("scrapbooks", "palettesCmbBox");
-				ScrapbookPageDisplayPanel page = Get<ScrapbookPageDisplayPanel>(Form("scrapbooks"), "m_pagePanelP");
+				ScrapbookPageDisplayPanel page = Get<ScrapbookPageDisplayPanel>(InspectorForm(m_main, "scrapbooks"), "m_pagePanelP");
 				DataObject data = new DataObject(DataFormats.FileDrop, new[] { dropped });
 				page.scrapbookPageDisplayPanel_DragDrop(page, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
 				Assert.True(File.Exists(Path.Combine(m_scrapbooks, Path.GetFileName(dropped))));

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using dorviza.colorui;
 using layout;
@@ -119,7 +118,7 @@ namespace LayoutApp.Tests
 			{
 				period.Text = text;
 				CancelEventArgs leave = new CancelEventArgs();
-				typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(period, new object[] { leave });
+				Call(period, "OnValidating", leave);
 				return leave.Cancel;
 			}));
 			Close(form);
@@ -236,7 +235,7 @@ namespace LayoutApp.Tests
 			Assert.Equal("Ctrl+Shift+P", commands.Items[0].SubItems[1].Text);
 			Close(form);
 			object[] key = { Message.Create(m_mainForm.Handle, 0x100, (IntPtr)Keys.P, IntPtr.Zero), Keys.Control | Keys.Shift | Keys.P };
-			typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m_mainForm, key);
+			Call(m_mainForm, "ProcessCmdKey", key);
 			Close(m_mainForm.OwnedForms.OfType<AppPreferencesForm>().Single(f => !f.IsDisposed));
 
 			Restart(PreferenceConstants.ShortcutsTable, new System.Collections.Hashtable());

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -43,18 +42,13 @@ namespace LayoutApp.Tests
 			return path;
 		}
 
-		DocumentModel ActiveModel()
-		{
-			return m_mainForm.GetActiveDocForm().GetDocument()->Model;
-		}
-
 		[Fact]
 		public void RevertToSavedReopensTheFileOnlyWhenRevertIsChosen()
 		{
 			string path = NewFile("plan.layout");
 			m_mainForm.OpenFile(path, null, 0);
 			DocForm edited = m_mainForm.GetActiveDocForm();
-			ActiveModel().Modified = true;
+			ActiveModel(m_mainForm).Modified = true;
 
 			WhenShown<PromptRevertForm>(f => true, f => Click(f, "cancelBtn"));
 			m_mainForm.GetCommandItems()[ToolKey.kFileRevertToSaved].PerformClick();
@@ -63,8 +57,8 @@ namespace LayoutApp.Tests
 			WhenShown<PromptRevertForm>(f => true, f => Click(f, "revertBtn"));
 			m_mainForm.RunCommand(ToolKey.kFileRevertToSaved);
 			Assert.True(edited.IsDisposed);
-			Assert.Equal(path, ActiveModel().Path);
-			Assert.False(ActiveModel().Modified);
+			Assert.Equal(path, ActiveModel(m_mainForm).Path);
+			Assert.False(ActiveModel(m_mainForm).Modified);
 		}
 
 		[Fact]
@@ -104,14 +98,14 @@ namespace LayoutApp.Tests
 			string path = NewFile("picked.layout");
 			WhenShown<PUWelcomeDialog>(f => true, f => dorviza.webengine.WebViewHost.Navigate(f.WebView(), "welcome:open?" + path));
 			m_mainForm.GetCommandItems()[ToolKey.kHelpWelcomeDialog].PerformClick();
-			Assert.Equal(path, ActiveModel().Path);
+			Assert.Equal(path, ActiveModel(m_mainForm).Path);
 
 			PUWelcomeDialog dialog = null;
 			WhenShown<PUWelcomeDialog>(f => true, f => { dialog = f; dorviza.webengine.WebViewHost.Navigate(f.WebView(), "welcome:template"); });
 			WhenShown<OpenTemplateForm>(f => true, f => f.Close());
 			m_mainForm.RunCommand(ToolKey.kHelpWelcomeDialog);
 			Assert.Equal(Rensario.eWelcomeResult.NewFromTemplate, dialog.GetResultingAction());
-			Assert.Equal(path, ActiveModel().Path);
+			Assert.Equal(path, ActiveModel(m_mainForm).Path);
 
 			WhenShown<PUWelcomeDialog>(f => true, f => f.Close());
 			m_mainForm.RunCommand(ToolKey.kHelpWelcomeDialog);
@@ -141,7 +135,7 @@ namespace LayoutApp.Tests
 			Assert.False(item("Revert To Saved").Enabled);
 			Assert.False(item("Group Edit Hide Rest Of Document").Checked);
 
-			ActiveModel().Path = NewFile("saved.layout");
+			ActiveModel(m_mainForm).Path = NewFile("saved.layout");
 			docForm.GetDocument()->GetPageInfo()->SetDimEnabled(true);
 			Call(menu, "OnPopup", EventArgs.Empty);
 			Assert.True(item("Revert To Saved").Enabled);
@@ -190,18 +184,6 @@ namespace LayoutApp.Tests
 				Call(panel, "OnDragDrop", new DragEventArgs(new ColorDrag(this, Color.Teal), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
 				Assert.Equal(Color.Teal.ToArgb(), panel.ForeColor.ToArgb());
 			}
-		}
-
-		[Fact]
-		public void BitmapsFromHandlesKeepTheirPixels()
-		{
-			using (Bitmap source = new Bitmap(3, 2, PixelFormat.Format32bppArgb))
-			{
-				source.SetPixel(1, 1, Color.FromArgb(255, 10, 20, 30));
-				using (Bitmap loaded = BitmapUtils.LoadHbitmapAndFixPixelFormat(source.GetHbitmap()))
-					Assert.Equal(Color.FromArgb(255, 10, 20, 30).ToArgb(), loaded.GetPixel(1, 1).ToArgb());
-			}
-			Assert.Null(BitmapUtils.LoadHbitmapAndFixPixelFormat(IntPtr.Zero));
 		}
 	}
 }

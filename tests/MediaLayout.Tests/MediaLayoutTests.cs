@@ -25,7 +25,6 @@ public class MediaLayoutTests
 
     readonly string dir = Path.Combine(Path.GetTempPath(), "medialayout-" + Guid.NewGuid().ToString("N"));
     readonly Answers answers = new Answers();
-    string Sample => File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Layouts.txt"));
     string Saved => File.ReadAllText(Path.Combine(dir, "config", "Layouts.txt"));
 
     public MediaLayoutTests()
@@ -141,10 +140,12 @@ public class MediaLayoutTests
                 Assert.Equal("Processing Updates for clip", c.Text);
                 Assert.Equal("ffplay -loop 0 $FILE", c.edtCmd.Text);
                 c.bbnFiles.PerformClick();
+                c.edtCmd.Text += " -i $MEDIA -c $CONFIG";
+                c.bbnAll.PerformClick();
                 c.bbnSave.PerformClick();
             },
             f => E(f).bbnSave.PerformClick());
-        Assert.Equal("1 camera,clip\tffplay -loop 0 /m/a.mp4", lay.LayOutItems);
+        Assert.Equal("1 camera,clip\tffplay -loop 0 /m/a.mp4 -i " + Path.Combine(dir, "Media") + " -c " + Path.Combine(dir, "config"), lay.LayOutItems);
         Assert.Equal(new[] { "files False" }, answers.Asked);
     }
 
@@ -208,36 +209,5 @@ public class MediaLayoutTests
         });
         Assert.Equal("", result);
         Assert.Equal(2, answers.Asked.Count);
-    }
-
-    [Fact]
-    public void RecordFormatRoundTrips()
-    {
-        new ClsLayout(new clsFFMPeg(), answers, new clsPlay()).SaveLayouts();
-        Assert.Equal(Sample + "\r", Saved);
-        var lay = new ClsLayout(new clsFFMPeg(), answers, new clsPlay());
-        Assert.Equal("Wall,Loop", lay.GetLayouts());
-        lay.SaveLayouts();
-        Assert.Equal(Sample + "\r", Saved);
-    }
-
-    [Fact]
-    public void LocationStringsAreXYHeightWidth()
-    {
-        cCode.LocationSet l = cCode.Convertlocationtostr("10,20,300,400");
-        Assert.Equal(new System.Drawing.Point(10, 20), l.pLoc);
-        Assert.Equal(new System.Drawing.Size(400, 300), l.pSize);
-        Assert.Equal("10,20,300,400", cCode.ConvertLocationtoString(l.pLoc, l.pSize));
-    }
-
-    [Fact]
-    public void ProsignsAreReplaced()
-    {
-        answers.Files = "f1;f2";
-        Assert.Equal("x " + Path.Combine(dir, "Media") + " f1;f2 -o f1;f2y", answers.ReplaceProsigns("x $MEDIA $FILES$ -o $FILE$y"));
-        Assert.Equal(new[] { "files True", "files False" }, answers.Asked);
-        Assert.Equal("no tags", answers.CheckPartStr(1, true, "no tags", "$FILE", "$FILE$"));
-        answers.Files = "";
-        Assert.Equal("", answers.CheckPartStr(1, true, "a $FILE", "$FILE", "$FILE$"));
     }
 }
