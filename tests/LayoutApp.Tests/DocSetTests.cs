@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using dorviza.colorui;
@@ -51,7 +50,7 @@ namespace LayoutApp.Tests
 			int posted = 0;
 			DotNetObserver* observer = Module1.AddObserver(Module1.GetNotificationCenter(), Module1.UnitsChangedNotification, a => posted++);
 			// Left open on a second document, it gives way to one on the active document.
-			Assert.True(main.OpenFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Samples", "House.layout"), null, MainForm.kOpenFile_Template));
+			Assert.True(main.OpenFile(Sample, null, MainForm.kOpenFile_Template));
 			main.RunCommand(ToolKey.kFileDocumentSetup);
 			main.MdiChildren.OfType<DocForm>().First(d => d.GetDocument() == doc).Activate();
 			RunModal<DocInfoForm>(main, ToolKey.kFileDocumentSetup, f =>

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -12,6 +13,9 @@ namespace LayoutApp.Tests
 	/// </summary>
 	public static class Harness
 	{
+		/// <summary>The sample document beside the program, with its one 3D model view.</summary>
+		public static readonly string Sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Samples", "House.layout");
+
 		public static T Get<T>(object o, string field)
 		{
 			return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);

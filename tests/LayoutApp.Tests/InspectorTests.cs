@@ -16,8 +16,6 @@ namespace LayoutApp.Tests
 		readonly string m_userScrapbooks = AppFoldersMgr.ScrapbookFolders[0];
 		/// <summary>The user's scrapbook folder while a test runs: a new, empty one.</summary>
 		readonly string m_scrapbooks = Path.Combine(Path.GetTempPath(), "scrapbooks-" + Guid.NewGuid());
-		/// <summary>The sample document: one 3D model view on its page.</summary>
-		static readonly string Sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Samples", "House.layout");
 
 		public InspectorTests()
 		{

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace LayoutApp.Tests
 {
-	public unsafe class StartTests
+	public class StartTests
 	{
 		/// <summary>
 		/// Main takes the single instance and runs the main window, which shows the welcome dialog;
@@ -46,12 +46,12 @@ namespace LayoutApp.Tests
 					secondEnded = second.HasExited && second.ExitCode == 0;
 				}
 				mainForm = Application.OpenForms.OfType<MainForm>().Single();
-				started = mainForm.GetActiveDocForm().GetDocument()->Model;
+				started = Harness.ActiveModel(mainForm);
 				mainForm.GetCommandItems()[ToolKey.kFileExit].PerformClick();
 			};
 			Application.Idle += idle;
 
-			DocumentFile.DefaultTemplate = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Samples", "House.layout");
+			DocumentFile.DefaultTemplate = Harness.Sample;
 			try { Program.Main(); }
 			finally { DocumentFile.DefaultTemplate = null; }
 

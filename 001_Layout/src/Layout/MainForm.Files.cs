@@ -27,8 +27,14 @@ namespace layout
 		/// <summary>File > New: a document from the default template, or the template dialog.</summary>
 		private void NewDocument()
 		{
-			if (DocumentFile.DefaultTemplate == null || !OpenFile(DocumentFile.DefaultTemplate, null, kOpenFile_Template))
+			if (!OpenDefaultTemplate())
 				RunOpenTemplateForm(OpenTemplateForm.kOpenMode_Normal);
+		}
+
+		/// <summary>Opens an untitled copy of the default template; false when none is set or it can't be opened.</summary>
+		private bool OpenDefaultTemplate()
+		{
+			return DocumentFile.DefaultTemplate != null && OpenFile(DocumentFile.DefaultTemplate, null, kOpenFile_Template);
 		}
 
 		/// <summary>Shows the template, recent and recovered files dialog and opens what is chosen.</summary>

@@ -34,7 +34,7 @@ namespace layout
 			InitInspectors();
 			BuildToolbar();
 			MdiChildActivate += MainForm_MdiChildActivate;
-			if (DocumentFile.DefaultTemplate == null || !OpenFile(DocumentFile.DefaultTemplate, null, kOpenFile_Template))
+			if (!OpenDefaultTemplate())
 				OpenDocument(new DocumentModel());
 		}
 
