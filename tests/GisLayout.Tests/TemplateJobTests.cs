@@ -131,6 +131,8 @@ namespace GisLayout.Tests
         {
             m_host.Click("Layout.Showlayout");
             m_host.Click("Layout.LRectCarto");
+            var image = new LayerBase { Name = "影像" };
+            ((MapClass)m_host.View.Map).Layers.Add(image);
             var map = (IActiveView)m_host.View.Map;
             var box = map.VisibleExtent;
             ((ITransform2D)box).ScaleEx(new PointClass { X = box.XMin, Y = box.YMin }, 0.5, 0.5);
@@ -138,7 +140,13 @@ namespace GisLayout.Tests
             Assert.True(m_host.View.ShowingLayout);
             Assert.Equal("局部图", TextOf("图名"));
             Assert.Equal(box.XMin, map.VisibleExtent.XMin, 6);
-            Assert.Equal(box.Width, ((FeatureLayerClass)((MapClass)m_host.View.Map).Layers[0]).ClipGeometry.Envelope.Width, 6);
+            var lake = (FeatureLayerClass)((MapClass)m_host.View.Map).Layers[0];
+            Assert.Equal(box.Width, lake.ClipGeometry.Envelope.Width, 6);
+            m_host.Click("Layout.Showlayout");
+            Assert.Null(lake.DisplayFilter);
+            Assert.Null(image.ClipGeometry);
+            m_host.Click("Layout.Showlayout");
+            Assert.Equal(box.Width, lake.DisplayFilter.Geometry.Envelope.Width, 6);
         }
 
         [Fact]

@@ -597,8 +597,8 @@ namespace Layout
 
 
         /// <summary>
-        /// This sets or clears clip geometry on feature layers whose keys are in vColl, and it
-        /// recurses into multi-layers. It returns false when vColl is empty or the chosen container
+        /// This sets or clears clip geometry, and the INSIDE filter of polygon layers, on the layers
+        /// whose keys are in vColl, and it recurses into multi-layers. It returns false when vColl is empty or the chosen container
         /// has no layers. The multi-layer takes precedence when both pMap and pMultiLayer are
         /// given.
         /// </summary>
@@ -650,7 +650,7 @@ namespace Layout
                         // the same layer objects, such as those recorded by DoLayersCilp.
                         if (vColl.ContainsKey(pLayer))
                         {
-                            if (pLayer is IFeatureLayer)
+                            if (pLayer is ILayerProperty)
                             {
                                 ILayerProperty pLyrPro = pLayer as ILayerProperty;
                                 if (bClip)
@@ -660,6 +660,18 @@ namespace Layout
                                 else
                                 {
                                     pLyrPro.ClipGeometry = null;
+                                }
+                                IFeatureLayer pFeaLayer = pLayer as IFeatureLayer;
+                                if (pFeaLayer != null && pFeaLayer.GeometryType == geoGEOMETRYTYPE.geoPolygon)
+                                {
+                                    ISpatialQueryFilter pPro = null;
+                                    if (bClip)
+                                    {
+                                        pPro = new SpatialQueryFilterClass();
+                                        pPro.Geometry = vColl[pLayer];
+                                        pPro.FilterType = "INSIDE";
+                                    }
+                                    (pFeaLayer as IDisplayLayer).DisplayFilter = pPro;
                                 }
                             }
                         }
