@@ -342,7 +342,7 @@ namespace Layout
         }
         public void SetLayoutLocationStr(int nPlay, string sLoc)
         {
-            Layouts[nxActiveLayout - 1].sLoc = sLoc;
+            Layouts[nPlay - 1].sLoc = sLoc;
         }
 
         /// <summary>
@@ -390,12 +390,17 @@ namespace Layout
             string[] s;
             string sRet = "";
             int i, j;
-            s = GetLayoutItems();
+            s = GetLayoutItems() ?? new string[0];
             for (i = 0; i <= Information.UBound(s, 1); i++)
             {
                 j = GetLayoutIndexByName(s[i]);
                 if (j > 0)
+                {
+                    int nSaved = nxActiveLayout;
+                    nxActiveLayout = j;
                     sRet = sRet + ExpandLayout(j) + ",";
+                    nxActiveLayout = nSaved;
+                }
                 else
                 {
                     sRet = sRet + s[i] + ",";
