@@ -195,6 +195,7 @@ namespace Layout.Forms
                 {
                     string info =GeoStarDesktop6.CLayout.m_Help.ReadValue<string>("ElePairs_Modify_Error", "修改后的位置关系与已有的位置关系有冲突，修改失败！");
                     MessageBox.Show(info, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    m_pNewElementPairs2 = CommonFun.ClonePairs(m_pNewElementPairs);
                     return;
                 }
 
