@@ -196,13 +196,14 @@ namespace Layout.Forms
 
 			pGeoMapPairDefault.MapFromUser = pMapFrame.Map;
 			// Every layer is hidden while the template is loaded and the layout swapped. The
-			// states saved in layerCollVis are put back at 311, so any early return before that
-			// leaves the layers hidden.
+			// states saved in layerCollVis are put back at 311, and each early return before that
+			// puts them back as well.
 			Dictionary<ILayer, bool> layerCollVis = new Dictionary<GeoStarCore.ILayer, bool>();
 			CommonFun.setLayersVis(pMapFrame.Map, layerCollVis, false);
 
 			if (m_TemplateFile.Template == null)
 			{
+				CommonFun.setLayersVis(pMapFrame.Map, layerCollVis, true);
 				return false;
 			}
 			GeoStarCore.IPageLayout pPageLayoutTemplate = m_TemplateFile.Template.PageLayout;
@@ -211,11 +212,13 @@ namespace Layout.Forms
 			if (pMapInTemplate == null)
 			{
 				CLayout.m_Help.MsgBox("在模板布局中找不到地图框对象！", "提示");
+				CommonFun.setLayersVis(pMapFrame.Map, layerCollVis, true);
 				return false;
 			}
 			if (pMapInTemplate.Map == null)
 			{
 				CLayout.m_Help.MsgBox("在模板布局中找不到地图对象！", "提示");
+				CommonFun.setLayersVis(pMapFrame.Map, layerCollVis, true);
 				return false;
 			}
 			pGeoMapPairDefault.MapInTemplate = pMapInTemplate.Map;
@@ -262,6 +265,7 @@ namespace Layout.Forms
 			if (!b)
 			{
 				CLayout.m_Help.MsgBox("替换Layout失败.", "提示");
+				CommonFun.setLayersVis(pMapFrame.Map, layerCollVis, true);
 				return false;
 			}
 
@@ -278,6 +282,7 @@ namespace Layout.Forms
 			GeoStarCore.IGeometryCollection pGeoColl = newPoly as GeoStarCore.IGeometryCollection;
 			if (pTheMapFrame == null)
 			{
+				CommonFun.setLayersVis(pMapFrame.Map, layerCollVis, true);
 				return false;
 			}
 
@@ -289,6 +294,7 @@ namespace Layout.Forms
 				pBridge = pTheMapFrame.StandardBorder;
 				if (pBridge == null)
 				{
+					CommonFun.setLayersVis(pTheMapFrame.Map, layerCollVis, true);
 					return false;
 				}
 				IGeometry pInGeo = null;
@@ -310,6 +316,7 @@ namespace Layout.Forms
 
 				if (pEle1 == null)
 				{
+					CommonFun.setLayersVis(pTheMapFrame.Map, layerCollVis, true);
 					return false;
 				}
 
@@ -317,6 +324,7 @@ namespace Layout.Forms
 				pEle1.Next(out pEle2);
 				if (pEle2 == null)
 				{
+					CommonFun.setLayersVis(pTheMapFrame.Map, layerCollVis, true);
 					return false;
 				}
 				pLay = pEle2 as GeoStarCore.IElement;
