@@ -118,9 +118,14 @@ namespace GisLayout.Tests
         public void InsertLegendListsEveryRendererOfEveryFeatureLayer()
         {
             Shown();
+            ((FeatureLayerClass)((MapClass)m_host.View.Map).Layers[0]).Renderers.Add(new SimpleRendererClass { Symbol = new SimpleFillSymbolClass(), Label = "湖泊" });
             Dialogs.Answer(() => m_host.Click("Layout.InsertLegend"), Dialogs.Ok);
-            var legend = Page.Elements.OfType<MapSurroundFrameClass>().Select(f => f.MapSurround).OfType<IGeoLegend>().Single();
-            Assert.Equal(new[] { "水系", "道路", "居民地" }, Enumerable.Range(0, legend.ItemCount).Select(i => legend.get_LegendItem(i).Name));
+            var frame = Page.Elements.OfType<MapSurroundFrameClass>().Single();
+            var legend = (IGeoLegend)frame.MapSurround;
+            Assert.Equal(new[] { "水系", "水系", "道路", "居民地" }, Enumerable.Range(0, legend.ItemCount).Select(i => legend.get_LegendItem(i).Name));
+            m_host.Select(frame);
+            Dialogs.Answer(() => m_host.Click("Layout.Property"), Dialogs.Ok);
+            Assert.Equal(new[] { "水系", "水系", "道路", "居民地" }, Enumerable.Range(0, legend.ItemCount).Select(i => legend.get_LegendItem(i).Name));
         }
 
         [Fact]

@@ -74,9 +74,11 @@ namespace Layout.FunctionControl
 				pDisLayer = pLayer as GeoStarCore.IDisplayLayer;
 				if (pDisLayer == null)
 					continue;
+				// Layer names are the dictionary keys, so a later display layer with an already
+				// listed name is skipped.
+				if (m_Dic.ContainsKey(pLayer.Name))
+					continue;
 				pLayerList.Add(pLayer);
-				// Layer names are the dictionary keys, so two display layers with the same name
-				// make Add throw here.
 				m_Dic.Add(pLayer.Name, pLayer);
 				lsbAll.Items.Add(pLayer.Name);
 			}
@@ -90,7 +92,7 @@ namespace Layout.FunctionControl
 					pLayer = pLayerList[j] as GeoStarCore.ILayer;
 					// Matching is by reference, so a legend item whose layer is no longer in the
 					// map is not listed.
-					if (pLayer == pGeoLegendItem.Layer)
+					if (pLayer == pGeoLegendItem.Layer && !lsbSel.Items.Contains(pLayer.Name))
 					{
 						lsbSel.Items.Add(pLayer.Name);
 					}
