@@ -94,11 +94,12 @@ namespace Layout.FunctionControl
 
 				while (true)
 				{
-					EventHandler value2 = (EventHandler)System.Delegate.Combine(eventHandler, value);
+					EventHandler eventHandler2 = eventHandler;
+					EventHandler value2 = (EventHandler)System.Delegate.Combine(eventHandler2, value);
 
-					eventHandler = System.Threading.Interlocked.CompareExchange(ref this.m_PageChange, value2, eventHandler);
+					eventHandler = System.Threading.Interlocked.CompareExchange(ref this.m_PageChange, value2, eventHandler2);
 
-					if (object.ReferenceEquals(eventHandler, value2))
+					if (object.ReferenceEquals(eventHandler, eventHandler2))
 					{
 						break;
 					}
