@@ -378,11 +378,12 @@ namespace Layout.FunctionControl
 			catch(Exception)
 			{
 				MessageBox.Show("刻划起点错误,请重新输入", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MarkBegin.Text = Convert.ToString(m_dfBegin[CbbLevel.SelectedIndex]);
 				MarkBegin.Focus();
+				return;
 			}
 
-			// A start not below the end puts back the stored value; a start that fails to parse is
-			// treated as 0 and compared the same way.
+			// A start not below the end puts back the stored value.
 			if (dBegin >= dEnd)
 			{
 				MarkBegin.Text = Convert.ToString(m_dfBegin[CbbLevel.SelectedIndex]);
@@ -405,7 +406,9 @@ namespace Layout.FunctionControl
 			catch(Exception)
 			{
 				MessageBox.Show("刻划终点错误,请重新输入", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MarkEnd.Text = Convert.ToString(m_dfEnd[CbbLevel.SelectedIndex]);
 				MarkEnd.Focus();
+				return;
 			}
 
 			// An end not above the start puts back the stored value; for example start 10 and end
