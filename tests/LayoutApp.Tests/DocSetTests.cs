@@ -162,6 +162,7 @@ namespace LayoutApp.Tests
 				Assert.Same(shown, f);
 				Assert.Equal(DocInfoForm.kGroupPaneIndex, Get<ListBox>(f, "paneLB").SelectedIndex);
 				GroupForm group = Get<GroupForm>(f, "m_groupForm");
+				Assert.False(doc->Model.Modified);
 				Get<CheckBox>(group, "dim_checkbox").Checked = true;
 				Get<TrackBar>(group, "dim_slider").Value = 75;
 			});

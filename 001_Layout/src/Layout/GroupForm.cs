@@ -68,15 +68,17 @@ namespace layout
 				PageViewController *pViewController = NativeGlobals.ActiveViewController;
 				// A missing view controller leaves m_document null, which turns the change
 				// handlers off.
-				m_document = (pViewController != null) ? pViewController->GetDocument() : null;
+				Document *doc = (pViewController != null) ? pViewController->GetDocument() : null;
+				m_document = null;
 		
-				if (m_document != null)
+				if (doc != null)
 				{
-					pageInfo = m_document->GetPageInfo();
+					pageInfo = doc->GetPageInfo();
 					// Fade 0.25 shows as slider 75; fade 1.0 shows as 0.
-					dim_slider.Value = (int)(100.0 - pageInfo->GetFadeAmount() * 100.0);
+					dim_slider.Value = (int)Math.Round(100.0 - pageInfo->GetFadeAmount() * 100.0);
 					dim_checkbox.Checked = pageInfo->IsDimEnabled();
 				}
+				m_document = doc;
 			}
 			GC.KeepAlive(this);
 		}
