@@ -117,6 +117,7 @@ namespace layout {
 			// Guarantee we close at most once.
 			is_closing_ = true;
 			ignore_size_changed_ = true;
+			Close();
 		}
 
 		private void LabelFlyoutPickerForm_Load(object sender, System.EventArgs e) {

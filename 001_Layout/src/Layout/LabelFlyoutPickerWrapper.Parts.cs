@@ -15,7 +15,6 @@ namespace layout
       picker_form_ = new LabelFlyoutPickerForm();
       picker_form_.SetFlyout(flyout);
       picker_form_.FormClosed += delegate { picker_form_ = null; Module1.DeleteLabelFlyout(flyout_); };
-      picker_form_.Deactivate += delegate { owner.BeginInvoke((MethodInvoker)Close); };
       picker_form_.Show(owner);
       picker_form_.SetLocation(new Rectangle(Cursor.Position, Size.Empty), false);
     }
