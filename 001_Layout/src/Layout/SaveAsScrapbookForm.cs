@@ -57,6 +57,11 @@ namespace layout
 		}
 		private void okBtn_Click(object sender, System.EventArgs e)
 		{
+			if (this.foldersLB.SelectedItem == null)
+			{
+				this.DialogResult = System.Windows.Forms.DialogResult.None;
+				return;
+			}
 			m_scrapbookName = paletteNameEdt.Text;
 			// This needs a selected folder, and every list item must be a
 			// ScrapbookCategoryListItem.
