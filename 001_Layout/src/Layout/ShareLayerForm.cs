@@ -64,10 +64,14 @@ namespace layout
 		}
 
 		/// <summary>
-		/// Keeps whatever the last radio click stored.
+		/// Stores the code of the checked radio button.
 		/// </summary>
 		private void applyBtn_Click(object sender, System.EventArgs e)
 		{
+			if (currentPageRadioBtn.Checked)
+				m_resultCode = ResultCode_Current;
+			else if (mergeRadioBtn.Checked)
+				m_resultCode = ResultCode_Merge;
 			Close();
 		}
 
