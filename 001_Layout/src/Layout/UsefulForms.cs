@@ -352,6 +352,14 @@ namespace layout
 		/// </summary>
 		private System.ComponentModel.Container components = null;
 
+		public LockedFileForm()
+		{
+			//
+			// Required for Windows Form Designer support
+			//
+			InitializeComponent();
+		}
+
 		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
