@@ -270,16 +270,17 @@ internal unsafe partial class Module1
 		{
 			value -= 0.005;
 		}
-		int num = (int)value;
-		int num2 = (int)((value - (double)num) * 100.0);
+		int num = (int)Math.Abs(value);
+		int num2 = (int)((Math.Abs(value) - (double)num) * 100.0);
+		string sign = (value < 0.0 && (num != 0 || num2 != 0)) ? "-" : "";
 		char dec_sep = arqa();
 		// A zero fractional part prints the integer alone, so 2.001 shows as "2" with no
 		// separator.
 		if (num2 != 0)
 		{
-			return string.Format("{0}{1}{2:d2}", num, dec_sep, num2);
+			return string.Format("{0}{1}{2}{3:d2}", sign, num, dec_sep, num2);
 		}
-		return string.Format("{0}", num);
+		return string.Format("{0}{1}", sign, num);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
