@@ -60,6 +60,7 @@ namespace dorviza.ui
 			if (m_pCmd != null)
 			{
 				m_pCmd->Release();
+				m_pCmd = null;
 			}
 			
 			GC.KeepAlive(this);
