@@ -59,6 +59,7 @@ namespace dorviza.utils
             HorizontalSize = (int)(this.HorizontalSize * 100.0 / g.DpiX);
             PhysicalWidth = (int)(this.PhysicalWidth * 100.0 / g.DpiX);
             PhysicalHeight = (int)(this.PhysicalHeight * 100.0 / g.DpiY);
+            g.Dispose();
             
             // Right and bottom margins are what is left of the physical page after the printable
             // area and the opposite margin. For example, 850 - 800 - 25 = 25.
