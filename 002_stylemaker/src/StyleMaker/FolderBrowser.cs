@@ -29,7 +29,7 @@ namespace StyleMaker
             dialog.StartLocation = FolderBrowserFolder.MyComputer;
             // ShowTextBox gives the user a box to type a path into; the style is reassigned on
             // every call.
-            dialog.Style = FolderBrowserStyles.RestrictToDomain | FolderBrowserStyles.ShowTextBox;
+            dialog.Style = FolderBrowserStyles.RestrictToFilesystem | FolderBrowserStyles.RestrictToDomain | FolderBrowserStyles.ShowTextBox;
 
             //result will equal OK if user hits ok button.
             return (dialog.ShowDialog());
