@@ -17,7 +17,7 @@ namespace layout
 
 internal static unsafe partial class Module1
 {
-	/// <summary>The match at the position (moved from Module1.4.cs).</summary>
+	/// <summary>The match at the position (moved from Module1.ContentInsert.cs).</summary>
 	internal static FindTextData* affw(std.bii* vector, ulong _Pos) => (FindTextData*)((long)(_Pos * 16UL) + *(long*)vector);
 
 	internal static ulong BiiSize(std.bii* vector)
@@ -32,7 +32,7 @@ internal static unsafe partial class Module1
 		((long*)vector)[0] = ((long*)vector)[1] = ((long*)vector)[2] = 0;
 	}
 
-	/// <summary>Bit 0 of the flags also frees the 24-byte vector (moved from Module1.10.cs).</summary>
+	/// <summary>Bit 0 of the flags also frees the 24-byte vector (moved from Module1.FormHandles.cs).</summary>
 	internal static void* DeleteBii(std.bii* vector, uint flags)
 	{
 		akak(vector);

@@ -1,7 +1,7 @@
 namespace layout
 {
 	/// <summary>
-	/// Modifier-key bits as the view expects them (Module1.9.cs MakeKeyFlags).
+	/// Modifier-key bits as the view expects them (Module1.Clipboard.cs MakeKeyFlags).
 	/// </summary>
 	public enum KeyFlags : uint
 	{

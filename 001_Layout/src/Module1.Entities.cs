@@ -35,7 +35,7 @@ using layout.io.__l5;
 using layout.iy.__l2;
 using layout.iq.__l2;
 
-internal class Module1
+internal partial class Module1
 {
     /// <summary>
     /// Allocates room for _Count 8-byte pointers and returns it typed as a Document pointer array.
