@@ -45,11 +45,9 @@ namespace dorviza.utils
             PhysicalWidth = GetDeviceCaps(hdc, PHYSICALWIDTH);
             PhysicalHeight = GetDeviceCaps(hdc, PHYSICALHEIGHT);
             
-            HDC__* temp = (HDC__*)(void*)hdc;
-            IntPtr temp2 = (IntPtr)(void*)temp;
             // Release the HDC before any further use of g, such as DpiX and DpiY below, because a
             // Graphics with an outstanding HDC rejects most calls.
-            g.ReleaseHdc(temp2);
+            g.ReleaseHdc((IntPtr)hdc);
 
             // Convert device pixels to hundredths of an inch, the PrintDocument unit, truncating.
             // For example, 150 px at 600 DPI gives 25.
@@ -71,19 +69,16 @@ namespace dorviza.utils
             // angle.
             if (isLandscape && printerSettings.LandscapeAngle == 90)
             {
-                Rectangle a1 = new Rectangle(HardMarginBottom, HardMarginLeft, VerticalSize, HorizontalSize);
-                Bounds = a1;
+                Bounds = new Rectangle(HardMarginBottom, HardMarginLeft, VerticalSize, HorizontalSize);
             }
             else if (isLandscape && printerSettings.LandscapeAngle == 270)
             {
-                Rectangle a0 = new Rectangle(HardMarginTop, HardMarginRight, VerticalSize, HorizontalSize);
-                Bounds = a0;
+                Bounds = new Rectangle(HardMarginTop, HardMarginRight, VerticalSize, HorizontalSize);
             }
             else
             {
                 // Portrait, and landscape with any angle other than 90 or 270.
-                Rectangle temporaryRectangle = new Rectangle(HardMarginLeft, HardMarginTop, HorizontalSize, VerticalSize);
-                Bounds = temporaryRectangle;
+                Bounds = new Rectangle(HardMarginLeft, HardMarginTop, HorizontalSize, VerticalSize);
             }
         }
     }
