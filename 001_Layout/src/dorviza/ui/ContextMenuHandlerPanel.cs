@@ -26,10 +26,8 @@ namespace dorviza.ui
 			// unchanged, so the parent handles keys typed while this panel has focus.
 			if (m.Msg == WM_KEYDOWN)
 			{
-				IntPtr hwndPanel = m.LParam;
-				IntPtr hwndClient = m.WParam;
-				UnsafeNativeMethods.SendMessageW (((IntPtr)(Parent.Handle)).ToPointer(), WM_KEYDOWN,
-						hwndClient.ToPointer(), hwndPanel.ToPointer());
+				UnsafeNativeMethods.SendMessageW (Parent.Handle.ToPointer(), WM_KEYDOWN,
+						m.WParam.ToPointer(), m.LParam.ToPointer());
 
 				GC.KeepAlive(this);
 			}
