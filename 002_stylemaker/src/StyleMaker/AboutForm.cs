@@ -23,13 +23,11 @@ namespace StyleMaker
 		private Label googleSketchUpLayOutLabel;
 		private Button okBtn;
 		private Container components;
-		private void ok()
+		private void DisposeComponents()
 		{
-			Container local0 = this.components;
-
-			if (local0 != null)
+			if (this.components != null)
 			{
-				((IDisposable)local0).Dispose();
+				this.components.Dispose();
 			}
 		}
 
@@ -153,7 +151,7 @@ namespace StyleMaker
 				// components throws.
 				try
 				{
-					ok();
+					DisposeComponents();
 				}
 				finally
 				{
