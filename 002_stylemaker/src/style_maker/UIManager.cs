@@ -525,7 +525,7 @@ namespace style_maker
 			uint col = Module1.kj(pDocMgr);
             // Red is in the low byte. For example, 0x0000FF gives red 255, green 0, blue 0. Alpha
             // is left at 255.
-            Color clr = Color.FromArgb( (int)((byte)(col & 0xFF)), (int)((byte)((col >> 8) & 0xFF)), (int)((byte)((col >> 16) & 0xFF)));
+            Color clr = Color.FromArgb( (int)(col & 0xFF), (int)((col >> 8) & 0xFF), (int)((col >> 16) & 0xFF));
             BindingUpdateUI("StkColor", clr, true);
         }
 
