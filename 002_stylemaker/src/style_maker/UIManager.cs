@@ -487,7 +487,6 @@ namespace style_maker
 
         protected unsafe void OnRefreshImageCollectionUI(int collectionId)
         {
-            ImageCollection* pColn = Module1.le(Module1.nm(Module1.nw()), collectionId);
 			m_owner.CollectionView.RefreshCollectionUI(collectionId);
         }
 
