@@ -62,8 +62,7 @@ public static unsafe System.Drawing.Bitmap ToBitmap(SMBitmap* bmp) {
 public static unsafe bool FromBitmap(Bitmap bitmap, SMBitmap* smBmp) {
 	Size size = bitmap.Size;
 
-	Point p = new Point(0,0);
-	Rectangle bitmapRect = new Rectangle(p, size);
+	Rectangle bitmapRect = new Rectangle(new Point(0,0), size);
 
 	// Locking as 32bpp RGB lets the native copy see four bytes per pixel whatever the source
 	// bitmap's own format.
@@ -71,11 +70,9 @@ public static unsafe bool FromBitmap(Bitmap bitmap, SMBitmap* smBmp) {
 		System.Drawing.Imaging.ImageLockMode.ReadOnly,
 		System.Drawing.Imaging.PixelFormat.Format32bppRgb);
 
-	bool f = (smBmp!=null) && (bitmapData!=null);
-	System.Diagnostics.Debug.Assert(f);
+	System.Diagnostics.Debug.Assert((smBmp!=null) && (bitmapData!=null));
 	if (smBmp!=null && bitmapData!=null) {
-		IntPtr ptr = bitmapData.Scan0;
-		bool success = SMBitmap_FromBitmap(smBmp, (byte*) ptr.ToPointer(),
+		bool success = SMBitmap_FromBitmap(smBmp, (byte*) bitmapData.Scan0.ToPointer(),
 				(UInt32) bitmapData.Stride,
 				(UInt32) bitmapData.Width,
 				(UInt32) bitmapData.Height);
