@@ -80,7 +80,7 @@ internal unsafe partial class Module1
 
 	// ---- application and events
 
-	internal static SMApp* nw()
+	internal static SMApp* SMApp_Get()
 	{
 		if (s_app == null)
 		{
@@ -93,9 +93,9 @@ internal unsafe partial class Module1
 		return s_app;
 	}
 
-	internal static void jw()
+	internal static void SMApp_Start()
 	{
-		nw();
+		SMApp_Get();
 	}
 
 	internal static bool ny()
@@ -104,27 +104,27 @@ internal unsafe partial class Module1
 		return true;
 	}
 
-	internal static void* nf(uint cursorId)
+	internal static void* SMApp_GetCursor(uint cursorId)
 	{
 		Cursor[] cursors = { Cursors.Default, Cursors.WaitCursor, Cursors.Hand, Cursors.Cross, Cursors.No };
 		return (void*)cursors[cursorId < cursors.Length ? cursorId : 0].Handle;
 	}
 
-	internal static UIManagerProxy* ha(UIManagerProxy* self, style_maker.UIManager mgr)
+	internal static UIManagerProxy* SMProxy_Init(UIManagerProxy* self, style_maker.UIManager mgr)
 	{
 		self->uiManager = (long)GCHandle.ToIntPtr(GCHandle.Alloc(mgr));
 		s_proxies[mgr] = (IntPtr)self;
 		return self;
 	}
 
-	// the proxy that ha built for a manager, null if none
+	// the proxy that SMProxy_Init built for a manager, null if none
 	internal static UIManagerProxy* SMProxy_Of(style_maker.UIManager mgr)
 	{
 		IntPtr p;
 		return s_proxies.TryGetValue(mgr, out p) ? (UIManagerProxy*)p : null;
 	}
 
-	internal static void nx(SMApp* app, EventHandler* receiver, bool add)
+	internal static void SMApp_SetEventReceiver(SMApp* app, EventHandler* receiver, bool add)
 	{
 		s_receivers.Remove((IntPtr)receiver);
 		if (add)
@@ -140,7 +140,7 @@ internal unsafe partial class Module1
 	}
 
 	// delivers the queued events to every receiver
-	internal static void na(SMApp* app)
+	internal static void SMApp_DispatchEvents(SMApp* app)
 	{
 		while (s_events.Count > 0)
 		{
@@ -175,7 +175,7 @@ internal unsafe partial class Module1
 
 	internal static int NewDocument(StyleState state)
 	{
-		nw();
+		SMApp_Get();
 		StyleDocument doc = new StyleDocument { id = s_nextId++, state = state };
 		doc.mgr = (DocumentManager*)@new((uint)sizeof(DocumentManager));
 		doc.mgr->document = doc.mgr->undoManager = doc.id;

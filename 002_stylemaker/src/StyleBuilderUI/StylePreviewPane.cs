@@ -24,7 +24,7 @@ namespace StyleBuilderUI
 
 		public unsafe bool LoadSketchupModel(string filename)
 		{
-			return Module1.SMPreview_LoadModel(Module1.nw(), filename);
+			return Module1.SMPreview_LoadModel(Module1.SMApp_Get(), filename);
 		}
 
 		/// <summary>Opens a style file as the current style and shows it.</summary>
@@ -44,7 +44,7 @@ namespace StyleBuilderUI
 		public unsafe void RenderStyle(DocumentManager* docMgr)
 		{
 			SMBitmap image;
-			if (Module1.SMPreview_Render(Module1.nw(), docMgr, &image, (uint)ClientSize.Width, (uint)ClientSize.Height))
+			if (Module1.SMPreview_Render(Module1.SMApp_Get(), docMgr, &image, (uint)ClientSize.Width, (uint)ClientSize.Height))
 			{
 				if (m_preview != null)
 					m_preview.Dispose();

@@ -147,7 +147,7 @@ namespace StyleMaker
 
 		public void Startup()
 		{
-			Module1.jw();
+			Module1.SMApp_Start();
 		}
 
 

@@ -173,11 +173,11 @@ namespace style_maker
 			UIManagerProxy* proxy = Module1.SMProxy_Of(this);
 			if (proxy != null)
 			{
-				Module1.nx(Module1.nw(), (global::EventHandler*)proxy, false);
+				Module1.SMApp_SetEventReceiver(Module1.SMApp_Get(), (global::EventHandler*)proxy, false);
 				System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(proxy->uiManager)).Free();
 				Module1.delete(proxy);
 			}
-			Module1.nv(Module1.nw(), m_documentId);
+			Module1.nv(Module1.SMApp_Get(), m_documentId);
 			m_documentId = 0;
 		}
 
@@ -226,19 +226,19 @@ namespace style_maker
 		{
 			if (documentId == 0)
 				return false;
-			Module1.nv(Module1.nw(), m_documentId);
+			Module1.nv(Module1.SMApp_Get(), m_documentId);
 			m_documentId = documentId;
 			return true;
 		}
 
 		public unsafe bool NewDocumentFromStyleFile(string filename)
 		{
-			return ReplaceDocument(Module1.SMStyle_Read(Module1.nw(), filename));
+			return ReplaceDocument(Module1.SMStyle_Read(Module1.SMApp_Get(), filename));
 		}
 
 		public unsafe bool OpenStyleAsCollection(string filename)
 		{
-			return Module1.SMStyle_ReadAsCollection(Module1.nm(Module1.nw()), filename) != 0;
+			return Module1.SMStyle_ReadAsCollection(Module1.nm(Module1.SMApp_Get()), filename) != 0;
 		}
 
 		// an image file as the engine's bitmap; null if it is no image
@@ -266,7 +266,7 @@ namespace style_maker
 			SMBitmap* image = LoadImage(filename);
 			if (image == null)
 				return 0;
-			return Module1.SMTemplate_Read(Module1.nm(Module1.nw()), image, Path.GetFileNameWithoutExtension(filename));
+			return Module1.SMTemplate_Read(Module1.nm(Module1.SMApp_Get()), image, Path.GetFileNameWithoutExtension(filename));
 		}
 
 		public bool NewDocumentFromTemplate(string filename)
@@ -291,7 +291,7 @@ namespace style_maker
 				.OrderBy(f => f).Select(f => (IntPtr)LoadImage(f)).Where(p => p != IntPtr.Zero).ToList();
 			if (images.Count == 0)
 				return false;
-			Module1.SMCollection_Add(Module1.nm(Module1.nw()), Path.GetFileName(folder.TrimEnd(Path.DirectorySeparatorChar)), images, true, true);
+			Module1.SMCollection_Add(Module1.nm(Module1.SMApp_Get()), Path.GetFileName(folder.TrimEnd(Path.DirectorySeparatorChar)), images, true, true);
 			return true;
 		}
 
@@ -304,18 +304,18 @@ namespace style_maker
 
 		public unsafe string GetCollectionName(int collectionId)
 		{
-			ImageCollection* pColn = Module1.le(Module1.nm(Module1.nw()), collectionId);
+			ImageCollection* pColn = Module1.le(Module1.nm(Module1.SMApp_Get()), collectionId);
 			return (pColn != null) ? Module1.SMCollection_GetName(pColn) : "";
 		}
 
 		public unsafe Bitmap GetCollectionImage(int collectionId, int index)
 		{
-			return ManagedCppWrapper.ToBitmap(Module1.SMCollection_GetImage(Module1.le(Module1.nm(Module1.nw()), collectionId), (uint)index));
+			return ManagedCppWrapper.ToBitmap(Module1.SMCollection_GetImage(Module1.le(Module1.nm(Module1.SMApp_Get()), collectionId), (uint)index));
 		}
 
 		public unsafe bool IsCollectionInUse(int collectionId)
 		{
-			ImageCollection* pColn = Module1.le(Module1.nm(Module1.nw()), collectionId);
+			ImageCollection* pColn = Module1.le(Module1.nm(Module1.SMApp_Get()), collectionId);
 			return pColn != null && Module1.SMCollection_IsUsed(pColn, DocMgr);
 		}
 

@@ -80,7 +80,7 @@ namespace style_maker
 			UIManagerProxy* pProxy;
 			try
 			{
-				pProxy = (app_evt_txfr != null) ? Module1.ha(app_evt_txfr, this) : null;
+				pProxy = (app_evt_txfr != null) ? Module1.SMProxy_Init(app_evt_txfr, this) : null;
 			}
 			catch
 			{
@@ -88,7 +88,7 @@ namespace style_maker
 				throw;
 			}
 			// Registers the proxy so that application events reach ProcessEvent.
-			Module1.nx(Module1.nw(), (global::EventHandler*)pProxy, true);
+			Module1.SMApp_SetEventReceiver(Module1.SMApp_Get(), (global::EventHandler*)pProxy, true);
 		  
             m_updatingUI = false;
             BuildBindingSchema();
@@ -102,7 +102,7 @@ namespace style_maker
 		// -------------------------------------------------------------------
 		public virtual unsafe void DoIdleTasks()
         {
-			Module1.na(Module1.nw());
+			Module1.SMApp_DispatchEvents(Module1.SMApp_Get());
         }
 
         public virtual void RefreshStylePreview()
@@ -112,7 +112,7 @@ namespace style_maker
 
         public virtual unsafe void* GetAppCursor(UInt32 cursorID)
         {
-			return Module1.nf(cursorID);
+			return Module1.SMApp_GetCursor(cursorID);
         }
 
         public virtual Object GetBindingDataSource()
@@ -122,27 +122,27 @@ namespace style_maker
 
         public virtual unsafe int GetNumImageCollections()
         {
-			return Module1.nn(Module1.nm(Module1.nw()));
+			return Module1.nn(Module1.nm(Module1.SMApp_Get()));
         }
 
         public virtual unsafe void RemoveImageCollection(int collectionId)
         {
-			Module1.nj(Module1.nm(Module1.nw()), collectionId);
+			Module1.nj(Module1.nm(Module1.SMApp_Get()), collectionId);
         }
 
         public virtual unsafe void DisassociateCollectionFromDocument(int collectionId)
         {
-			Module1.ni(Module1.nm(Module1.nw()), collectionId);
+			Module1.ni(Module1.nm(Module1.SMApp_Get()), collectionId);
         }
         public virtual unsafe void NewDocumentFromCollection(int collectionId)
         {
 			// The current document is released before the new one replaces m_documentId.
-			Module1.nv(Module1.nw(), m_documentId);
-            m_documentId = Module1.ls(Module1.nw(), collectionId);
+			Module1.nv(Module1.SMApp_Get(), m_documentId);
+            m_documentId = Module1.ls(Module1.SMApp_Get(), collectionId);
         }
         public virtual unsafe bool CanDeleteSet(int strokeLength)
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.nw(), m_documentId);
+            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			// True only while more than one set remains, so the last set is never offered for
 			// deletion.
@@ -151,21 +151,21 @@ namespace style_maker
 
         public virtual unsafe void DeleteSet(int strokeLength)
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.nw(), m_documentId);
+            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			Module1.lo(pDocMgr, strokeLength);
         }
 
         public virtual unsafe bool CanEraseStroke(int strokeLength, int strokeId)
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.nw(), m_documentId);
+            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
             return Module1.ln( pDocMgr, strokeLength, strokeId);
         }
 
         public virtual unsafe void EraseStroke(int strokeLength, int strokeId)
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.nw(), m_documentId);
+            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			Module1.lm( pDocMgr, strokeLength, strokeId);
         }
@@ -173,13 +173,13 @@ namespace style_maker
         public virtual unsafe void AddEntireCollectionToDocument(int collectionId)
         {
             /// regardless of AddStrokeMode, just adds the whole collection to the document
-			Module1.kt(Module1.nw(), collectionId, m_documentId);
+			Module1.kt(Module1.SMApp_Get(), collectionId, m_documentId);
         }
 
         public virtual unsafe void AddStrokeSetToDocument(int strokeLength)
         {
             /// regardless of AddStrokeMode, just adds the whole set
-            DocumentManager* pDocMgr = Module1.ml(Module1.nw(), m_documentId);
+            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			Module1.ll( pDocMgr, strokeLength);
         }
@@ -187,19 +187,19 @@ namespace style_maker
         public virtual unsafe void ChangeDocumentStrokeWidth(UInt32 newWidth, bool scaleStrokes)
         {
             AdjustStrokeWidthMode mode = (scaleStrokes == true) ? AdjustStrokeWidthMode.ASWM_ScaleExisting : AdjustStrokeWidthMode.ASWM_ChangeOnlyNew;
-            DocumentManager* pDocMgr = Module1.ml(Module1.nw(), m_documentId);
+            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			Module1.lk( pDocMgr, newWidth, mode);
         }
 
         public virtual unsafe int GetNumberOfStrokesPerSet()
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.nw(), m_documentId);
+            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			// Returns 0 when there are no sets. Otherwise the count is taken from set 0 only.
 			if( Module1.lp(pDocMgr) > 0)
             {
-                pDocMgr = Module1.ml(Module1.nw(), m_documentId);
+                pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 				Debug.Assert(null != pDocMgr);
 				return (int)Module1.lj( pDocMgr, 0);
             }
@@ -208,7 +208,7 @@ namespace style_maker
 
         public virtual unsafe void ChangeNumberOfStrokesPerSet(UInt32 numStrokes)
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.nw(), m_documentId);
+            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			Module1.lh( pDocMgr, numStrokes);
         }
@@ -216,20 +216,20 @@ namespace style_maker
         public virtual unsafe void CreateNewBlankDocument()
         {
 			if (m_documentId != 0)
-				Module1.nv(Module1.nw(), m_documentId);
-			m_documentId = Module1.nu(Module1.nw());
+				Module1.nv(Module1.SMApp_Get(), m_documentId);
+			m_documentId = Module1.nu(Module1.SMApp_Get());
         }
 
         public virtual unsafe bool GetDocumentIsDirtyState()
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.nw(), m_documentId);
+            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			return Module1.nq(*(int*)pDocMgr);
         }
 
         public virtual unsafe string GetDocumentTitle()
         {
-            DocumentManager* docMgr = Module1.ml(Module1.nw(), m_documentId);
+            DocumentManager* docMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != docMgr);
 			byte* title = (byte*)Module1.ns(*(int*)docMgr);
 			return (new String(WideStringChars(title)));
@@ -237,7 +237,7 @@ namespace style_maker
 
         public virtual unsafe string GetDocumentFilename()
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.nw(), m_documentId);
+            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			byte* pStr = (byte*)Module1.nt(pDocMgr);
 			return (new String(WideStringChars(pStr)));
@@ -245,7 +245,7 @@ namespace style_maker
 
         public virtual unsafe void ResetDocumentDirtyState()
         {
-            DocumentManager* docMgr = Module1.ml(Module1.nw(), m_documentId);
+            DocumentManager* docMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != docMgr);
 			Module1.no(docMgr);
         }
@@ -258,49 +258,49 @@ namespace style_maker
 
         public virtual unsafe int GetCollectionImageCount(int collectionId)
         {
-            ImageCollection* pColn = Module1.le(Module1.nm(Module1.nw()), collectionId);
+            ImageCollection* pColn = Module1.le(Module1.nm(Module1.SMApp_Get()), collectionId);
             return (pColn != null) ? (int)Module1.ld(pColn) : 0;
         }
 
         public virtual unsafe void SetCollectionTags(int collectionId, int tags)
         {
-			Module1.lc(Module1.nm(Module1.nw()), collectionId, tags);
+			Module1.lc(Module1.nm(Module1.SMApp_Get()), collectionId, tags);
         }
 
         public virtual unsafe int GetCollectionTags(int collectionId)
         {
-			return Module1.lb(Module1.nm(Module1.nw()), collectionId);
+			return Module1.lb(Module1.nm(Module1.SMApp_Get()), collectionId);
         }
 
         public virtual unsafe void GetCollectionInfo(int collectionId, bool* canRemove, bool* canModify)
         {
-			Module1.la(Module1.nm(Module1.nw()), collectionId, canModify, canRemove);
+			Module1.la(Module1.nm(Module1.SMApp_Get()), collectionId, canModify, canRemove);
         }
 
         public virtual unsafe bool CanUndo()
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.nw(), m_documentId);
+            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			return Module1.mz(pDocMgr);
         }
 
         public virtual unsafe bool CanRedo()
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.nw(), m_documentId);
+            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			return Module1.my(pDocMgr);
         }
 
         public virtual unsafe void Undo()
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.nw(), m_documentId);
+            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			Module1.mx(pDocMgr);
         }
 
         public virtual unsafe void Redo()
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.nw(), m_documentId);
+            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			Module1.mw(pDocMgr);
         }
@@ -309,7 +309,7 @@ namespace style_maker
         {
             get
             {
-                DocumentManager* pDocMgr = Module1.ml(Module1.nw(), m_documentId);
+                DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 				Debug.Assert(null != pDocMgr);
 				// Undo and redo names come from the field at offset 8 of the document manager.
 				byte* opName = (byte*)Module1.mn(*(int*)((byte*)pDocMgr + 8));
@@ -321,7 +321,7 @@ namespace style_maker
         {
             get
             {
-                DocumentManager* pDocMgr = Module1.ml(Module1.nw(), m_documentId);
+                DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 				Debug.Assert(null != pDocMgr);
 				byte* opName = (byte*)Module1.mm(*(int*)((byte*)pDocMgr + 8));
 				return String.Format(Module1.gm("Redo {0}"), new String(WideStringChars(opName)));
@@ -386,7 +386,7 @@ namespace style_maker
 		{
 			get
 			{
-				DocumentManager* docMgr = Module1.ml(Module1.nw(), m_documentId);
+				DocumentManager* docMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 				Debug.Assert(null != docMgr);
 				return docMgr;
 			}
@@ -434,7 +434,7 @@ namespace style_maker
             // not write those values back.
             if (m_updatingUI)
                 return;
-			DocumentManager* pDocMgr = Module1.ml(Module1.nw(), m_documentId);
+			DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			// Release builds, where the assert does nothing, still return here when there is no
 			// document.
@@ -519,7 +519,7 @@ namespace style_maker
 
 		protected unsafe void RefreshUIColorInfo()
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.nw(), m_documentId);
+            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			uint col = Module1.kj(pDocMgr);
             // Red is in the low byte. For example, 0x0000FF gives red 255, green 0, blue 0. Alpha
