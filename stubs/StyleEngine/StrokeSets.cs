@@ -252,7 +252,7 @@ internal unsafe partial class Module1
 	internal static void kt(SMApp* app, int collectionId, int docId)
 	{
 		StrokeCollection c = Collection(collectionId);
-		DocumentManager* mgr = ml(app, docId);
+		DocumentManager* mgr = SMApp_GetDocument(app, docId);
 		if (c == null || mgr == null)
 			return;
 		Doc(mgr).collections.Add(collectionId);

@@ -196,12 +196,12 @@ internal unsafe partial class Module1
 			Post(e);
 	}
 
-	internal static int nu(SMApp* app)
+	internal static int SMApp_NewDocument(SMApp* app)
 	{
 		return NewDocument(new StyleState());
 	}
 
-	internal static void nv(SMApp* app, int docId)
+	internal static void SMApp_ReleaseDocument(SMApp* app, int docId)
 	{
 		StyleDocument doc;
 		if (docId == 0 || !s_documents.TryGetValue(docId, out doc))
@@ -210,39 +210,39 @@ internal unsafe partial class Module1
 		delete(doc.mgr);
 	}
 
-	internal static DocumentManager* ml(SMApp* app, int docId)
+	internal static DocumentManager* SMApp_GetDocument(SMApp* app, int docId)
 	{
 		StyleDocument doc;
 		return s_documents.TryGetValue(docId, out doc) ? doc.mgr : null;
 	}
 
-	internal static bool nq(int docHandle)
+	internal static bool SMDocument_IsDirty(int docHandle)
 	{
 		return s_documents[docHandle].dirty;
 	}
 
-	internal static std.wstring* ns(int docHandle)
+	internal static std.wstring* SMDocument_GetTitle(int docHandle)
 	{
 		string file = s_documents[docHandle].fileName;
 		return Wide(file.Length == 0 ? gm("Untitled") : System.IO.Path.GetFileNameWithoutExtension(file));
 	}
 
-	internal static std.wstring* nt(DocumentManager* mgr)
+	internal static std.wstring* SMDocument_GetFileName(DocumentManager* mgr)
 	{
 		return Wide(Doc(mgr).fileName);
 	}
 
-	internal static void no(DocumentManager* mgr)
+	internal static void SMDocument_ResetDirty(DocumentManager* mgr)
 	{
 		Doc(mgr).dirty = false;
 	}
 
-	internal static bool mz(DocumentManager* mgr)
+	internal static bool SMDocument_CanUndo(DocumentManager* mgr)
 	{
 		return Doc(mgr).undo.Count > 0;
 	}
 
-	internal static bool my(DocumentManager* mgr)
+	internal static bool SMDocument_CanRedo(DocumentManager* mgr)
 	{
 		return Doc(mgr).redo.Count > 0;
 	}
@@ -257,27 +257,27 @@ internal unsafe partial class Module1
 		Post(102);
 	}
 
-	internal static void mx(DocumentManager* mgr)
+	internal static void SMDocument_Undo(DocumentManager* mgr)
 	{
 		StyleDocument doc = Doc(mgr);
 		if (doc.undo.Count > 0)
 			Swap(doc, doc.undo, doc.redo);
 	}
 
-	internal static void mw(DocumentManager* mgr)
+	internal static void SMDocument_Redo(DocumentManager* mgr)
 	{
 		StyleDocument doc = Doc(mgr);
 		if (doc.redo.Count > 0)
 			Swap(doc, doc.redo, doc.undo);
 	}
 
-	internal static std.wstring* mn(int undoManager)
+	internal static std.wstring* SMDocument_GetUndoName(int undoManager)
 	{
 		var undo = s_documents[undoManager].undo;
 		return Wide(undo.Count > 0 ? undo.Peek().Key : "");
 	}
 
-	internal static std.wstring* mm(int undoManager)
+	internal static std.wstring* SMDocument_GetRedoName(int undoManager)
 	{
 		var redo = s_documents[undoManager].redo;
 		return Wide(redo.Count > 0 ? redo.Peek().Key : "");
@@ -285,7 +285,7 @@ internal unsafe partial class Module1
 
 	// ---- style settings
 
-	internal static uint kj(DocumentManager* mgr)
+	internal static uint SMStyle_GetColor(DocumentManager* mgr)
 	{
 		return Doc(mgr).state.color;
 	}

@@ -177,7 +177,7 @@ namespace style_maker
 				System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(proxy->uiManager)).Free();
 				Module1.delete(proxy);
 			}
-			Module1.nv(Module1.SMApp_Get(), m_documentId);
+			Module1.SMApp_ReleaseDocument(Module1.SMApp_Get(), m_documentId);
 			m_documentId = 0;
 		}
 
@@ -226,7 +226,7 @@ namespace style_maker
 		{
 			if (documentId == 0)
 				return false;
-			Module1.nv(Module1.SMApp_Get(), m_documentId);
+			Module1.SMApp_ReleaseDocument(Module1.SMApp_Get(), m_documentId);
 			m_documentId = documentId;
 			return true;
 		}

@@ -137,12 +137,12 @@ namespace style_maker
         public virtual unsafe void NewDocumentFromCollection(int collectionId)
         {
 			// The current document is released before the new one replaces m_documentId.
-			Module1.nv(Module1.SMApp_Get(), m_documentId);
+			Module1.SMApp_ReleaseDocument(Module1.SMApp_Get(), m_documentId);
             m_documentId = Module1.ls(Module1.SMApp_Get(), collectionId);
         }
         public virtual unsafe bool CanDeleteSet(int strokeLength)
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+            DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			// True only while more than one set remains, so the last set is never offered for
 			// deletion.
@@ -151,21 +151,21 @@ namespace style_maker
 
         public virtual unsafe void DeleteSet(int strokeLength)
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+            DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			Module1.lo(pDocMgr, strokeLength);
         }
 
         public virtual unsafe bool CanEraseStroke(int strokeLength, int strokeId)
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+            DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
             return Module1.ln( pDocMgr, strokeLength, strokeId);
         }
 
         public virtual unsafe void EraseStroke(int strokeLength, int strokeId)
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+            DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			Module1.lm( pDocMgr, strokeLength, strokeId);
         }
@@ -179,7 +179,7 @@ namespace style_maker
         public virtual unsafe void AddStrokeSetToDocument(int strokeLength)
         {
             /// regardless of AddStrokeMode, just adds the whole set
-            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+            DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			Module1.ll( pDocMgr, strokeLength);
         }
@@ -187,19 +187,19 @@ namespace style_maker
         public virtual unsafe void ChangeDocumentStrokeWidth(UInt32 newWidth, bool scaleStrokes)
         {
             AdjustStrokeWidthMode mode = (scaleStrokes == true) ? AdjustStrokeWidthMode.ASWM_ScaleExisting : AdjustStrokeWidthMode.ASWM_ChangeOnlyNew;
-            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+            DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			Module1.lk( pDocMgr, newWidth, mode);
         }
 
         public virtual unsafe int GetNumberOfStrokesPerSet()
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+            DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			// Returns 0 when there are no sets. Otherwise the count is taken from set 0 only.
 			if( Module1.lp(pDocMgr) > 0)
             {
-                pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+                pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 				Debug.Assert(null != pDocMgr);
 				return (int)Module1.lj( pDocMgr, 0);
             }
@@ -208,7 +208,7 @@ namespace style_maker
 
         public virtual unsafe void ChangeNumberOfStrokesPerSet(UInt32 numStrokes)
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+            DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			Module1.lh( pDocMgr, numStrokes);
         }
@@ -216,38 +216,38 @@ namespace style_maker
         public virtual unsafe void CreateNewBlankDocument()
         {
 			if (m_documentId != 0)
-				Module1.nv(Module1.SMApp_Get(), m_documentId);
-			m_documentId = Module1.nu(Module1.SMApp_Get());
+				Module1.SMApp_ReleaseDocument(Module1.SMApp_Get(), m_documentId);
+			m_documentId = Module1.SMApp_NewDocument(Module1.SMApp_Get());
         }
 
         public virtual unsafe bool GetDocumentIsDirtyState()
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+            DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
-			return Module1.nq(*(int*)pDocMgr);
+			return Module1.SMDocument_IsDirty(*(int*)pDocMgr);
         }
 
         public virtual unsafe string GetDocumentTitle()
         {
-            DocumentManager* docMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+            DocumentManager* docMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != docMgr);
-			byte* title = (byte*)Module1.ns(*(int*)docMgr);
+			byte* title = (byte*)Module1.SMDocument_GetTitle(*(int*)docMgr);
 			return (new String(WideStringChars(title)));
         }
 
         public virtual unsafe string GetDocumentFilename()
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+            DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
-			byte* pStr = (byte*)Module1.nt(pDocMgr);
+			byte* pStr = (byte*)Module1.SMDocument_GetFileName(pDocMgr);
 			return (new String(WideStringChars(pStr)));
         }
 
         public virtual unsafe void ResetDocumentDirtyState()
         {
-            DocumentManager* docMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+            DocumentManager* docMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != docMgr);
-			Module1.no(docMgr);
+			Module1.SMDocument_ResetDirty(docMgr);
         }
 
         public virtual void SaveStyleToFile(string filename)
@@ -279,40 +279,40 @@ namespace style_maker
 
         public virtual unsafe bool CanUndo()
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+            DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
-			return Module1.mz(pDocMgr);
+			return Module1.SMDocument_CanUndo(pDocMgr);
         }
 
         public virtual unsafe bool CanRedo()
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+            DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
-			return Module1.my(pDocMgr);
+			return Module1.SMDocument_CanRedo(pDocMgr);
         }
 
         public virtual unsafe void Undo()
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+            DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
-			Module1.mx(pDocMgr);
+			Module1.SMDocument_Undo(pDocMgr);
         }
 
         public virtual unsafe void Redo()
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+            DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
-			Module1.mw(pDocMgr);
+			Module1.SMDocument_Redo(pDocMgr);
         }
 
         public virtual unsafe string UndoMenuText
         {
             get
             {
-                DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+                DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 				Debug.Assert(null != pDocMgr);
 				// Undo and redo names come from the field at offset 8 of the document manager.
-				byte* opName = (byte*)Module1.mn(*(int*)((byte*)pDocMgr + 8));
+				byte* opName = (byte*)Module1.SMDocument_GetUndoName(*(int*)((byte*)pDocMgr + 8));
 				return String.Format( Module1.gm("Undo {0}"), new String(WideStringChars(opName)));
             }
         }
@@ -321,9 +321,9 @@ namespace style_maker
         {
             get
             {
-                DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+                DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 				Debug.Assert(null != pDocMgr);
-				byte* opName = (byte*)Module1.mm(*(int*)((byte*)pDocMgr + 8));
+				byte* opName = (byte*)Module1.SMDocument_GetRedoName(*(int*)((byte*)pDocMgr + 8));
 				return String.Format(Module1.gm("Redo {0}"), new String(WideStringChars(opName)));
 			}
         }
@@ -386,7 +386,7 @@ namespace style_maker
 		{
 			get
 			{
-				DocumentManager* docMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+				DocumentManager* docMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 				Debug.Assert(null != docMgr);
 				return docMgr;
 			}
@@ -434,7 +434,7 @@ namespace style_maker
             // not write those values back.
             if (m_updatingUI)
                 return;
-			DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+			DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			// Release builds, where the assert does nothing, still return here when there is no
 			// document.
@@ -519,9 +519,9 @@ namespace style_maker
 
 		protected unsafe void RefreshUIColorInfo()
         {
-            DocumentManager* pDocMgr = Module1.ml(Module1.SMApp_Get(), m_documentId);
+            DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
-			uint col = Module1.kj(pDocMgr);
+			uint col = Module1.SMStyle_GetColor(pDocMgr);
             // Red is in the low byte. For example, 0x0000FF gives red 255, green 0, blue 0. Alpha
             // is left at 255.
             Color clr = Color.FromArgb( (int)(col & 0xFF), (int)((col >> 8) & 0xFF), (int)((col >> 16) & 0xFF));
