@@ -73,12 +73,12 @@ internal unsafe partial class Module1
 		return (int)state.values[(int)StyleParam.StrokeWidth];
 	}
 
-	internal static int lp(DocumentManager* mgr)
+	internal static int SMDocument_GetSetCount(DocumentManager* mgr)
 	{
 		return Doc(mgr).state.sets.Count;
 	}
 
-	internal static uint lj(DocumentManager* mgr, int setIndex)
+	internal static uint SMDocument_GetStrokeCount(DocumentManager* mgr, int setIndex)
 	{
 		return (uint)Doc(mgr).state.sets.ElementAt(setIndex).Value.Count;
 	}
@@ -93,14 +93,14 @@ internal unsafe partial class Module1
 		return (SMBitmap*)Doc(mgr).state.sets.ElementAt(setIndex).Value[(int)strokeIndex];
 	}
 
-	internal static void lo(DocumentManager* mgr, int strokeLength)
+	internal static void SMDocument_DeleteSet(DocumentManager* mgr, int strokeLength)
 	{
 		if (Doc(mgr).state.sets.ContainsKey(strokeLength))
 			Change(mgr, gm("Delete Stroke Set"), s => s.sets.Remove(strokeLength), 102);
 	}
 
 	// a new set of straight strokes in the current width
-	internal static void ll(DocumentManager* mgr, int strokeLength)
+	internal static void SMDocument_AddSet(DocumentManager* mgr, int strokeLength)
 	{
 		if (strokeLength > 0 && !Doc(mgr).state.sets.ContainsKey(strokeLength))
 			Change(mgr, gm("Add Stroke Set"), s =>
@@ -112,19 +112,19 @@ internal unsafe partial class Module1
 			}, 102);
 	}
 
-	internal static bool ln(DocumentManager* mgr, int strokeLength, int strokeId)
+	internal static bool SMDocument_CanEraseStroke(DocumentManager* mgr, int strokeLength, int strokeId)
 	{
 		List<IntPtr> set;
 		return Doc(mgr).state.sets.TryGetValue(strokeLength, out set) && strokeId >= 0 && strokeId < set.Count && set.Count > 1;
 	}
 
-	internal static void lm(DocumentManager* mgr, int strokeLength, int strokeId)
+	internal static void SMDocument_EraseStroke(DocumentManager* mgr, int strokeLength, int strokeId)
 	{
-		if (ln(mgr, strokeLength, strokeId))
+		if (SMDocument_CanEraseStroke(mgr, strokeLength, strokeId))
 			Change(mgr, gm("Erase Stroke"), s => s.sets[strokeLength].RemoveAt(strokeId), 102, 101);
 	}
 
-	internal static void lk(DocumentManager* mgr, uint width, AdjustStrokeWidthMode mode)
+	internal static void SMDocument_SetStrokeWidth(DocumentManager* mgr, uint width, AdjustStrokeWidthMode mode)
 	{
 		Change(mgr, gm("Change Stroke Width"), s =>
 		{
@@ -137,7 +137,7 @@ internal unsafe partial class Module1
 	}
 
 	// cuts longer sets, repeats the strokes of shorter ones
-	internal static void lh(DocumentManager* mgr, uint numStrokes)
+	internal static void SMDocument_SetStrokesPerSet(DocumentManager* mgr, uint numStrokes)
 	{
 		if (numStrokes > 0 && Doc(mgr).state.strokesPerSet != numStrokes)
 			Change(mgr, gm("Change Strokes per Set"), s =>

@@ -122,9 +122,9 @@ namespace style_maker
 		protected unsafe void RefreshStrokeSets()
 		{
 			DocumentManager* pDocMgr = DocMgr;
-			for (int set = 0; set < Module1.lp(pDocMgr); set++)
+			for (int set = 0; set < Module1.SMDocument_GetSetCount(pDocMgr); set++)
 			{
-				Bitmap[] strokes = new Bitmap[Module1.lj(pDocMgr, set)];
+				Bitmap[] strokes = new Bitmap[Module1.SMDocument_GetStrokeCount(pDocMgr, set)];
 				for (uint i = 0; i < strokes.Length; i++)
 					strokes[i] = ManagedCppWrapper.ToBitmap(Module1.SMDocument_GetStroke(pDocMgr, set, i));
 				m_owner.StyleDesignPane.AddStrokeSet(Module1.SMDocument_GetSetLength(pDocMgr, set), strokes);

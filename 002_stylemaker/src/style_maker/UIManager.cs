@@ -146,28 +146,28 @@ namespace style_maker
 			Debug.Assert(null != pDocMgr);
 			// True only while more than one set remains, so the last set is never offered for
 			// deletion.
-			return Module1.lp(pDocMgr) > 1;
+			return Module1.SMDocument_GetSetCount(pDocMgr) > 1;
         }
 
         public virtual unsafe void DeleteSet(int strokeLength)
         {
             DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
-			Module1.lo(pDocMgr, strokeLength);
+			Module1.SMDocument_DeleteSet(pDocMgr, strokeLength);
         }
 
         public virtual unsafe bool CanEraseStroke(int strokeLength, int strokeId)
         {
             DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
-            return Module1.ln( pDocMgr, strokeLength, strokeId);
+            return Module1.SMDocument_CanEraseStroke( pDocMgr, strokeLength, strokeId);
         }
 
         public virtual unsafe void EraseStroke(int strokeLength, int strokeId)
         {
             DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
-			Module1.lm( pDocMgr, strokeLength, strokeId);
+			Module1.SMDocument_EraseStroke( pDocMgr, strokeLength, strokeId);
         }
 
         public virtual unsafe void AddEntireCollectionToDocument(int collectionId)
@@ -181,7 +181,7 @@ namespace style_maker
             /// regardless of AddStrokeMode, just adds the whole set
             DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
-			Module1.ll( pDocMgr, strokeLength);
+			Module1.SMDocument_AddSet( pDocMgr, strokeLength);
         }
 
         public virtual unsafe void ChangeDocumentStrokeWidth(UInt32 newWidth, bool scaleStrokes)
@@ -189,7 +189,7 @@ namespace style_maker
             AdjustStrokeWidthMode mode = (scaleStrokes == true) ? AdjustStrokeWidthMode.ASWM_ScaleExisting : AdjustStrokeWidthMode.ASWM_ChangeOnlyNew;
             DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
-			Module1.lk( pDocMgr, newWidth, mode);
+			Module1.SMDocument_SetStrokeWidth( pDocMgr, newWidth, mode);
         }
 
         public virtual unsafe int GetNumberOfStrokesPerSet()
@@ -197,11 +197,11 @@ namespace style_maker
             DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
 			// Returns 0 when there are no sets. Otherwise the count is taken from set 0 only.
-			if( Module1.lp(pDocMgr) > 0)
+			if( Module1.SMDocument_GetSetCount(pDocMgr) > 0)
             {
                 pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 				Debug.Assert(null != pDocMgr);
-				return (int)Module1.lj( pDocMgr, 0);
+				return (int)Module1.SMDocument_GetStrokeCount( pDocMgr, 0);
             }
             return 0;
         }
@@ -210,7 +210,7 @@ namespace style_maker
         {
             DocumentManager* pDocMgr = Module1.SMApp_GetDocument(Module1.SMApp_Get(), m_documentId);
 			Debug.Assert(null != pDocMgr);
-			Module1.lh( pDocMgr, numStrokes);
+			Module1.SMDocument_SetStrokesPerSet( pDocMgr, numStrokes);
         }
 
         public virtual unsafe void CreateNewBlankDocument()
