@@ -177,12 +177,12 @@ internal unsafe partial class Module1
 		return c.id;
 	}
 
-	internal static ImageCollectionManager* nm(SMApp* app)
+	internal static ImageCollectionManager* SMApp_GetCollectionManager(SMApp* app)
 	{
 		return s_collectionManager;
 	}
 
-	internal static int nn(ImageCollectionManager* mgr)
+	internal static int SMCollection_GetCount(ImageCollectionManager* mgr)
 	{
 		return s_collections.Count;
 	}
@@ -202,46 +202,46 @@ internal unsafe partial class Module1
 		return Doc(mgr).collections.Contains(collection->id);
 	}
 
-	internal static void nj(ImageCollectionManager* mgr, int id)
+	internal static void SMCollection_Remove(ImageCollectionManager* mgr, int id)
 	{
 		StrokeCollection c = Collection(id);
 		if (c == null)
 			return;
-		ni(mgr, id);
+		SMCollection_Disassociate(mgr, id);
 		s_collections.Remove(c);
 		Post(501, id);
 	}
 
-	internal static void ni(ImageCollectionManager* mgr, int id)
+	internal static void SMCollection_Disassociate(ImageCollectionManager* mgr, int id)
 	{
 		foreach (StyleDocument doc in s_documents.Values)
 			doc.collections.Remove(id);
 		Post(101);
 	}
 
-	internal static ImageCollection* le(ImageCollectionManager* mgr, int id)
+	internal static ImageCollection* SMCollection_Find(ImageCollectionManager* mgr, int id)
 	{
 		StrokeCollection c = Collection(id);
 		return c == null ? null : c.native;
 	}
 
-	internal static uint ld(ImageCollection* collection)
+	internal static uint SMCollection_GetImageCount(ImageCollection* collection)
 	{
 		return (uint)Collection(collection->id).images.Count;
 	}
 
-	internal static void lc(ImageCollectionManager* mgr, int id, int tags)
+	internal static void SMCollection_SetTags(ImageCollectionManager* mgr, int id, int tags)
 	{
 		Collection(id).tags = tags;
 		Post(502, id);
 	}
 
-	internal static int lb(ImageCollectionManager* mgr, int id)
+	internal static int SMCollection_GetTags(ImageCollectionManager* mgr, int id)
 	{
 		return Collection(id).tags;
 	}
 
-	internal static void la(ImageCollectionManager* mgr, int id, bool* canModify, bool* canRemove)
+	internal static void SMCollection_GetInfo(ImageCollectionManager* mgr, int id, bool* canModify, bool* canRemove)
 	{
 		StrokeCollection c = Collection(id);
 		*canModify = c != null && c.canModify;
@@ -249,7 +249,7 @@ internal unsafe partial class Module1
 	}
 
 	// the whole collection, grouped by stroke length, goes into the document
-	internal static void kt(SMApp* app, int collectionId, int docId)
+	internal static void SMApp_AddCollectionToDocument(SMApp* app, int collectionId, int docId)
 	{
 		StrokeCollection c = Collection(collectionId);
 		DocumentManager* mgr = SMApp_GetDocument(app, docId);
@@ -259,7 +259,7 @@ internal unsafe partial class Module1
 		Change(mgr, gm("Add Collection"), s => AddStrokes(s, c.images), 102, 101);
 	}
 
-	internal static int ls(SMApp* app, int collectionId)
+	internal static int SMApp_NewDocumentFromCollection(SMApp* app, int collectionId)
 	{
 		StyleState state = new StyleState();
 		StrokeCollection c = Collection(collectionId);

@@ -238,7 +238,7 @@ namespace style_maker
 
 		public unsafe bool OpenStyleAsCollection(string filename)
 		{
-			return Module1.SMStyle_ReadAsCollection(Module1.nm(Module1.SMApp_Get()), filename) != 0;
+			return Module1.SMStyle_ReadAsCollection(Module1.SMApp_GetCollectionManager(Module1.SMApp_Get()), filename) != 0;
 		}
 
 		// an image file as the engine's bitmap; null if it is no image
@@ -266,7 +266,7 @@ namespace style_maker
 			SMBitmap* image = LoadImage(filename);
 			if (image == null)
 				return 0;
-			return Module1.SMTemplate_Read(Module1.nm(Module1.SMApp_Get()), image, Path.GetFileNameWithoutExtension(filename));
+			return Module1.SMTemplate_Read(Module1.SMApp_GetCollectionManager(Module1.SMApp_Get()), image, Path.GetFileNameWithoutExtension(filename));
 		}
 
 		public bool NewDocumentFromTemplate(string filename)
@@ -291,7 +291,7 @@ namespace style_maker
 				.OrderBy(f => f).Select(f => (IntPtr)LoadImage(f)).Where(p => p != IntPtr.Zero).ToList();
 			if (images.Count == 0)
 				return false;
-			Module1.SMCollection_Add(Module1.nm(Module1.SMApp_Get()), Path.GetFileName(folder.TrimEnd(Path.DirectorySeparatorChar)), images, true, true);
+			Module1.SMCollection_Add(Module1.SMApp_GetCollectionManager(Module1.SMApp_Get()), Path.GetFileName(folder.TrimEnd(Path.DirectorySeparatorChar)), images, true, true);
 			return true;
 		}
 
@@ -304,18 +304,18 @@ namespace style_maker
 
 		public unsafe string GetCollectionName(int collectionId)
 		{
-			ImageCollection* pColn = Module1.le(Module1.nm(Module1.SMApp_Get()), collectionId);
+			ImageCollection* pColn = Module1.SMCollection_Find(Module1.SMApp_GetCollectionManager(Module1.SMApp_Get()), collectionId);
 			return (pColn != null) ? Module1.SMCollection_GetName(pColn) : "";
 		}
 
 		public unsafe Bitmap GetCollectionImage(int collectionId, int index)
 		{
-			return ManagedCppWrapper.ToBitmap(Module1.SMCollection_GetImage(Module1.le(Module1.nm(Module1.SMApp_Get()), collectionId), (uint)index));
+			return ManagedCppWrapper.ToBitmap(Module1.SMCollection_GetImage(Module1.SMCollection_Find(Module1.SMApp_GetCollectionManager(Module1.SMApp_Get()), collectionId), (uint)index));
 		}
 
 		public unsafe bool IsCollectionInUse(int collectionId)
 		{
-			ImageCollection* pColn = Module1.le(Module1.nm(Module1.SMApp_Get()), collectionId);
+			ImageCollection* pColn = Module1.SMCollection_Find(Module1.SMApp_GetCollectionManager(Module1.SMApp_Get()), collectionId);
 			return pColn != null && Module1.SMCollection_IsUsed(pColn, DocMgr);
 		}
 

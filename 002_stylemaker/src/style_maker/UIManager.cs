@@ -122,23 +122,23 @@ namespace style_maker
 
         public virtual unsafe int GetNumImageCollections()
         {
-			return Module1.nn(Module1.nm(Module1.SMApp_Get()));
+			return Module1.SMCollection_GetCount(Module1.SMApp_GetCollectionManager(Module1.SMApp_Get()));
         }
 
         public virtual unsafe void RemoveImageCollection(int collectionId)
         {
-			Module1.nj(Module1.nm(Module1.SMApp_Get()), collectionId);
+			Module1.SMCollection_Remove(Module1.SMApp_GetCollectionManager(Module1.SMApp_Get()), collectionId);
         }
 
         public virtual unsafe void DisassociateCollectionFromDocument(int collectionId)
         {
-			Module1.ni(Module1.nm(Module1.SMApp_Get()), collectionId);
+			Module1.SMCollection_Disassociate(Module1.SMApp_GetCollectionManager(Module1.SMApp_Get()), collectionId);
         }
         public virtual unsafe void NewDocumentFromCollection(int collectionId)
         {
 			// The current document is released before the new one replaces m_documentId.
 			Module1.SMApp_ReleaseDocument(Module1.SMApp_Get(), m_documentId);
-            m_documentId = Module1.ls(Module1.SMApp_Get(), collectionId);
+            m_documentId = Module1.SMApp_NewDocumentFromCollection(Module1.SMApp_Get(), collectionId);
         }
         public virtual unsafe bool CanDeleteSet(int strokeLength)
         {
@@ -173,7 +173,7 @@ namespace style_maker
         public virtual unsafe void AddEntireCollectionToDocument(int collectionId)
         {
             /// regardless of AddStrokeMode, just adds the whole collection to the document
-			Module1.kt(Module1.SMApp_Get(), collectionId, m_documentId);
+			Module1.SMApp_AddCollectionToDocument(Module1.SMApp_Get(), collectionId, m_documentId);
         }
 
         public virtual unsafe void AddStrokeSetToDocument(int strokeLength)
@@ -258,23 +258,23 @@ namespace style_maker
 
         public virtual unsafe int GetCollectionImageCount(int collectionId)
         {
-            ImageCollection* pColn = Module1.le(Module1.nm(Module1.SMApp_Get()), collectionId);
-            return (pColn != null) ? (int)Module1.ld(pColn) : 0;
+            ImageCollection* pColn = Module1.SMCollection_Find(Module1.SMApp_GetCollectionManager(Module1.SMApp_Get()), collectionId);
+            return (pColn != null) ? (int)Module1.SMCollection_GetImageCount(pColn) : 0;
         }
 
         public virtual unsafe void SetCollectionTags(int collectionId, int tags)
         {
-			Module1.lc(Module1.nm(Module1.SMApp_Get()), collectionId, tags);
+			Module1.SMCollection_SetTags(Module1.SMApp_GetCollectionManager(Module1.SMApp_Get()), collectionId, tags);
         }
 
         public virtual unsafe int GetCollectionTags(int collectionId)
         {
-			return Module1.lb(Module1.nm(Module1.SMApp_Get()), collectionId);
+			return Module1.SMCollection_GetTags(Module1.SMApp_GetCollectionManager(Module1.SMApp_Get()), collectionId);
         }
 
         public virtual unsafe void GetCollectionInfo(int collectionId, bool* canRemove, bool* canModify)
         {
-			Module1.la(Module1.nm(Module1.SMApp_Get()), collectionId, canModify, canRemove);
+			Module1.SMCollection_GetInfo(Module1.SMApp_GetCollectionManager(Module1.SMApp_Get()), collectionId, canModify, canRemove);
         }
 
         public virtual unsafe bool CanUndo()
