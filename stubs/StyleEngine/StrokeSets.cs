@@ -73,12 +73,12 @@ internal unsafe partial class Module1
 		return (int)state.values[(int)StyleParam.StrokeWidth];
 	}
 
-	internal static int lp(DocumentManager* mgr)
+	internal static int SMDocument_GetSetCount(DocumentManager* mgr)
 	{
 		return Doc(mgr).state.sets.Count;
 	}
 
-	internal static uint lj(DocumentManager* mgr, int setIndex)
+	internal static uint SMDocument_GetStrokeCount(DocumentManager* mgr, int setIndex)
 	{
 		return (uint)Doc(mgr).state.sets.ElementAt(setIndex).Value.Count;
 	}
@@ -93,14 +93,14 @@ internal unsafe partial class Module1
 		return (SMBitmap*)Doc(mgr).state.sets.ElementAt(setIndex).Value[(int)strokeIndex];
 	}
 
-	internal static void lo(DocumentManager* mgr, int strokeLength)
+	internal static void SMDocument_DeleteSet(DocumentManager* mgr, int strokeLength)
 	{
 		if (Doc(mgr).state.sets.ContainsKey(strokeLength))
 			Change(mgr, gm("Delete Stroke Set"), s => s.sets.Remove(strokeLength), 102);
 	}
 
 	// a new set of straight strokes in the current width
-	internal static void ll(DocumentManager* mgr, int strokeLength)
+	internal static void SMDocument_AddSet(DocumentManager* mgr, int strokeLength)
 	{
 		if (strokeLength > 0 && !Doc(mgr).state.sets.ContainsKey(strokeLength))
 			Change(mgr, gm("Add Stroke Set"), s =>
@@ -112,19 +112,19 @@ internal unsafe partial class Module1
 			}, 102);
 	}
 
-	internal static bool ln(DocumentManager* mgr, int strokeLength, int strokeId)
+	internal static bool SMDocument_CanEraseStroke(DocumentManager* mgr, int strokeLength, int strokeId)
 	{
 		List<IntPtr> set;
 		return Doc(mgr).state.sets.TryGetValue(strokeLength, out set) && strokeId >= 0 && strokeId < set.Count && set.Count > 1;
 	}
 
-	internal static void lm(DocumentManager* mgr, int strokeLength, int strokeId)
+	internal static void SMDocument_EraseStroke(DocumentManager* mgr, int strokeLength, int strokeId)
 	{
-		if (ln(mgr, strokeLength, strokeId))
+		if (SMDocument_CanEraseStroke(mgr, strokeLength, strokeId))
 			Change(mgr, gm("Erase Stroke"), s => s.sets[strokeLength].RemoveAt(strokeId), 102, 101);
 	}
 
-	internal static void lk(DocumentManager* mgr, uint width, AdjustStrokeWidthMode mode)
+	internal static void SMDocument_SetStrokeWidth(DocumentManager* mgr, uint width, AdjustStrokeWidthMode mode)
 	{
 		Change(mgr, gm("Change Stroke Width"), s =>
 		{
@@ -137,7 +137,7 @@ internal unsafe partial class Module1
 	}
 
 	// cuts longer sets, repeats the strokes of shorter ones
-	internal static void lh(DocumentManager* mgr, uint numStrokes)
+	internal static void SMDocument_SetStrokesPerSet(DocumentManager* mgr, uint numStrokes)
 	{
 		if (numStrokes > 0 && Doc(mgr).state.strokesPerSet != numStrokes)
 			Change(mgr, gm("Change Strokes per Set"), s =>
@@ -177,12 +177,12 @@ internal unsafe partial class Module1
 		return c.id;
 	}
 
-	internal static ImageCollectionManager* nm(SMApp* app)
+	internal static ImageCollectionManager* SMApp_GetCollectionManager(SMApp* app)
 	{
 		return s_collectionManager;
 	}
 
-	internal static int nn(ImageCollectionManager* mgr)
+	internal static int SMCollection_GetCount(ImageCollectionManager* mgr)
 	{
 		return s_collections.Count;
 	}
@@ -202,46 +202,46 @@ internal unsafe partial class Module1
 		return Doc(mgr).collections.Contains(collection->id);
 	}
 
-	internal static void nj(ImageCollectionManager* mgr, int id)
+	internal static void SMCollection_Remove(ImageCollectionManager* mgr, int id)
 	{
 		StrokeCollection c = Collection(id);
 		if (c == null)
 			return;
-		ni(mgr, id);
+		SMCollection_Disassociate(mgr, id);
 		s_collections.Remove(c);
 		Post(501, id);
 	}
 
-	internal static void ni(ImageCollectionManager* mgr, int id)
+	internal static void SMCollection_Disassociate(ImageCollectionManager* mgr, int id)
 	{
 		foreach (StyleDocument doc in s_documents.Values)
 			doc.collections.Remove(id);
 		Post(101);
 	}
 
-	internal static ImageCollection* le(ImageCollectionManager* mgr, int id)
+	internal static ImageCollection* SMCollection_Find(ImageCollectionManager* mgr, int id)
 	{
 		StrokeCollection c = Collection(id);
 		return c == null ? null : c.native;
 	}
 
-	internal static uint ld(ImageCollection* collection)
+	internal static uint SMCollection_GetImageCount(ImageCollection* collection)
 	{
 		return (uint)Collection(collection->id).images.Count;
 	}
 
-	internal static void lc(ImageCollectionManager* mgr, int id, int tags)
+	internal static void SMCollection_SetTags(ImageCollectionManager* mgr, int id, int tags)
 	{
 		Collection(id).tags = tags;
 		Post(502, id);
 	}
 
-	internal static int lb(ImageCollectionManager* mgr, int id)
+	internal static int SMCollection_GetTags(ImageCollectionManager* mgr, int id)
 	{
 		return Collection(id).tags;
 	}
 
-	internal static void la(ImageCollectionManager* mgr, int id, bool* canModify, bool* canRemove)
+	internal static void SMCollection_GetInfo(ImageCollectionManager* mgr, int id, bool* canModify, bool* canRemove)
 	{
 		StrokeCollection c = Collection(id);
 		*canModify = c != null && c.canModify;
@@ -249,17 +249,17 @@ internal unsafe partial class Module1
 	}
 
 	// the whole collection, grouped by stroke length, goes into the document
-	internal static void kt(SMApp* app, int collectionId, int docId)
+	internal static void SMApp_AddCollectionToDocument(SMApp* app, int collectionId, int docId)
 	{
 		StrokeCollection c = Collection(collectionId);
-		DocumentManager* mgr = ml(app, docId);
+		DocumentManager* mgr = SMApp_GetDocument(app, docId);
 		if (c == null || mgr == null)
 			return;
 		Doc(mgr).collections.Add(collectionId);
 		Change(mgr, gm("Add Collection"), s => AddStrokes(s, c.images), 102, 101);
 	}
 
-	internal static int ls(SMApp* app, int collectionId)
+	internal static int SMApp_NewDocumentFromCollection(SMApp* app, int collectionId)
 	{
 		StyleState state = new StyleState();
 		StrokeCollection c = Collection(collectionId);

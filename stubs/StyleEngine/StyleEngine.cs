@@ -80,7 +80,7 @@ internal unsafe partial class Module1
 
 	// ---- application and events
 
-	internal static SMApp* nw()
+	internal static SMApp* SMApp_Get()
 	{
 		if (s_app == null)
 		{
@@ -93,9 +93,9 @@ internal unsafe partial class Module1
 		return s_app;
 	}
 
-	internal static void jw()
+	internal static void SMApp_Start()
 	{
-		nw();
+		SMApp_Get();
 	}
 
 	internal static bool ny()
@@ -104,27 +104,27 @@ internal unsafe partial class Module1
 		return true;
 	}
 
-	internal static void* nf(uint cursorId)
+	internal static void* SMApp_GetCursor(uint cursorId)
 	{
 		Cursor[] cursors = { Cursors.Default, Cursors.WaitCursor, Cursors.Hand, Cursors.Cross, Cursors.No };
 		return (void*)cursors[cursorId < cursors.Length ? cursorId : 0].Handle;
 	}
 
-	internal static UIManagerProxy* ha(UIManagerProxy* self, style_maker.UIManager mgr)
+	internal static UIManagerProxy* SMProxy_Init(UIManagerProxy* self, style_maker.UIManager mgr)
 	{
 		self->uiManager = (long)GCHandle.ToIntPtr(GCHandle.Alloc(mgr));
 		s_proxies[mgr] = (IntPtr)self;
 		return self;
 	}
 
-	// the proxy that ha built for a manager, null if none
+	// the proxy that SMProxy_Init built for a manager, null if none
 	internal static UIManagerProxy* SMProxy_Of(style_maker.UIManager mgr)
 	{
 		IntPtr p;
 		return s_proxies.TryGetValue(mgr, out p) ? (UIManagerProxy*)p : null;
 	}
 
-	internal static void nx(SMApp* app, EventHandler* receiver, bool add)
+	internal static void SMApp_SetEventReceiver(SMApp* app, EventHandler* receiver, bool add)
 	{
 		s_receivers.Remove((IntPtr)receiver);
 		if (add)
@@ -140,7 +140,7 @@ internal unsafe partial class Module1
 	}
 
 	// delivers the queued events to every receiver
-	internal static void na(SMApp* app)
+	internal static void SMApp_DispatchEvents(SMApp* app)
 	{
 		while (s_events.Count > 0)
 		{
@@ -175,7 +175,7 @@ internal unsafe partial class Module1
 
 	internal static int NewDocument(StyleState state)
 	{
-		nw();
+		SMApp_Get();
 		StyleDocument doc = new StyleDocument { id = s_nextId++, state = state };
 		doc.mgr = (DocumentManager*)@new((uint)sizeof(DocumentManager));
 		doc.mgr->document = doc.mgr->undoManager = doc.id;
@@ -196,12 +196,12 @@ internal unsafe partial class Module1
 			Post(e);
 	}
 
-	internal static int nu(SMApp* app)
+	internal static int SMApp_NewDocument(SMApp* app)
 	{
 		return NewDocument(new StyleState());
 	}
 
-	internal static void nv(SMApp* app, int docId)
+	internal static void SMApp_ReleaseDocument(SMApp* app, int docId)
 	{
 		StyleDocument doc;
 		if (docId == 0 || !s_documents.TryGetValue(docId, out doc))
@@ -210,39 +210,39 @@ internal unsafe partial class Module1
 		delete(doc.mgr);
 	}
 
-	internal static DocumentManager* ml(SMApp* app, int docId)
+	internal static DocumentManager* SMApp_GetDocument(SMApp* app, int docId)
 	{
 		StyleDocument doc;
 		return s_documents.TryGetValue(docId, out doc) ? doc.mgr : null;
 	}
 
-	internal static bool nq(int docHandle)
+	internal static bool SMDocument_IsDirty(int docHandle)
 	{
 		return s_documents[docHandle].dirty;
 	}
 
-	internal static std.wstring* ns(int docHandle)
+	internal static std.wstring* SMDocument_GetTitle(int docHandle)
 	{
 		string file = s_documents[docHandle].fileName;
 		return Wide(file.Length == 0 ? gm("Untitled") : System.IO.Path.GetFileNameWithoutExtension(file));
 	}
 
-	internal static std.wstring* nt(DocumentManager* mgr)
+	internal static std.wstring* SMDocument_GetFileName(DocumentManager* mgr)
 	{
 		return Wide(Doc(mgr).fileName);
 	}
 
-	internal static void no(DocumentManager* mgr)
+	internal static void SMDocument_ResetDirty(DocumentManager* mgr)
 	{
 		Doc(mgr).dirty = false;
 	}
 
-	internal static bool mz(DocumentManager* mgr)
+	internal static bool SMDocument_CanUndo(DocumentManager* mgr)
 	{
 		return Doc(mgr).undo.Count > 0;
 	}
 
-	internal static bool my(DocumentManager* mgr)
+	internal static bool SMDocument_CanRedo(DocumentManager* mgr)
 	{
 		return Doc(mgr).redo.Count > 0;
 	}
@@ -257,27 +257,27 @@ internal unsafe partial class Module1
 		Post(102);
 	}
 
-	internal static void mx(DocumentManager* mgr)
+	internal static void SMDocument_Undo(DocumentManager* mgr)
 	{
 		StyleDocument doc = Doc(mgr);
 		if (doc.undo.Count > 0)
 			Swap(doc, doc.undo, doc.redo);
 	}
 
-	internal static void mw(DocumentManager* mgr)
+	internal static void SMDocument_Redo(DocumentManager* mgr)
 	{
 		StyleDocument doc = Doc(mgr);
 		if (doc.redo.Count > 0)
 			Swap(doc, doc.redo, doc.undo);
 	}
 
-	internal static std.wstring* mn(int undoManager)
+	internal static std.wstring* SMDocument_GetUndoName(int undoManager)
 	{
 		var undo = s_documents[undoManager].undo;
 		return Wide(undo.Count > 0 ? undo.Peek().Key : "");
 	}
 
-	internal static std.wstring* mm(int undoManager)
+	internal static std.wstring* SMDocument_GetRedoName(int undoManager)
 	{
 		var redo = s_documents[undoManager].redo;
 		return Wide(redo.Count > 0 ? redo.Peek().Key : "");
@@ -285,7 +285,7 @@ internal unsafe partial class Module1
 
 	// ---- style settings
 
-	internal static uint kj(DocumentManager* mgr)
+	internal static uint SMStyle_GetColor(DocumentManager* mgr)
 	{
 		return Doc(mgr).state.color;
 	}
