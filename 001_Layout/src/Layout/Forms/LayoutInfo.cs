@@ -182,7 +182,7 @@ namespace Layout.Forms
 
 			m_TemplateFile.Load(path);
 
-			// The cells are filled before the template instance is built at 236, which takes these
+			// The cells are filled before the template instance is built by Instantialize, which takes these
 			// same cells. Filling them after Instantialize would leave the sheet with the
 			// template's default text.
 			ReplaceTemplateCells(m_TemplateFile.TemplateCells);
@@ -196,7 +196,7 @@ namespace Layout.Forms
 
 			pGeoMapPairDefault.MapFromUser = pMapFrame.Map;
 			// Every layer is hidden while the template is loaded and the layout swapped. The
-			// states saved in layerCollVis are put back at 311, and each early return before that
+			// states saved in layerCollVis are put back after the clipping near the end, and each early return before that
 			// puts them back as well.
 			Dictionary<ILayer, bool> layerCollVis = new Dictionary<GeoStarCore.ILayer, bool>();
 			CommonFun.setLayersVis(pMapFrame.Map, layerCollVis, false);
@@ -274,7 +274,7 @@ namespace Layout.Forms
 
 			// SetLayout installs a new layout, so the current layout and its map frame are fetched
 			// again. Clipping and the later visibility restore work on the new map, not the one
-			// found at 184.
+			// found at the start of this method.
 			m_pLayout = CLayout.m_Help.SendMessage(geoEventType.geoMsgCmdGeoLayoutCurrent, "View", null) as IPageLayout;
 			GeoStarCore.IMapFrame pTheMapFrame = CommonFun.FindMapFrame(m_pLayout);
 
