@@ -361,9 +361,7 @@ namespace Layout
             }
             else
             {
-                Point point = default(Point);
-
-                o = point;
+                o = default(Point);
             }
             object psize = NewLateBinding.LateGet(sLoc, null, "psize", new object[] { }, null, null, null);
             Size size;
@@ -373,9 +371,7 @@ namespace Layout
             }
             else
             {
-                Size sz = default(Size);
-
-                size = sz;
+                size = default(Size);
             }
             v.sLoc = cCode.ConvertLocationtoString(o, size);
             return true;
