@@ -873,7 +873,7 @@ namespace Layout
             if (Operators.CompareString(sTest, "", false) != 0)
             {
                 sArray = Strings.Split(sTest, ",");
-                int loopTo1 = Information.UBound((Array)sArray, 1);
+                int loopTo1 = Information.UBound(sArray, 1);
                 for (i = 0; i <= loopTo1; i++)
                 {
                     // The layout being edited is left out of the sources, so it cannot be added as
@@ -894,7 +894,7 @@ namespace Layout
             // A null from GetLayoutItems leaves the item list empty.
             if (sArray != null)
             {
-                int loopTo2 = Information.UBound((Array)sArray, 1);
+                int loopTo2 = Information.UBound(sArray, 1);
                 for (i = 0; i <= loopTo2; i++)
                     lbItems.Items.Add(cPlay.StripFileDirectory(FileSystem.CurDir() + "\\Media", sArray[i]));
             }
@@ -917,7 +917,7 @@ namespace Layout
             else
             {
                 sArray = Strings.Split(sItem, ",");
-                int loopTo = Information.UBound((Array)sArray, 1);
+                int loopTo = Information.UBound(sArray, 1);
                 for (int i = 0; i <= loopTo; i++)
                     lb.SelectedItems.Add(sArray[i]);
             }
@@ -941,7 +941,7 @@ namespace Layout
                 sa = Strings.Split(withBlock.GetScriptItems(3), ",");
             }
 
-            int loopTo = Information.UBound((Array)sa, 1);
+            int loopTo = Information.UBound(sa, 1);
             for (int i = 0; i <= loopTo; i++)
             {
                 if (Operators.CompareString(sa[i], "", false) != 0)
