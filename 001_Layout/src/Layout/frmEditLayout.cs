@@ -865,10 +865,7 @@ namespace Layout
                     lbSources.Items.Add(sArray[i]);
             }
 
-            {
-                var withBlock = lay;
-                sTest = withBlock.GetLayouts();
-            }
+            sTest = lay.GetLayouts();
 
             if (Operators.CompareString(sTest, "", false) != 0)
             {
@@ -885,10 +882,7 @@ namespace Layout
 
             if (lbSources.Items.Count > 0)
                 lbSources.SelectedItem = 0;
-            {
-                var withBlock = lay;
-                sArray = withBlock.GetLayoutItems();
-            }
+            sArray = lay.GetLayoutItems();
 
             lbItems.Items.Clear();
             // A null from GetLayoutItems leaves the item list empty.
@@ -899,10 +893,7 @@ namespace Layout
                     lbItems.Items.Add(cPlay.StripFileDirectory(FileSystem.CurDir() + "\\Media", sArray[i]));
             }
 
-            {
-                var withBlock = lay;
-                edtDesc.Text = withBlock.LayOutDescription;
-            }
+            edtDesc.Text = lay.LayOutDescription;
 
             ShowOutput();
         }
@@ -936,10 +927,7 @@ namespace Layout
             string sa1;
             int pos;
             string sp, sl, s;
-            {
-                var withBlock = fx;
-                sa = Strings.Split(withBlock.GetScriptItems(3), ",");
-            }
+            sa = Strings.Split(fx.GetScriptItems(3), ",");
 
             int loopTo = Information.UBound(sa, 1);
             for (int i = 0; i <= loopTo; i++)
@@ -956,10 +944,7 @@ namespace Layout
                 }
             }
 
-            {
-                var withBlock1 = lay;
-                s = withBlock1.LayOutItemscript;
-            }
+            s = lay.LayOutItemscript;
 
             // LayOutItemscript holds the playlist outputs, then ';', then the layout outputs, each
             // part comma-separated. For "a,b;c", sp is "a,b" and sl is "c". With no ';' the whole
