@@ -824,7 +824,7 @@ namespace Layout
             }
 
             Text = MyLayout + " Items";
-            sInputs = fx.GetScriptItems(1);
+            sInputs = fx.GetScriptItems(cCode.FUNCTIONTYPEPLAY);
             if (!bNew)
                 lay.ActiveLayout = lay.GetLayoutIndexByName(MyLayout);
             else
@@ -890,7 +890,7 @@ namespace Layout
             {
                 int loopTo2 = Information.UBound(sArray, 1);
                 for (i = 0; i <= loopTo2; i++)
-                    lbItems.Items.Add(cPlay.StripFileDirectory(FileSystem.CurDir() + "\\Media", sArray[i]));
+                    lbItems.Items.Add(cPlay.StripFileDirectory(FileSystem.CurDir() + cCode.MediaDir, sArray[i]));
             }
 
             edtDesc.Text = lay.LayOutDescription;
@@ -927,7 +927,7 @@ namespace Layout
             string sa1;
             int pos;
             string sp, sl, s;
-            sa = Strings.Split(fx.GetScriptItems(3), ",");
+            sa = Strings.Split(fx.GetScriptItems(cCode.FUNCTIONTYPEOUTPUT), ",");
 
             int loopTo = Information.UBound(sa, 1);
             for (int i = 0; i <= loopTo; i++)
