@@ -87,11 +87,10 @@ namespace Layout
                 if (string.Compare(sloc, "", false) == 0)
                 {
                     // load from the stream...
-                    var withBlock = fx;
-                    int k = withBlock.GetStreamIndexbyName(sName);
+                    int k = fx.GetStreamIndexbyName(sName);
                     if (k > 0)
                     {
-                        withBlock.ActiveStream = k;
+                        fx.ActiveStream = k;
                         // Stream locations are comma-separated, but commas separate items in the
                         // saved list, so the fields are re-joined with dashes.
                         sloc = fx.StreamLocation.Replace(",", "-");
@@ -154,7 +153,7 @@ namespace Layout
                 DoStoreLocation(f);
             sl = "";
             int n = Information.UBound(iTemLocs, 1);
-            for (int i = 0, loopTo1 = n; i <= loopTo1; i++)
+            for (int i = 0; i <= n; i++)
                 sl = sl + iTemLocs[i] + ",";
             // Drops the trailing comma; Split always returns at least one element, so the string
             // is never empty here.
