@@ -128,7 +128,7 @@ namespace Layout.FunctionControl
 			}
 			// The properties dialog receives the grid object itself, so edits there act on it
 			// directly and raise no page change here.
-			object o = m_vArr[lstGrids.SelectedIndex] as object;
+			object o = m_vArr[lstGrids.SelectedIndex];
 			ArrayList arrObj = new ArrayList();
 			arrObj.Add(o);
 			Layout.Forms.Property frm = new Layout.Forms.Property(GeoStarDesktop6.CLayout.ElementType.Graticul, arrObj);
