@@ -387,17 +387,15 @@ namespace Layout
             set
             {
                 EventHandler value_Click = bbnCancel_Click;
-                Button temp = _bbnCancel;
-                if (temp is object)
+                if (_bbnCancel is object)
                 {
-                    temp.Click -= value_Click;
+                    _bbnCancel.Click -= value_Click;
                 }
 
                 _bbnCancel = value;
-                temp = _bbnCancel;
-                if (temp is object)
+                if (_bbnCancel is object)
                 {
-                    temp.Click += value_Click;
+                    _bbnCancel.Click += value_Click;
                 }
             }
         }
@@ -413,17 +411,15 @@ namespace Layout
             set
             {
                 EventHandler value_Click = bbnSave_Click;
-                Button temp = _bbnSave;
-                if (temp is object)
+                if (_bbnSave is object)
                 {
-                    temp.Click -= value_Click;
+                    _bbnSave.Click -= value_Click;
                 }
 
                 _bbnSave = value;
-                temp = _bbnSave;
-                if (temp is object)
+                if (_bbnSave is object)
                 {
-                    temp.Click += value_Click;
+                    _bbnSave.Click += value_Click;
                 }
             }
         }
@@ -439,17 +435,15 @@ namespace Layout
             set
             {
                 EventHandler value_Click = bbnDelete_Click;
-                Button temp = _bbnDelete;
-                if (temp is object)
+                if (_bbnDelete is object)
                 {
-                    temp.Click -= value_Click;
+                    _bbnDelete.Click -= value_Click;
                 }
 
                 _bbnDelete = value;
-                temp = _bbnDelete;
-                if (temp is object)
+                if (_bbnDelete is object)
                 {
-                    temp.Click += value_Click;
+                    _bbnDelete.Click += value_Click;
                 }
             }
         }
@@ -479,17 +473,15 @@ namespace Layout
             set
             {
                 EventHandler value_Click = bbnExpand_Click;
-                Button temp = _bbnExpand;
-                if (temp is object)
+                if (_bbnExpand is object)
                 {
-                    temp.Click -= value_Click;
+                    _bbnExpand.Click -= value_Click;
                 }
 
                 _bbnExpand = value;
-                temp = _bbnExpand;
-                if (temp is object)
+                if (_bbnExpand is object)
                 {
-                    temp.Click += value_Click;
+                    _bbnExpand.Click += value_Click;
                 }
             }
         }
@@ -505,17 +497,15 @@ namespace Layout
             set
             {
                 EventHandler value_Click = bbnAdd_Click;
-                Button temp = _bbnAdd;
-                if (temp is object)
+                if (_bbnAdd is object)
                 {
-                    temp.Click -= value_Click;
+                    _bbnAdd.Click -= value_Click;
                 }
 
                 _bbnAdd = value;
-                temp = _bbnAdd;
-                if (temp is object)
+                if (_bbnAdd is object)
                 {
-                    temp.Click += value_Click;
+                    _bbnAdd.Click += value_Click;
                 }
             }
         }
@@ -531,17 +521,15 @@ namespace Layout
             set
             {
                 EventHandler value_Click = bbnDown_Click;
-                Button temp = _bbnDown;
-                if (temp is object)
+                if (_bbnDown is object)
                 {
-                    temp.Click -= value_Click;
+                    _bbnDown.Click -= value_Click;
                 }
 
                 _bbnDown = value;
-                temp = _bbnDown;
-                if (temp is object)
+                if (_bbnDown is object)
                 {
-                    temp.Click += value_Click;
+                    _bbnDown.Click += value_Click;
                 }
             }
         }
@@ -557,17 +545,15 @@ namespace Layout
             set
             {
                 EventHandler value_Click = bbnUp_Click;
-                Button temp = _bbnUp;
-                if (temp is object)
+                if (_bbnUp is object)
                 {
-                    temp.Click -= value_Click;
+                    _bbnUp.Click -= value_Click;
                 }
 
                 _bbnUp = value;
-                temp = _bbnUp;
-                if (temp is object)
+                if (_bbnUp is object)
                 {
-                    temp.Click += value_Click;
+                    _bbnUp.Click += value_Click;
                 }
             }
         }
@@ -583,17 +569,15 @@ namespace Layout
             set
             {
                 EventHandler value_SelectedIndexChanged = lbItems_SelectedIndexChanged;
-                ListBox temp = _lbItems;
-                if (temp is object)
+                if (_lbItems is object)
                 {
-                    temp.SelectedIndexChanged -= value_SelectedIndexChanged;
+                    _lbItems.SelectedIndexChanged -= value_SelectedIndexChanged;
                 }
 
                 _lbItems = value;
-                temp = _lbItems;
-                if (temp is object)
+                if (_lbItems is object)
                 {
-                    temp.SelectedIndexChanged += value_SelectedIndexChanged;
+                    _lbItems.SelectedIndexChanged += value_SelectedIndexChanged;
                 }
             }
         }
@@ -623,17 +607,15 @@ namespace Layout
             set
             {
                 EventHandler value_SelectedIndexChanged = lbSources_SelectedIndexChanged;
-                ListBox temp = _lbSources;
-                if (temp is object)
+                if (_lbSources is object)
                 {
-                    temp.SelectedIndexChanged -= value_SelectedIndexChanged;
+                    _lbSources.SelectedIndexChanged -= value_SelectedIndexChanged;
                 }
 
                 _lbSources = value;
-                temp = _lbSources;
-                if (temp is object)
+                if (_lbSources is object)
                 {
-                    temp.SelectedIndexChanged += value_SelectedIndexChanged;
+                    _lbSources.SelectedIndexChanged += value_SelectedIndexChanged;
                 }
             }
         }
@@ -649,17 +631,15 @@ namespace Layout
             set
             {
                 EventHandler value_Click = bbnLayout_Click;
-                Button temp = _bbnLayout;
-                if (temp is object)
+                if (_bbnLayout is object)
                 {
-                    temp.Click -= value_Click;
+                    _bbnLayout.Click -= value_Click;
                 }
 
                 _bbnLayout = value;
-                temp = _bbnLayout;
-                if (temp is object)
+                if (_bbnLayout is object)
                 {
-                    temp.Click += value_Click;
+                    _bbnLayout.Click += value_Click;
                 }
             }
         }
@@ -703,17 +683,15 @@ namespace Layout
             set
             {
                 EventHandler value_SelectedIndexChanged = lbOutputL_SelectedIndexChanged;
-                ListBox temp = _lbOutputL;
-                if (temp is object)
+                if (_lbOutputL is object)
                 {
-                    temp.SelectedIndexChanged -= value_SelectedIndexChanged;
+                    _lbOutputL.SelectedIndexChanged -= value_SelectedIndexChanged;
                 }
 
                 _lbOutputL = value;
-                temp = _lbOutputL;
-                if (temp is object)
+                if (_lbOutputL is object)
                 {
-                    temp.SelectedIndexChanged += value_SelectedIndexChanged;
+                    _lbOutputL.SelectedIndexChanged += value_SelectedIndexChanged;
                 }
             }
         }
@@ -743,17 +721,15 @@ namespace Layout
             set
             {
                 EventHandler value_SelectedIndexChanged = lbOutput_SelectedIndexChanged;
-                ListBox temp = _lbOutput;
-                if (temp is object)
+                if (_lbOutput is object)
                 {
-                    temp.SelectedIndexChanged -= value_SelectedIndexChanged;
+                    _lbOutput.SelectedIndexChanged -= value_SelectedIndexChanged;
                 }
 
                 _lbOutput = value;
-                temp = _lbOutput;
-                if (temp is object)
+                if (_lbOutput is object)
                 {
-                    temp.SelectedIndexChanged += value_SelectedIndexChanged;
+                    _lbOutput.SelectedIndexChanged += value_SelectedIndexChanged;
                 }
             }
         }
@@ -783,17 +759,15 @@ namespace Layout
             set
             {
                 EventHandler value_TextChanged = edtDesc_TextChanged;
-                TextBox temp = _edtDesc;
-                if (temp is object)
+                if (_edtDesc is object)
                 {
-                    temp.TextChanged -= value_TextChanged;
+                    _edtDesc.TextChanged -= value_TextChanged;
                 }
 
                 _edtDesc = value;
-                temp = _edtDesc;
-                if (temp is object)
+                if (_edtDesc is object)
                 {
-                    temp.TextChanged += value_TextChanged;
+                    _edtDesc.TextChanged += value_TextChanged;
                 }
             }
         }
