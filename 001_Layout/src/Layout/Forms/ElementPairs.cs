@@ -130,9 +130,9 @@ namespace Layout.Forms
                 ElementPair pEp = pEleProp.m_pElementPair;
                 // Remember the count, because a rejected Add is detected only by the count staying
                 // the same.
-                int num = m_pNewElementPairs2.Count;
+                int countBefore = m_pNewElementPairs2.Count;
                 m_pNewElementPairs2.Add(pEp);
-                if (num == m_pNewElementPairs2.Count)
+                if (countBefore == m_pNewElementPairs2.Count)
                 {
                     MessageBox.Show("新位置关系与已有的位置关系冲突，增加失败！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -186,12 +186,12 @@ namespace Layout.Forms
             ElementPairProp pEleProp = new ElementPairProp(m_pNameCol, m_pElementCol, pNewEP);
             if (pEleProp.ShowDialog() == DialogResult.OK)
             {
-                int num = m_pNewElementPairs2.Count;
+                int countBefore = m_pNewElementPairs2.Count;
                 m_pNewElementPairs2.Delete(index);
                 m_pNewElementPairs2.Add(pNewEP);
                 // Delete then Add should leave the count unchanged; if Add refused the edited pair
                 // the count drops by one, and the edit is abandoned.
-                if (num != m_pNewElementPairs2.Count)
+                if (countBefore != m_pNewElementPairs2.Count)
                 {
                     string info =GeoStarDesktop6.CLayout.m_Help.ReadValue<string>("ElePairs_Modify_Error", "修改后的位置关系与已有的位置关系有冲突，修改失败！");
                     MessageBox.Show(info, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
