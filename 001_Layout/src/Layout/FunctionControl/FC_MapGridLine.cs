@@ -239,11 +239,11 @@ namespace Layout.FunctionControl
 			{
 				iGeoSymbolSelect.AddSymbol(m_pMajorSym as ISymbol);
 			}
-			bool flag = false;
-			// The flag is true only when the user confirms. On cancel, the stored symbol and the
+			bool bSelect = false;
+			// bSelect is true only when the user confirms. On cancel, the stored symbol and the
 			// page stay as they were.
-			iGeoSymbolSelect.SelectSymbol(0, out flag);
-			if (flag)
+			iGeoSymbolSelect.SelectSymbol(0, out bSelect);
+			if (bSelect)
 			{
 				iGeoSymbolSelect.GetSymbolAt(0, out symbol);
 				// A chosen symbol that is not a line symbol becomes null here.
@@ -264,9 +264,9 @@ namespace Layout.FunctionControl
 			{
 				iGeoSymbolSelect.AddSymbol(m_pMinorSym as ISymbol);
 			}
-			bool flag = false;
-			iGeoSymbolSelect.SelectSymbol(0, out flag);
-			if (flag)
+			bool bSelect = false;
+			iGeoSymbolSelect.SelectSymbol(0, out bSelect);
+			if (bSelect)
 			{
 				iGeoSymbolSelect.GetSymbolAt(0, out symbol);
 				m_pMinorSym = (symbol as ILineSymbol);
