@@ -91,7 +91,7 @@ namespace Layout
         }
 
         //   UpdateType = false, no update, otherwise update
-        private static bool[] DateTypeUpdated = new bool[7];
+        private static bool[] DataTypeUpdated = new bool[7];
 
         public static string sParam;
 
@@ -175,7 +175,7 @@ namespace Layout
 
             for (i = 0; i <= 5; i++)
             {
-                DateTypeUpdated[i] = false;
+                DataTypeUpdated[i] = false;
             }
         }
 
@@ -184,12 +184,12 @@ namespace Layout
         /// </summary>
         public static void SetDataTypeUpdate(int nType)
         {
-            DateTypeUpdated[nType] = true;
+            DataTypeUpdated[nType] = true;
         }
 
         public static bool IsDataTypeUpdated(int nType)
         {
-            return DateTypeUpdated[nType];
+            return DataTypeUpdated[nType];
         }
 
         public static int noDataTypes
