@@ -196,7 +196,7 @@ namespace Layout
         {
             get
             {
-                return 6;
+                return nUpdateTypes;
             }
         }
 
