@@ -200,8 +200,8 @@ namespace Layout
         {
             int hr = 0;
             Information.Err().Clear();
-            string[] s = new string[999];
-            string[] s1 = new string[999];
+            string[] s;
+            string[] s1;
             int i;
 
             try
