@@ -175,7 +175,7 @@ namespace Layout
             if (f.Left > 0) left = f.Left; else left = 1;
             int top;
             if (f.Top > 0) top = f.Top; else top = 1;
-            sloc = Strings.Trim(Conversion.Str(left)) + "-" + Strings.Trim(Conversions.ToString(top) ?? "") + "-" + Strings.Trim(Conversion.Str(f.Width)) + "-" + Strings.Trim(Conversion.Str(f.Height));
+            sloc = Strings.Trim(Conversion.Str(left)) + "-" + Strings.Trim(Conversions.ToString(top)) + "-" + Strings.Trim(Conversion.Str(f.Width)) + "-" + Strings.Trim(Conversion.Str(f.Height));
             int n = Information.UBound(iTemNames, 1);
             for (j = 0; j <= n; j++)
             {
