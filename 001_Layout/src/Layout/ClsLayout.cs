@@ -200,8 +200,8 @@ namespace Layout
         {
             int hr = 0;
             Information.Err().Clear();
-            string[] s = new string[999];
-            string[] s1 = new string[999];
+            string[] s;
+            string[] s1;
             int i;
 
             try
@@ -361,9 +361,7 @@ namespace Layout
             }
             else
             {
-                Point point = default(Point);
-
-                o = point;
+                o = default(Point);
             }
             object psize = NewLateBinding.LateGet(sLoc, null, "psize", new object[] { }, null, null, null);
             Size size;
@@ -373,9 +371,7 @@ namespace Layout
             }
             else
             {
-                Size sz = default(Size);
-
-                size = sz;
+                size = default(Size);
             }
             v.sLoc = cCode.ConvertLocationtoString(o, size);
             return true;
