@@ -11,7 +11,7 @@ internal unsafe partial class Module1
 	/// Maps 0..1 to a byte and clamps values outside that range; 0.5 gives 127 because the product
 	/// is truncated, not rounded.
 	/// </summary>
-	internal static byte apiq(double val)
+	internal static byte UnitToByte(double val)
 	{
 		int result;
 		if (val <= 0.0)
@@ -37,7 +37,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Clamps to 0..255 and truncates, so 254.9 gives 254.
 	/// </summary>
-	internal static byte apir(double val)
+	internal static byte ClampToByte(double val)
 	{
 		int result;
 		if (val <= 0.0)
@@ -137,7 +137,7 @@ internal unsafe partial class Module1
 	/// exactly one of the three holds.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool apis(double val1, double val2)
+	internal static bool NearlyEqual(double val1, double val2)
 	{
 		double num = val1 - val2;
 		if (num < 0.001 && num > -0.001)
@@ -396,6 +396,6 @@ internal unsafe partial class Module1
 	{
 		double r, g, b;
 		HSVToRGB(h, s, v, &r, &g, &b);
-		return Color.FromArgb(alpha, apiq(r), apiq(g), apiq(b));
+		return Color.FromArgb(alpha, UnitToByte(r), UnitToByte(g), UnitToByte(b));
 	}
 }
