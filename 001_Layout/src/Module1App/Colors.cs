@@ -20,16 +20,14 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			int num;
 			if (val >= 1.0)
 			{
-				num = 255;
+				result = 255;
 			}
 			else
 			{
-				num = ((int)(uint)(val * 255.0) & 0xFF);
+				result = ((int)(uint)(val * 255.0) & 0xFF);
 			}
-			result = num;
 		}
 		return (byte)result;
 	}
@@ -46,16 +44,14 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			int num;
 			if (val >= 255.0)
 			{
-				num = 255;
+				result = 255;
 			}
 			else
 			{
-				num = ((int)(uint)val & 0xFF);
+				result = ((int)(uint)val & 0xFF);
 			}
-			result = num;
 		}
 		return (byte)result;
 	}
@@ -77,16 +73,14 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			int num3;
 			if (num >= 255.0)
 			{
-				num3 = 255;
+				num2 = 255;
 			}
 			else
 			{
-				num3 = ((int)(uint)num & 0xFF);
+				num2 = ((int)(uint)num & 0xFF);
 			}
-			num2 = num3;
 		}
 		byte r = (byte)num2;
 		double num4 = (double)color.G * scale;
@@ -97,16 +91,14 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			int num6;
 			if (num4 >= 255.0)
 			{
-				num6 = 255;
+				num5 = 255;
 			}
 			else
 			{
-				num6 = ((int)(uint)num4 & 0xFF);
+				num5 = ((int)(uint)num4 & 0xFF);
 			}
-			num5 = num6;
 		}
 		byte g = (byte)num5;
 		double num7 = (double)color.B * scale;
@@ -117,16 +109,14 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			int num9;
 			if (num7 >= 255.0)
 			{
-				num9 = 255;
+				num8 = 255;
 			}
 			else
 			{
-				num9 = ((int)(uint)num7 & 0xFF);
+				num8 = ((int)(uint)num7 & 0xFF);
 			}
-			num8 = num9;
 		}
 		byte b = (byte)num8;
 		return Color.FromArgb(color.A, r, g, b);
