@@ -65,60 +65,60 @@ internal unsafe partial class Module1
 	{
 		// Each channel is multiplied and then clamped like the byte helper; for example R=200 at
 		// scale 1.5 gives 255, and alpha is kept.
-		double num = (double)color.R * scale;
-		int num2;
-		if (num <= 0.0)
+		double scaledR = (double)color.R * scale;
+		int clampedR;
+		if (scaledR <= 0.0)
 		{
-			num2 = 0;
+			clampedR = 0;
 		}
 		else
 		{
-			if (num >= 255.0)
+			if (scaledR >= 255.0)
 			{
-				num2 = 255;
+				clampedR = 255;
 			}
 			else
 			{
-				num2 = ((int)(uint)num & 0xFF);
+				clampedR = ((int)(uint)scaledR & 0xFF);
 			}
 		}
-		byte r = (byte)num2;
-		double num4 = (double)color.G * scale;
-		int num5;
-		if (num4 <= 0.0)
+		byte r = (byte)clampedR;
+		double scaledG = (double)color.G * scale;
+		int clampedG;
+		if (scaledG <= 0.0)
 		{
-			num5 = 0;
+			clampedG = 0;
 		}
 		else
 		{
-			if (num4 >= 255.0)
+			if (scaledG >= 255.0)
 			{
-				num5 = 255;
+				clampedG = 255;
 			}
 			else
 			{
-				num5 = ((int)(uint)num4 & 0xFF);
+				clampedG = ((int)(uint)scaledG & 0xFF);
 			}
 		}
-		byte g = (byte)num5;
-		double num7 = (double)color.B * scale;
-		int num8;
-		if (num7 <= 0.0)
+		byte g = (byte)clampedG;
+		double scaledB = (double)color.B * scale;
+		int clampedB;
+		if (scaledB <= 0.0)
 		{
-			num8 = 0;
+			clampedB = 0;
 		}
 		else
 		{
-			if (num7 >= 255.0)
+			if (scaledB >= 255.0)
 			{
-				num8 = 255;
+				clampedB = 255;
 			}
 			else
 			{
-				num8 = ((int)(uint)num7 & 0xFF);
+				clampedB = ((int)(uint)scaledB & 0xFF);
 			}
 		}
-		byte b = (byte)num8;
+		byte b = (byte)clampedB;
 		return Color.FromArgb(color.A, r, g, b);
 	}
 
@@ -129,8 +129,8 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool NearlyEqual(double val1, double val2)
 	{
-		double num = val1 - val2;
-		if (num < 0.001 && num > -0.001)
+		double difference = val1 - val2;
+		if (difference < 0.001 && difference > -0.001)
 		{
 			return true;
 		}
@@ -163,117 +163,117 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal unsafe static void RGBToHSV(double r, double g, double b, double* h, double* s, double* v)
 	{
-		double num = r;
+		double max = r;
 		if (g - r >= 0.001)
 		{
-			num = g;
+			max = g;
 		}
-		if (b - num >= 0.001)
+		if (b - max >= 0.001)
 		{
-			num = b;
+			max = b;
 		}
-		double num2 = r;
+		double min = r;
 		if (g - r <= -0.001)
 		{
-			num2 = g;
+			min = g;
 		}
-		if (b - num2 <= -0.001)
+		if (b - min <= -0.001)
 		{
-			num2 = b;
+			min = b;
 		}
-		*v = num;
-		int num3;
-		if ((num - 0.0 < 0.001) && (num - 0.0 > -0.001))
+		*v = max;
+		int isBlack;
+		if ((max - 0.0 < 0.001) && (max - 0.0 > -0.001))
 		{
-			num3 = 1;
+			isBlack = 1;
 		}
 		else
 		{
-			num3 = 0;
+			isBlack = 0;
 		}
 		// Black (v near 0) gets zero saturation, which also avoids dividing by zero.
-		if ((byte)num3 != 0)
+		if ((byte)isBlack != 0)
 		{
 			*s = 0.0;
 		}
 		else
 		{
-			*s = (num - num2) / num;
+			*s = (max - min) / max;
 		}
-		int num4;
+		int isGray;
 		if ((*s - 0.0 < 0.001) && (*s - 0.0 > -0.001))
 		{
-			num4 = 1;
+			isGray = 1;
 		}
 		else
 		{
-			num4 = 0;
+			isGray = 0;
 		}
 		// Grays get hue 0, and the per-channel distances are then never divided by a zero range.
-		if ((byte)num4 != 0)
+		if ((byte)isGray != 0)
 		{
 			*h = 0.0;
 		}
 		else
 		{
 			*h = 0.0;
-			double num5 = num - num2;
-			double num6 = (num - r) / num5;
-			double num7 = (num - g) / num5;
-			double num8 = (num - b) / num5;
-			int num9;
-			if ((r - num < 0.001) && (r - num > -0.001))
+			double range = max - min;
+			double redDistance = (max - r) / range;
+			double greenDistance = (max - g) / range;
+			double blueDistance = (max - b) / range;
+			int redIsMax;
+			if ((r - max < 0.001) && (r - max > -0.001))
 			{
-				num9 = 1;
+				redIsMax = 1;
 			}
 			else
 			{
-				num9 = 0;
+				redIsMax = 0;
 			}
 			// The sector is chosen from whichever channel equals the max; red is checked first, so
 			// ties go to red, then green.
-			if ((byte)num9 != 0)
+			if ((byte)redIsMax != 0)
 			{
-				*h = num8 - num7;
+				*h = blueDistance - greenDistance;
 			}
 			else
 			{
-				int num10;
-				if ((g - num < 0.001) && (g - num > -0.001))
+				int greenIsMax;
+				if ((g - max < 0.001) && (g - max > -0.001))
 				{
-					num10 = 1;
+					greenIsMax = 1;
 				}
 				else
 				{
-					num10 = 0;
+					greenIsMax = 0;
 				}
-				if ((byte)num10 != 0)
+				if ((byte)greenIsMax != 0)
 				{
-					*h = num6 + 2.0 - num8;
+					*h = redDistance + 2.0 - blueDistance;
 				}
 				else
 				{
-					int num11;
-					if ((b - num < 0.001) && (b - num > -0.001))
+					int blueIsMax;
+					if ((b - max < 0.001) && (b - max > -0.001))
 					{
-						num11 = 1;
+						blueIsMax = 1;
 					}
 					else
 					{
-						num11 = 0;
+						blueIsMax = 0;
 					}
-					if ((byte)num11 != 0)
+					if ((byte)blueIsMax != 0)
 					{
-						*h = num7 + 4.0 - num6;
+						*h = greenDistance + 4.0 - redDistance;
 					}
 				}
 			}
-			double num12 = *h * 60.0;
-			*h = num12;
+			double degrees = *h * 60.0;
+			*h = degrees;
 			// Negative hues, for example red-dominant with b > g, are wrapped into 0..360.
-			if (num12 - 0.0 <= -0.001)
+			if (degrees - 0.0 <= -0.001)
 			{
-				*h = num12 + 360.0;
+				*h = degrees + 360.0;
 			}
 		}
 	}
@@ -294,29 +294,29 @@ internal unsafe partial class Module1
 		*r = v;
 		*g = v;
 		*b = v;
-		int num;
+		int isGray;
 		if ((s - 0.0 < 0.001) && (s - 0.0 > -0.001))
 		{
-			num = 1;
+			isGray = 1;
 		}
 		else
 		{
-			num = 0;
+			isGray = 0;
 		}
 		// Zero saturation leaves all three channels at v whatever the hue; both branches give the
 		// same gray.
-		if ((byte)num != 0)
+		if ((byte)isGray != 0)
 		{
-			int num2;
+			int hueUnset;
 			if ((h - -1.0 < 0.001) && (h - -1.0 > -0.001))
 			{
-				num2 = 1;
+				hueUnset = 1;
 			}
 			else
 			{
-				num2 = 0;
+				hueUnset = 0;
 			}
-			if ((byte)num2 != 0)
+			if ((byte)hueUnset != 0)
 			{
 				*b = v;
 				*g = v;
@@ -337,43 +337,43 @@ internal unsafe partial class Module1
 				h = 0.0;
 			}
 			h /= 60.0;
-			int num3 = (int)h;
-			double num4 = h - (double)num3;
-			double num5 = (1.0 - s) * v;
-			double num6 = (1.0 - num4 * s) * v;
-			double num7 = (1.0 - (1.0 - num4) * s) * v;
+			int sector = (int)h;
+			double fraction = h - (double)sector;
+			double low = (1.0 - s) * v;
+			double falling = (1.0 - fraction * s) * v;
+			double rising = (1.0 - (1.0 - fraction) * s) * v;
 			// With h=90 the sector is 1 and f=0.5, so r=(1-0.5s)v, g=v, b=(1-s)v.
-			switch (num3)
+			switch (sector)
 			{
 			case 0:
 				*r = v;
-				*g = num7;
-				*b = num5;
+				*g = rising;
+				*b = low;
 				break;
 			case 1:
-				*r = num6;
+				*r = falling;
 				*g = v;
-				*b = num5;
+				*b = low;
 				break;
 			case 2:
-				*r = num5;
+				*r = low;
 				*g = v;
-				*b = num7;
+				*b = rising;
 				break;
 			case 3:
-				*r = num5;
-				*g = num6;
+				*r = low;
+				*g = falling;
 				*b = v;
 				break;
 			case 4:
-				*r = num7;
-				*g = num5;
+				*r = rising;
+				*g = low;
 				*b = v;
 				break;
 			case 5:
 				*r = v;
-				*g = num5;
-				*b = num6;
+				*g = low;
+				*b = falling;
 				break;
 			}
 		}
