@@ -82,43 +82,37 @@ namespace layout
 		private void tabCtrl_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			Color color = this.colorPanel.ForeColor;
-			bool flag = this.tabCtrl.SelectedTab == this.wheelTabPage;
-			if (flag)
+			if (this.tabCtrl.SelectedTab == this.wheelTabPage)
 			{
 				this.SyncColor(color, ColorForm.kSync_Wheel);
 			}
 			else
 			{
-				flag = (this.tabCtrl.SelectedTab == this.hsbTabPage);
-				if (flag)
+				if (this.tabCtrl.SelectedTab == this.hsbTabPage)
 				{
 					this.SyncColor(color, ColorForm.kSync_HSB);
 				}
 				else
 				{
-					flag = (this.tabCtrl.SelectedTab == this.rgbTabPage);
-					if (flag)
+					if (this.tabCtrl.SelectedTab == this.rgbTabPage)
 					{
 						this.SyncColor(color, ColorForm.kSync_RGB);
 					}
 					else
 					{
-						flag = (this.tabCtrl.SelectedTab == this.imageTabPage);
-						if (flag)
+						if (this.tabCtrl.SelectedTab == this.imageTabPage)
 						{
 							this.SyncColor(color, ColorForm.kSync_Image);
 						}
 						else
 						{
-							flag = (this.tabCtrl.SelectedTab == this.listTabPage);
-							if (flag)
+							if (this.tabCtrl.SelectedTab == this.listTabPage)
 							{
 								this.SyncColor(color, ColorForm.kSync_List);
 							}
 							else
 							{
-								flag = (this.tabCtrl.SelectedTab == this.graysTabPage);
-								if (flag)
+								if (this.tabCtrl.SelectedTab == this.graysTabPage)
 								{
 									this.SyncColor(color, ColorForm.kSync_Grays);
 								}
@@ -136,8 +130,7 @@ namespace layout
 		/// </summary>
 		private void colorPanel_ColorChange(object sender, EventArgs e)
 		{
-			bool flag = this.m_modifyingInternal;
-			if (!flag)
+			if (!this.m_modifyingInternal)
 			{
 				this.m_modifyingInternal = true;
 				uint num = ColorForm.kSync_List | ColorForm.kSync_Image;
@@ -158,12 +151,10 @@ namespace layout
 		/// </summary>
 		private void activeColorPanel_ColorChange(object sender, EventArgs e)
 		{
-			bool flag = this.m_modifyingInternal;
-			if (!flag)
+			if (!this.m_modifyingInternal)
 			{
 				this.m_modifyingInternal = true;
-				flag = (ColorPanel.ActiveColorPanel != null);
-				if (flag)
+				if (ColorPanel.ActiveColorPanel != null)
 				{
 					uint num = ColorForm.kSync_List | ColorForm.kSync_Image;
 					uint num2 = ColorForm.kSync_Grays | num;
@@ -264,8 +255,7 @@ namespace layout
 		/// </summary>
 		private void rgbTab_slider_Scroll(object sender, EventArgs e)
 		{
-			bool flag = this.m_inSync;
-			if (!flag)
+			if (!this.m_inSync)
 			{
 				this.m_modifyingInternal = true;
 				int value = this.rgbTab_redSlider.Value;
@@ -289,8 +279,7 @@ namespace layout
 		/// </summary>
 		private void rgbTextBox_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 255, false);
-			if (flag)
+			if (!this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 255, false))
 			{
 				this.rgbTextBox_Validated(sender, e);
 			}
@@ -360,8 +349,7 @@ namespace layout
 		/// </summary>
 		private void rgbTextBox_Validating(object sender, CancelEventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 255, true);
-			if (flag)
+			if (!this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 255, true))
 			{
 				((TextBox)sender).Text = Convert.ToString(255);
 			}
@@ -369,8 +357,7 @@ namespace layout
 
 		private void alphaValueTextBox_Validating(object sender, CancelEventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 100, true);
-			if (flag)
+			if (!this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 100, true))
 			{
 				((TextBox)sender).Text = Convert.ToString(100);
 			}
@@ -378,8 +365,7 @@ namespace layout
 
 		private void alphaValueTextBox_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 100, false);
-			if (flag)
+			if (!this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 100, false))
 			{
 				this.alphaValueTextBox_Validated(sender, e);
 			}
@@ -401,26 +387,22 @@ namespace layout
 			// The cast to byte is in range, because a percent from 0 to 100 maps to 0 to 255.
 			byte b = (byte)this.AlphaDisplayToByte(this.hsbTab_alphaSlider.Value);
 			ColorSlider hueSlider = this.hsbTab_hueSlider;
-			bool flag = sender == hueSlider;
-			if (flag)
+			if (sender == hueSlider)
 			{
 				this.hsbTab_HueTextBox.Text = Convert.ToString(hueSlider.Value);
 			}
 			ColorSlider saturationSlider = this.hsbTab_saturationSlider;
-			flag = (sender == saturationSlider);
-			if (flag)
+			if (sender == saturationSlider)
 			{
 				this.hsbTab_SaturationTextBox.Text = Convert.ToString(saturationSlider.Value);
 			}
 			ColorSlider brightSlider = this.hsbTab_brightSlider;
-			flag = (sender == brightSlider);
-			if (flag)
+			if (sender == brightSlider)
 			{
 				this.hsbTab_BrightnessTextBox.Text = Convert.ToString(brightSlider.Value);
 			}
 			ColorSlider alphaSlider = this.hsbTab_alphaSlider;
-			flag = (sender == alphaSlider);
-			if (flag)
+			if (sender == alphaSlider)
 			{
 				this.hsbTab_AlphaTextBox.Text = Convert.ToString(alphaSlider.Value);
 			}
@@ -432,8 +414,7 @@ namespace layout
 
 		private void brightValueTextBox_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 100, false);
-			if (flag)
+			if (!this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 100, false))
 			{
 				this.brightValueTextBox_Validated(sender, e);
 			}
@@ -448,9 +429,8 @@ namespace layout
 		{
 			this.m_modifyingInternal = true;
 			int value = Convert.ToInt32(((TextBox)sender).Text);
-			bool flag = sender == this.wheelTab_brightValueTextBox;
 			Color color;
-			if (flag)
+			if (sender == this.wheelTab_brightValueTextBox)
 			{
 				this.wheelTab_colorWheel.Brightness = this.BrightnessDisplayToDouble(value);
 				this.wheelTab_brightSlider.Value = value;
@@ -464,8 +444,7 @@ namespace layout
 			}
 			else
 			{
-				flag = (sender == this.hsbTab_BrightnessTextBox);
-				if (flag)
+				if (sender == this.hsbTab_BrightnessTextBox)
 				{
 					this.hsbTab_brightSlider.Value = value;
 					double hue2 = (double)this.hsbTab_hueSlider.Value;
@@ -485,8 +464,7 @@ namespace layout
 
 		private void brightValueTextBox_Validating(object sender, CancelEventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 100, true);
-			if (flag)
+			if (!this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 100, true))
 			{
 				((TextBox)sender).Text = Convert.ToString(100);
 			}
@@ -494,8 +472,7 @@ namespace layout
 
 		private void saturationValueTextBox_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 100, false);
-			if (flag)
+			if (!this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 100, false))
 			{
 				this.saturationValueTextBox_Validated(sender, e);
 			}
@@ -509,8 +486,7 @@ namespace layout
 		{
 			this.m_modifyingInternal = true;
 			int value = Convert.ToInt32(((TextBox)sender).Text);
-			bool flag = sender == this.hsbTab_SaturationTextBox;
-			if (flag)
+			if (sender == this.hsbTab_SaturationTextBox)
 			{
 				this.hsbTab_saturationSlider.Value = value;
 				double hue = (double)this.hsbTab_hueSlider.Value;
@@ -527,8 +503,7 @@ namespace layout
 
 		private void saturationValueTextBox_Validating(object sender, CancelEventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 100, true);
-			if (flag)
+			if (!this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 100, true))
 			{
 				((TextBox)sender).Text = Convert.ToString(100);
 			}
@@ -540,8 +515,7 @@ namespace layout
 		/// </summary>
 		private void hueValueTextBox_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 359, false);
-			if (flag)
+			if (!this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 359, false))
 			{
 				this.hueValueTextBox_Validated(sender, e);
 			}
@@ -551,8 +525,7 @@ namespace layout
 		{
 			this.m_modifyingInternal = true;
 			int value = Convert.ToInt32(((TextBox)sender).Text);
-			bool flag = sender == this.hsbTab_HueTextBox;
-			if (flag)
+			if (sender == this.hsbTab_HueTextBox)
 			{
 				this.hsbTab_hueSlider.Value = value;
 				double saturation = (double)this.hsbTab_saturationSlider.Value;
@@ -569,8 +542,7 @@ namespace layout
 
 		private void hueValueTextBox_Validating(object sender, CancelEventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 359, true);
-			if (flag)
+			if (!this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 359, true))
 			{
 				((TextBox)sender).Text = Convert.ToString(359);
 			}
@@ -604,8 +576,7 @@ namespace layout
 		/// </summary>
 		private void imageTab_colorImagePanel_Paint(object sender, PaintEventArgs e)
 		{
-			bool flag = !this.m_imageChooserImageLoaded;
-			if (flag)
+			if (!this.m_imageChooserImageLoaded)
 			{
 				this.DeferedLoadImageChooserImage();
 			}
@@ -625,8 +596,7 @@ namespace layout
 
 		private void listContentPanel_Paint(object sender, PaintEventArgs e)
 		{
-			bool flag = !this.m_imageListLoaded;
-			if (flag)
+			if (!this.m_imageListLoaded)
 			{
 				this.DeferedLoadColorList();
 			}
@@ -696,8 +666,7 @@ namespace layout
 
 		private void graysTab_GrayTextBox_Validating(object sender, CancelEventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 255, true);
-			if (flag)
+			if (!this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 255, true))
 			{
 				((TextBox)sender).Text = Convert.ToString(255);
 			}
@@ -705,8 +674,7 @@ namespace layout
 
 		private void graysTab_GrayTextBox_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 255, false);
-			if (flag)
+			if (!this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 255, false))
 			{
 				this.graysTab_GrayTextBox_Validated(sender, e);
 			}
@@ -763,8 +731,7 @@ namespace layout
 		/// </summary>
 		private void colorTray1_ContentsChange(object sender, EventArgs e)
 		{
-			bool flag = !this.m_inLoadTray;
-			if (flag)
+			if (!this.m_inLoadTray)
 			{
 				this.SaveColorTray();
 			}
@@ -791,8 +758,7 @@ namespace layout
 
 		private void colorTray1_Paint(object sender, PaintEventArgs e)
 		{
-			bool flag = !this.m_colorTrayLoaded;
-			if (flag)
+			if (!this.m_colorTrayLoaded)
 			{
 				this.LoadColorTray();
 			}
@@ -895,9 +861,8 @@ namespace layout
 				int num = int.Parse(textBox.Text);
 				if (clamp)
 				{
-					bool flag = num < minValue;
 					int num2;
-					if (flag)
+					if (num < minValue)
 					{
 						num2 = minValue;
 					}
@@ -906,16 +871,14 @@ namespace layout
 						num2 = num;
 					}
 					num = num2;
-					flag = (num > maxValue);
-					if (flag)
+					if (num > maxValue)
 					{
 						num = maxValue;
 					}
 				}
 				else
 				{
-					bool flag = num < minValue || num > maxValue;
-					if (flag)
+					if (num < minValue || num > maxValue)
 					{
 						result = false;
 						return result;
