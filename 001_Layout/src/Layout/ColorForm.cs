@@ -48,8 +48,7 @@ namespace layout
 			// back as user edits. The panel's handler is only attached after the sync, so that
 			// handler does not fire for this initial colour.
 			this.m_modifyingInternal = true;
-			uint num = ColorForm.kSync_All;
-			this.SyncColor(this.m_focusColorPanelP.ForeColor, num);
+			this.SyncColor(this.m_focusColorPanelP.ForeColor, ColorForm.kSync_All);
 			this.m_modifyingInternal = false;
 			ColorPanel colorPanel3 = this.m_focusColorPanelP;
 			EventHandler value2 = new EventHandler(this.activeColorPanel_ColorChange);
@@ -133,13 +132,8 @@ namespace layout
 			if (!this.m_modifyingInternal)
 			{
 				this.m_modifyingInternal = true;
-				uint num = ColorForm.kSync_List | ColorForm.kSync_Image;
-				uint num2 = ColorForm.kSync_Grays | num;
-				uint num3 = ColorForm.kSync_RGB | num2;
-				uint num4 = ColorForm.kSync_HSB | num3;
-				uint num5 = ColorForm.kSync_Wheel | num4;
 				Color color = this.colorPanel.ForeColor;
-				this.SyncColor(color, num5);
+				this.SyncColor(color, ColorForm.kSync_Wheel | ColorForm.kSync_HSB | ColorForm.kSync_RGB | ColorForm.kSync_Grays | ColorForm.kSync_List | ColorForm.kSync_Image);
 				this.m_modifyingInternal = false;
 			}
 		}
@@ -156,14 +150,8 @@ namespace layout
 				this.m_modifyingInternal = true;
 				if (ColorPanel.ActiveColorPanel != null)
 				{
-					uint num = ColorForm.kSync_List | ColorForm.kSync_Image;
-					uint num2 = ColorForm.kSync_Grays | num;
-					uint num3 = ColorForm.kSync_RGB | num2;
-					uint num4 = ColorForm.kSync_HSB | num3;
-					uint num5 = ColorForm.kSync_Wheel | num4;
-					uint num6 = ColorForm.kSync_Panel | num5;
 					Color color = ColorPanel.ActiveColorPanel.ForeColor;
-					this.SyncColor(color, num6);
+					this.SyncColor(color, ColorForm.kSync_Panel | ColorForm.kSync_Wheel | ColorForm.kSync_HSB | ColorForm.kSync_RGB | ColorForm.kSync_Grays | ColorForm.kSync_List | ColorForm.kSync_Image);
 				}
 				this.m_modifyingInternal = false;
 			}
@@ -216,12 +204,7 @@ namespace layout
 			double saturation = this.wheelTab_colorWheel.Saturation;
 			double hue = this.wheelTab_colorWheel.Hue;
 			Color color = Module1.HSVToRGB(hue, saturation, brightness, alpha);
-			uint num = ColorForm.kSync_List | ColorForm.kSync_Image;
-			uint num2 = ColorForm.kSync_Grays | num;
-			uint num3 = ColorForm.kSync_RGB | num2;
-			uint num4 = ColorForm.kSync_HSB | num3;
-			uint num5 = ColorForm.kSync_Panel | num4;
-			this.SyncColor(color, num5);
+			this.SyncColor(color, ColorForm.kSync_Panel | ColorForm.kSync_HSB | ColorForm.kSync_RGB | ColorForm.kSync_Grays | ColorForm.kSync_List | ColorForm.kSync_Image);
 			// The alpha slider is shaded from fully clear to fully solid in the new RGB, so it
 			// shows the colour being faded.
 			this.wheelTab_alphaSlider.MinColor = Color.FromArgb(0, color.R, color.G, color.B);
@@ -333,11 +316,7 @@ namespace layout
 			this.rgbTab_greenSlider.Value = num2;
 			this.rgbTab_blueSlider.Value = num3;
 			this.rgbTab_alphaSlider.Value = this.AlphaByteToDisplay(h);
-			uint num4 = ColorForm.kSync_List | ColorForm.kSync_Image;
-			uint num5 = ColorForm.kSync_HSB | num4;
-			uint num6 = ColorForm.kSync_Wheel | num5;
-			uint num7 = ColorForm.kSync_Panel | num6;
-			this.SyncColor(color, num7);
+			this.SyncColor(color, ColorForm.kSync_Panel | ColorForm.kSync_Wheel | ColorForm.kSync_HSB | ColorForm.kSync_List | ColorForm.kSync_Image);
 			this.SetRGBSlidersBackground(color);
 			this.m_modifyingInternal = false;
 		}
@@ -696,33 +675,22 @@ namespace layout
 		private void colorDropper1_ColorSelect(object sender, EventArgs e)
 		{
 			Color color = this.colorDropper1.Color;
-			uint num = ColorForm.kSync_Image | ColorForm.kSync_RGB;
-			uint num2 = ColorForm.kSync_HSB | num;
-			uint num3 = ColorForm.kSync_Wheel | num2;
-			uint num4 = ColorForm.kSync_Panel | num3;
 			int al = (int)byte.MaxValue;
 			color = Color.FromArgb(al, color);
-			this.SyncColor(color, num4);
+			this.SyncColor(color, ColorForm.kSync_Panel | ColorForm.kSync_Wheel | ColorForm.kSync_HSB | ColorForm.kSync_Image | ColorForm.kSync_RGB);
 		}
 
 		private void colorDropper1_ColorTrack(object sender, EventArgs e)
 		{
 			Color color = this.colorDropper1.Color;
-			uint num = ColorForm.kSync_Image | ColorForm.kSync_RGB;
-			uint num2 = ColorForm.kSync_HSB | num;
-			uint num3 = ColorForm.kSync_Wheel | num2;
-			uint num4 = ColorForm.kSync_Panel | num3;
 			int al = (int)byte.MaxValue;
 			color = Color.FromArgb(al, color);
-			this.SyncColor(color, num4);
+			this.SyncColor(color, ColorForm.kSync_Panel | ColorForm.kSync_Wheel | ColorForm.kSync_HSB | ColorForm.kSync_Image | ColorForm.kSync_RGB);
 		}
 
 		private void colorDropper1_CancelTrack(object sender, EventArgs e)
 		{
-			uint num = ColorForm.kSync_Image | ColorForm.kSync_RGB;
-			uint num2 = ColorForm.kSync_HSB | num;
-			uint num3 = ColorForm.kSync_Wheel | num2;
-			this.SyncColor(this.m_saveColor, ColorForm.kSync_Panel | num3);
+			this.SyncColor(this.m_saveColor, ColorForm.kSync_Panel | ColorForm.kSync_Wheel | ColorForm.kSync_HSB | ColorForm.kSync_Image | ColorForm.kSync_RGB);
 		}
 
 		/// <summary>
@@ -747,13 +715,8 @@ namespace layout
 			this.SetListSlidersBackground(this.colorTray1.SelectedColor);
 			this.SetListSlidersFromColor(this.colorTray1.SelectedColor);
 			this.m_inSync = false;
-			uint num = ColorForm.kSync_Image | ColorForm.kSync_Grays;
-			uint num2 = ColorForm.kSync_RGB | num;
-			uint num3 = ColorForm.kSync_HSB | num2;
-			uint num4 = ColorForm.kSync_Wheel | num3;
-			uint num5 = ColorForm.kSync_Panel | num4;
 			Color selectedColor = this.colorTray1.SelectedColor;
-			this.SyncColor(selectedColor, num5);
+			this.SyncColor(selectedColor, ColorForm.kSync_Panel | ColorForm.kSync_Wheel | ColorForm.kSync_HSB | ColorForm.kSync_RGB | ColorForm.kSync_Image | ColorForm.kSync_Grays);
 		}
 
 		private void colorTray1_Paint(object sender, PaintEventArgs e)
