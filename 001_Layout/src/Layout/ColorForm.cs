@@ -241,15 +241,15 @@ namespace layout
 			if (!this.m_inSync)
 			{
 				this.m_modifyingInternal = true;
-				int value = this.rgbTab_redSlider.Value;
-				int value2 = this.rgbTab_greenSlider.Value;
-				int value3 = this.rgbTab_blueSlider.Value;
-				int h = this.AlphaDisplayToByte(this.rgbTab_alphaSlider.Value);
-				Color color = Color.FromArgb(h, value, value2, value3);
-				this.rgbTab_redTextBox.Text = Convert.ToString(value);
-				this.rgbTab_greenTextBox.Text = Convert.ToString(value2);
-				this.rgbTab_blueTextBox.Text = Convert.ToString(value3);
-				this.rgbTab_alphaTextBox.Text = Convert.ToString(this.AlphaByteToDisplay(h));
+				int red = this.rgbTab_redSlider.Value;
+				int green = this.rgbTab_greenSlider.Value;
+				int blue = this.rgbTab_blueSlider.Value;
+				int alpha = this.AlphaDisplayToByte(this.rgbTab_alphaSlider.Value);
+				Color color = Color.FromArgb(alpha, red, green, blue);
+				this.rgbTab_redTextBox.Text = Convert.ToString(red);
+				this.rgbTab_greenTextBox.Text = Convert.ToString(green);
+				this.rgbTab_blueTextBox.Text = Convert.ToString(blue);
+				this.rgbTab_alphaTextBox.Text = Convert.ToString(this.AlphaByteToDisplay(alpha));
 				this.SyncColor(color, ColorForm.kSync_Panel);
 				this.SetRGBSlidersBackground(color);
 				this.m_modifyingInternal = false;
@@ -277,45 +277,45 @@ namespace layout
 		{
 			this.m_modifyingInternal = true;
 			TextBox redTextBox = this.rgbTab_redTextBox;
-			int num;
+			int red;
 			if (sender == redTextBox)
 			{
-				num = int.Parse(redTextBox.Text);
+				red = int.Parse(redTextBox.Text);
 			}
 			else
 			{
-				num = this.rgbTab_redSlider.Value;
+				red = this.rgbTab_redSlider.Value;
 			}
 			TextBox greenTextBox = this.rgbTab_greenTextBox;
-			int num2;
+			int green;
 			if (sender == greenTextBox)
 			{
-				num2 = int.Parse(greenTextBox.Text);
+				green = int.Parse(greenTextBox.Text);
 			}
 			else
 			{
-				num2 = this.rgbTab_greenSlider.Value;
+				green = this.rgbTab_greenSlider.Value;
 			}
 			TextBox blueTextBox = this.rgbTab_blueTextBox;
-			int num3;
+			int blue;
 			if (sender == blueTextBox)
 			{
-				num3 = int.Parse(blueTextBox.Text);
+				blue = int.Parse(blueTextBox.Text);
 			}
 			else
 			{
-				num3 = this.rgbTab_blueSlider.Value;
+				blue = this.rgbTab_blueSlider.Value;
 			}
-			int h = this.AlphaDisplayToByte(this.rgbTab_alphaSlider.Value);
-			Color color = Color.FromArgb(h, num, num2, num3);
-			this.rgbTab_redTextBox.Text = Convert.ToString(num);
-			this.rgbTab_greenTextBox.Text = Convert.ToString(num2);
-			this.rgbTab_blueTextBox.Text = Convert.ToString(num3);
-			this.rgbTab_alphaTextBox.Text = Convert.ToString(this.AlphaByteToDisplay(h));
-			this.rgbTab_redSlider.Value = num;
-			this.rgbTab_greenSlider.Value = num2;
-			this.rgbTab_blueSlider.Value = num3;
-			this.rgbTab_alphaSlider.Value = this.AlphaByteToDisplay(h);
+			int alpha = this.AlphaDisplayToByte(this.rgbTab_alphaSlider.Value);
+			Color color = Color.FromArgb(alpha, red, green, blue);
+			this.rgbTab_redTextBox.Text = Convert.ToString(red);
+			this.rgbTab_greenTextBox.Text = Convert.ToString(green);
+			this.rgbTab_blueTextBox.Text = Convert.ToString(blue);
+			this.rgbTab_alphaTextBox.Text = Convert.ToString(this.AlphaByteToDisplay(alpha));
+			this.rgbTab_redSlider.Value = red;
+			this.rgbTab_greenSlider.Value = green;
+			this.rgbTab_blueSlider.Value = blue;
+			this.rgbTab_alphaSlider.Value = this.AlphaByteToDisplay(alpha);
 			this.SyncColor(color, ColorForm.kSync_Panel | ColorForm.kSync_Wheel | ColorForm.kSync_HSB | ColorForm.kSync_List | ColorForm.kSync_Image);
 			this.SetRGBSlidersBackground(color);
 			this.m_modifyingInternal = false;
@@ -358,13 +358,13 @@ namespace layout
 		private void hsb_slider_Scroll(object sender, EventArgs e)
 		{
 			this.m_modifyingInternal = true;
-			double value = (double)this.hsbTab_hueSlider.Value;
-			double num = (double)this.hsbTab_saturationSlider.Value;
-			double value2 = num / (double)this.hsbTab_saturationSlider.Max;
-			double num2 = (double)this.hsbTab_brightSlider.Value;
-			double brightness = num2 / (double)this.hsbTab_brightSlider.Max;
+			double hue = (double)this.hsbTab_hueSlider.Value;
+			double saturationPercent = (double)this.hsbTab_saturationSlider.Value;
+			double saturation = saturationPercent / (double)this.hsbTab_saturationSlider.Max;
+			double brightnessPercent = (double)this.hsbTab_brightSlider.Value;
+			double brightness = brightnessPercent / (double)this.hsbTab_brightSlider.Max;
 			// The cast to byte is in range, because a percent from 0 to 100 maps to 0 to 255.
-			byte b = (byte)this.AlphaDisplayToByte(this.hsbTab_alphaSlider.Value);
+			byte alpha = (byte)this.AlphaDisplayToByte(this.hsbTab_alphaSlider.Value);
 			ColorSlider hueSlider = this.hsbTab_hueSlider;
 			if (sender == hueSlider)
 			{
@@ -385,9 +385,9 @@ namespace layout
 			{
 				this.hsbTab_AlphaTextBox.Text = Convert.ToString(alphaSlider.Value);
 			}
-			Color color = Module1.HSVToRGB(value, value2, brightness, (int)b);
+			Color color = Module1.HSVToRGB(hue, saturation, brightness, (int)alpha);
 			this.SyncColor(color, ColorForm.kSync_Panel);
-			this.SetHSBSlidersBackground(color, value, value2, brightness);
+			this.SetHSBSlidersBackground(color, hue, saturation, brightness);
 			this.m_modifyingInternal = false;
 		}
 
@@ -426,16 +426,16 @@ namespace layout
 				if (sender == this.hsbTab_BrightnessTextBox)
 				{
 					this.hsbTab_brightSlider.Value = value;
-					double hue2 = (double)this.hsbTab_hueSlider.Value;
-					double num = (double)this.hsbTab_saturationSlider.Value;
-					double value2 = num / (double)this.hsbTab_saturationSlider.Max;
+					double hue = (double)this.hsbTab_hueSlider.Value;
+					double saturationPercent = (double)this.hsbTab_saturationSlider.Value;
+					double saturation = saturationPercent / (double)this.hsbTab_saturationSlider.Max;
 					// Dividing by 100 matches hsbTab_brightSlider.Max, which is set to 100. If
 					// that Max changes, this line must change with it.
-					double brightness2 = (double)value / 100.0;
-					byte b = (byte)this.AlphaDisplayToByte(this.hsbTab_alphaSlider.Value);
-					color = Module1.HSVToRGB(hue2, value2, brightness2, (int)b);
+					double brightness = (double)value / 100.0;
+					byte alpha = (byte)this.AlphaDisplayToByte(this.hsbTab_alphaSlider.Value);
+					color = Module1.HSVToRGB(hue, saturation, brightness, (int)alpha);
 					this.SyncColor(color, ColorForm.kSync_Panel);
-					this.SetHSBSlidersBackground(color, hue2, value2, brightness2);
+					this.SetHSBSlidersBackground(color, hue, saturation, brightness);
 				}
 			}
 			this.m_modifyingInternal = false;
@@ -470,10 +470,10 @@ namespace layout
 				this.hsbTab_saturationSlider.Value = value;
 				double hue = (double)this.hsbTab_hueSlider.Value;
 				double saturation = (double)value / 100.0;
-				double num = (double)this.hsbTab_brightSlider.Value;
-				double brightness = num / (double)this.hsbTab_brightSlider.Max;
-				byte b = (byte)this.AlphaDisplayToByte(this.hsbTab_alphaSlider.Value);
-				Color color = Module1.HSVToRGB(hue, saturation, brightness, (int)b);
+				double brightnessPercent = (double)this.hsbTab_brightSlider.Value;
+				double brightness = brightnessPercent / (double)this.hsbTab_brightSlider.Max;
+				byte alpha = (byte)this.AlphaDisplayToByte(this.hsbTab_alphaSlider.Value);
+				Color color = Module1.HSVToRGB(hue, saturation, brightness, (int)alpha);
 				this.SetHSBSlidersBackground(color, hue, saturation, brightness);
 				this.SyncColor(color, ColorForm.kSync_Panel);
 			}
@@ -507,13 +507,13 @@ namespace layout
 			if (sender == this.hsbTab_HueTextBox)
 			{
 				this.hsbTab_hueSlider.Value = value;
-				double saturation = (double)this.hsbTab_saturationSlider.Value;
-				double value2 = saturation / (double)this.hsbTab_saturationSlider.Max;
-				double num = (double)this.hsbTab_brightSlider.Value;
-				double brightness = num / (double)this.hsbTab_brightSlider.Max;
-				byte b = (byte)this.AlphaDisplayToByte(this.hsbTab_alphaSlider.Value);
-				Color color = Module1.HSVToRGB((double)value, value2, brightness, (int)b);
-				this.SetHSBSlidersBackground(color, (double)value, value2, brightness);
+				double saturationPercent = (double)this.hsbTab_saturationSlider.Value;
+				double saturation = saturationPercent / (double)this.hsbTab_saturationSlider.Max;
+				double brightnessPercent = (double)this.hsbTab_brightSlider.Value;
+				double brightness = brightnessPercent / (double)this.hsbTab_brightSlider.Max;
+				byte alpha = (byte)this.AlphaDisplayToByte(this.hsbTab_alphaSlider.Value);
+				Color color = Module1.HSVToRGB((double)value, saturation, brightness, (int)alpha);
+				this.SetHSBSlidersBackground(color, (double)value, saturation, brightness);
 				this.SyncColor(color, ColorForm.kSync_Panel);
 			}
 			this.m_modifyingInternal = false;
@@ -540,11 +540,11 @@ namespace layout
 		private void imageTab_alphaSlider_ValueChange(object sender, EventArgs e)
 		{
 			this.m_modifyingInternal = true;
-			int num = this.AlphaDisplayToByte(this.imageTab_alphaSlider.Value);
+			int alpha = this.AlphaDisplayToByte(this.imageTab_alphaSlider.Value);
 			Color foreColor = this.colorPanel.ForeColor;
-			Color color = Color.FromArgb(num, foreColor);
+			Color color = Color.FromArgb(alpha, foreColor);
 			this.SyncColor(color, ColorForm.kSync_Panel);
-			this.imageTab_alphaValueTextBox.Text = Convert.ToString(this.AlphaByteToDisplay(num));
+			this.imageTab_alphaValueTextBox.Text = Convert.ToString(this.AlphaByteToDisplay(alpha));
 			this.m_modifyingInternal = false;
 		}
 
@@ -600,11 +600,11 @@ namespace layout
 		private void listTab_alphaSlider_ValueChange(object sender, EventArgs e)
 		{
 			this.m_modifyingInternal = true;
-			int num = this.AlphaDisplayToByte(this.listTab_alphaSlider.Value);
+			int alpha = this.AlphaDisplayToByte(this.listTab_alphaSlider.Value);
 			this.listTab_alphaValueTextBox.Text = Convert.ToString(this.listTab_alphaSlider.Value);
 			Color foreColor = this.colorPanel.ForeColor;
 			uint uSync_Panel = ColorForm.kSync_Panel;
-			Color color = Color.FromArgb(num, foreColor);
+			Color color = Color.FromArgb(alpha, foreColor);
 			this.SyncColor(color, uSync_Panel);
 			this.m_modifyingInternal = false;
 		}
@@ -617,10 +617,10 @@ namespace layout
 		{
 			this.m_modifyingInternal = true;
 			int value = this.graysTab_GraySlider.Value;
-			int num = this.AlphaDisplayToByte(this.graysTab_AlphaSlider.Value);
-			Color color = Color.FromArgb(num, value, value, value);
+			int alpha = this.AlphaDisplayToByte(this.graysTab_AlphaSlider.Value);
+			Color color = Color.FromArgb(alpha, value, value, value);
 			this.graysTab_GrayTextBox.Text = Convert.ToString(value);
-			this.graysTab_AlphaTextBox.Text = Convert.ToString(this.AlphaByteToDisplay(num));
+			this.graysTab_AlphaTextBox.Text = Convert.ToString(this.AlphaByteToDisplay(alpha));
 			this.SyncColor(color, ColorForm.kSync_Panel);
 			this.SetGraysSlidersBackground(color);
 			this.m_modifyingInternal = false;
@@ -821,33 +821,33 @@ namespace layout
 			bool result;
 			try
 			{
-				int num = int.Parse(textBox.Text);
+				int value = int.Parse(textBox.Text);
 				if (clamp)
 				{
-					int num2;
-					if (num < minValue)
+					int atLeastMin;
+					if (value < minValue)
 					{
-						num2 = minValue;
+						atLeastMin = minValue;
 					}
 					else
 					{
-						num2 = num;
+						atLeastMin = value;
 					}
-					num = num2;
-					if (num > maxValue)
+					value = atLeastMin;
+					if (value > maxValue)
 					{
-						num = maxValue;
+						value = maxValue;
 					}
 				}
 				else
 				{
-					if (num < minValue || num > maxValue)
+					if (value < minValue || value > maxValue)
 					{
 						result = false;
 						return result;
 					}
 				}
-				textBox.Text = Convert.ToString(num);
+				textBox.Text = Convert.ToString(value);
 				result = true;
 			}
 			catch (Exception)
