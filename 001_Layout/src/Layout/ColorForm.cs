@@ -39,9 +39,7 @@ namespace layout
 			ColorPanel colorPanel = this.m_focusColorPanelP;
 			if (colorPanel != null)
 			{
-				ColorPanel colorPanel2 = colorPanel;
-				EventHandler value = new EventHandler(this.activeColorPanel_ColorChange);
-				colorPanel2.ColorChange -= value;
+				colorPanel.ColorChange -= new EventHandler(this.activeColorPanel_ColorChange);
 			}
 			this.m_focusColorPanelP = panelP;
 			// SyncColor runs with the guard raised, so the control events it sets off are not read
@@ -50,9 +48,7 @@ namespace layout
 			this.m_modifyingInternal = true;
 			this.SyncColor(this.m_focusColorPanelP.ForeColor, ColorForm.kSync_All);
 			this.m_modifyingInternal = false;
-			ColorPanel colorPanel3 = this.m_focusColorPanelP;
-			EventHandler value2 = new EventHandler(this.activeColorPanel_ColorChange);
-			colorPanel3.ColorChange += value2;
+			this.m_focusColorPanelP.ColorChange += new EventHandler(this.activeColorPanel_ColorChange);
 		}
 
 		/// <summary>
@@ -64,8 +60,7 @@ namespace layout
 			ColorPanel focusPanel = this.m_focusColorPanelP;
 			if (focusPanel != null && focusPanel == panelP)
 			{
-				EventHandler value = new EventHandler(this.activeColorPanel_ColorChange);
-				focusPanel.ColorChange -= value;
+				focusPanel.ColorChange -= new EventHandler(this.activeColorPanel_ColorChange);
 				this.m_focusColorPanelP = null;
 			}
 		}
@@ -183,8 +178,8 @@ namespace layout
 			this.SyncColor(color, ColorForm.kSync_Panel);
 			double saturation2 = this.wheelTab_colorWheel.Saturation;
 			double hue2 = this.wheelTab_colorWheel.Hue;
-			Color value = Module1.HSVToRGB(hue2, saturation2, 1.0, alpha);
-			this.SetWheelSlidersBackground(value);
+			Color fullBrightnessColor = Module1.HSVToRGB(hue2, saturation2, 1.0, alpha);
+			this.SetWheelSlidersBackground(fullBrightnessColor);
 			this.m_modifyingInternal = false;
 		}
 
@@ -675,16 +670,14 @@ namespace layout
 		private void colorDropper1_ColorSelect(object sender, EventArgs e)
 		{
 			Color color = this.colorDropper1.Color;
-			int al = (int)byte.MaxValue;
-			color = Color.FromArgb(al, color);
+			color = Color.FromArgb(byte.MaxValue, color);
 			this.SyncColor(color, ColorForm.kSync_Panel | ColorForm.kSync_Wheel | ColorForm.kSync_HSB | ColorForm.kSync_Image | ColorForm.kSync_RGB);
 		}
 
 		private void colorDropper1_ColorTrack(object sender, EventArgs e)
 		{
 			Color color = this.colorDropper1.Color;
-			int al = (int)byte.MaxValue;
-			color = Color.FromArgb(al, color);
+			color = Color.FromArgb(byte.MaxValue, color);
 			this.SyncColor(color, ColorForm.kSync_Panel | ColorForm.kSync_Wheel | ColorForm.kSync_HSB | ColorForm.kSync_Image | ColorForm.kSync_RGB);
 		}
 
