@@ -203,7 +203,7 @@ namespace layout
 			// The alpha slider is shaded from fully clear to fully solid in the new RGB, so it
 			// shows the colour being faded.
 			this.wheelTab_alphaSlider.MinColor = Color.FromArgb(0, color.R, color.G, color.B);
-			this.wheelTab_alphaSlider.MaxColor = Color.FromArgb((int)byte.MaxValue, color.R, color.G, color.B);
+			this.wheelTab_alphaSlider.MaxColor = Color.FromArgb(byte.MaxValue, color.R, color.G, color.B);
 			this.m_modifyingInternal = false;
 		}
 
@@ -724,38 +724,38 @@ namespace layout
 		{
 			// Each channel slider runs from 0 to 255 in its own channel, with the other two held
 			// at the current colour and opaque. Only the alpha slider shows transparency.
-			this.rgbTab_redSlider.MinColor = Color.FromArgb((int)byte.MaxValue, 0, (int)color.G, (int)color.B);
-			this.rgbTab_redSlider.MaxColor = Color.FromArgb((int)byte.MaxValue, (int)byte.MaxValue, (int)color.G, (int)color.B);
-			this.rgbTab_greenSlider.MinColor = Color.FromArgb((int)byte.MaxValue, (int)color.R, 0, (int)color.B);
-			this.rgbTab_greenSlider.MaxColor = Color.FromArgb((int)byte.MaxValue, (int)color.R, (int)byte.MaxValue, (int)color.B);
-			this.rgbTab_blueSlider.MinColor = Color.FromArgb((int)byte.MaxValue, (int)color.R, (int)color.G, 0);
-			this.rgbTab_blueSlider.MaxColor = Color.FromArgb((int)byte.MaxValue, (int)color.R, (int)color.G, (int)byte.MaxValue);
+			this.rgbTab_redSlider.MinColor = Color.FromArgb(byte.MaxValue, 0, color.G, color.B);
+			this.rgbTab_redSlider.MaxColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, color.G, color.B);
+			this.rgbTab_greenSlider.MinColor = Color.FromArgb(byte.MaxValue, color.R, 0, color.B);
+			this.rgbTab_greenSlider.MaxColor = Color.FromArgb(byte.MaxValue, color.R, byte.MaxValue, color.B);
+			this.rgbTab_blueSlider.MinColor = Color.FromArgb(byte.MaxValue, color.R, color.G, 0);
+			this.rgbTab_blueSlider.MaxColor = Color.FromArgb(byte.MaxValue, color.R, color.G, byte.MaxValue);
 			this.rgbTab_alphaSlider.MinColor = Color.FromArgb(0, color);
-			this.rgbTab_alphaSlider.MaxColor = Color.FromArgb((int)byte.MaxValue, color);
+			this.rgbTab_alphaSlider.MaxColor = Color.FromArgb(byte.MaxValue, color);
 		}
 
 		private void SetHSBSlidersBackground(Color color, double hue, double saturation, double brightness)
 		{
 			this.hsbTab_hueSlider.Saturation = saturation;
-			this.hsbTab_saturationSlider.MinColor = Module1.HSVToRGB(hue, 0.0, brightness, (int)byte.MaxValue);
-			this.hsbTab_saturationSlider.MaxColor = Module1.HSVToRGB(hue, 1.0, brightness, (int)byte.MaxValue);
+			this.hsbTab_saturationSlider.MinColor = Module1.HSVToRGB(hue, 0.0, brightness, byte.MaxValue);
+			this.hsbTab_saturationSlider.MaxColor = Module1.HSVToRGB(hue, 1.0, brightness, byte.MaxValue);
 			this.hsbTab_hueSlider.Brightness = brightness;
-			this.hsbTab_brightSlider.MinColor = Module1.HSVToRGB(hue, saturation, 0.0, (int)byte.MaxValue);
-			this.hsbTab_brightSlider.MaxColor = Module1.HSVToRGB(hue, saturation, 1.0, (int)byte.MaxValue);
+			this.hsbTab_brightSlider.MinColor = Module1.HSVToRGB(hue, saturation, 0.0, byte.MaxValue);
+			this.hsbTab_brightSlider.MaxColor = Module1.HSVToRGB(hue, saturation, 1.0, byte.MaxValue);
 			this.hsbTab_alphaSlider.MinColor = Color.FromArgb(0, color);
-			this.hsbTab_alphaSlider.MaxColor = Color.FromArgb((int)byte.MaxValue, color);
+			this.hsbTab_alphaSlider.MaxColor = Color.FromArgb(byte.MaxValue, color);
 		}
 
 		private void SetImageSlidersBackground(Color color)
 		{
 			this.imageTab_alphaSlider.MinColor = Color.FromArgb(0, color);
-			this.imageTab_alphaSlider.MaxColor = Color.FromArgb((int)byte.MaxValue, color);
+			this.imageTab_alphaSlider.MaxColor = Color.FromArgb(byte.MaxValue, color);
 		}
 
 		private void SetListSlidersBackground(Color color)
 		{
 			this.listTab_alphaSlider.MinColor = Color.FromArgb(0, color);
-			this.listTab_alphaSlider.MaxColor = Color.FromArgb((int)byte.MaxValue, color);
+			this.listTab_alphaSlider.MaxColor = Color.FromArgb(byte.MaxValue, color);
 		}
 
 		/// <summary>
@@ -764,42 +764,42 @@ namespace layout
 		/// </summary>
 		private void SetGraysSlidersBackground(Color color)
 		{
-			int gray = ((int)color.B + (int)color.G + (int)color.R) / 3;
-			Color color2 = Color.FromArgb((int)color.A, gray, gray, gray);
+			int gray = (color.B + color.G + color.R) / 3;
+			Color color2 = Color.FromArgb(color.A, gray, gray, gray);
 			this.graysTab_AlphaSlider.MinColor = Color.FromArgb(0, color2);
-			this.graysTab_AlphaSlider.MaxColor = Color.FromArgb((int)byte.MaxValue, color2);
+			this.graysTab_AlphaSlider.MaxColor = Color.FromArgb(byte.MaxValue, color2);
 		}
 
 		private void SetRGBSlidersFromColor(Color color)
 		{
-			this.rgbTab_redSlider.Value = (int)color.R;
+			this.rgbTab_redSlider.Value = color.R;
 			this.rgbTab_redTextBox.Text = Convert.ToString(color.R);
-			this.rgbTab_greenSlider.Value = (int)color.G;
+			this.rgbTab_greenSlider.Value = color.G;
 			this.rgbTab_greenTextBox.Text = Convert.ToString(color.G);
-			this.rgbTab_blueSlider.Value = (int)color.B;
+			this.rgbTab_blueSlider.Value = color.B;
 			this.rgbTab_blueTextBox.Text = Convert.ToString(color.B);
-			this.rgbTab_alphaSlider.Value = this.AlphaByteToDisplay((int)color.A);
+			this.rgbTab_alphaSlider.Value = this.AlphaByteToDisplay(color.A);
 			this.rgbTab_alphaTextBox.Text = Convert.ToString(this.rgbTab_alphaSlider.Value);
 		}
 
 		private void SetImageSlidersFromColor(Color color)
 		{
-			this.imageTab_alphaSlider.Value = this.AlphaByteToDisplay((int)color.A);
+			this.imageTab_alphaSlider.Value = this.AlphaByteToDisplay(color.A);
 			this.imageTab_alphaValueTextBox.Text = Convert.ToString(this.imageTab_alphaSlider.Value);
 		}
 
 		private void SetListSlidersFromColor(Color color)
 		{
-			this.listTab_alphaSlider.Value = this.AlphaByteToDisplay((int)color.A);
+			this.listTab_alphaSlider.Value = this.AlphaByteToDisplay(color.A);
 			this.listTab_alphaValueTextBox.Text = Convert.ToString(this.listTab_alphaSlider.Value);
 		}
 
 		private void SetGraysSlidersFromColor(Color color)
 		{
-			int value = ((int)color.B + (int)color.G + (int)color.R) / 3;
+			int value = (color.B + color.G + color.R) / 3;
 			this.graysTab_GraySlider.Value = value;
 			this.graysTab_GrayTextBox.Text = Convert.ToString(value);
-			this.graysTab_AlphaSlider.Value = this.AlphaByteToDisplay((int)color.A);
+			this.graysTab_AlphaSlider.Value = this.AlphaByteToDisplay(color.A);
 			this.graysTab_AlphaTextBox.Text = Convert.ToString(this.graysTab_AlphaSlider.Value);
 		}
 
