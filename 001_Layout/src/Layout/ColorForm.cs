@@ -562,9 +562,9 @@ namespace layout
 			// The list's items are ColorListItem, so the cast holds. If there is no selection,
 			// SelectedItem is null and this call throws.
 			Color color = ((ColorListItem)this.listTab_ColorList.SelectedItem).getColor();
-			Color color2 = Color.FromArgb(this.AlphaDisplayToByte(this.listTab_alphaSlider.Value), color);
-			this.SetListSlidersBackground(color2);
-			this.SyncColor(color2, ColorForm.kSync_Panel);
+			Color alphaColor = Color.FromArgb(this.AlphaDisplayToByte(this.listTab_alphaSlider.Value), color);
+			this.SetListSlidersBackground(alphaColor);
+			this.SyncColor(alphaColor, ColorForm.kSync_Panel);
 			this.m_modifyingInternal = false;
 		}
 
@@ -765,9 +765,9 @@ namespace layout
 		private void SetGraysSlidersBackground(Color color)
 		{
 			int gray = (color.B + color.G + color.R) / 3;
-			Color color2 = Color.FromArgb(color.A, gray, gray, gray);
-			this.graysTab_AlphaSlider.MinColor = Color.FromArgb(0, color2);
-			this.graysTab_AlphaSlider.MaxColor = Color.FromArgb(byte.MaxValue, color2);
+			Color grayColor = Color.FromArgb(color.A, gray, gray, gray);
+			this.graysTab_AlphaSlider.MinColor = Color.FromArgb(0, grayColor);
+			this.graysTab_AlphaSlider.MaxColor = Color.FromArgb(byte.MaxValue, grayColor);
 		}
 
 		private void SetRGBSlidersFromColor(Color color)
