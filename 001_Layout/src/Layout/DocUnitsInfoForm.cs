@@ -33,16 +33,16 @@ namespace layout
 			this.m_initializingFromModel = false;
 			// Set only after both init steps succeed; otherwise finally disposes the half-built
 			// form.
-			bool flag = false;
+			bool initialized = false;
 			try
 			{
 				this.InitializeComponent();
 				this.InitializeComboBoxes();
-				flag = true;
+				initialized = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!initialized)
 				{
 					base.Dispose(true);
 				}

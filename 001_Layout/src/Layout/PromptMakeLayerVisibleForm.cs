@@ -36,15 +36,15 @@ namespace layout
     public PromptMakeLayerVisibleForm()
       : base()
     {
-      bool flag = false;
+      bool initialized = false;
       try
       {
         this.InitializeComponent();
-        flag = true;
+        initialized = true;
       }
       finally
       {
-        if (!flag)
+        if (!initialized)
         {
           base.Dispose(true);
         }

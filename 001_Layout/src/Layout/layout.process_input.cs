@@ -45,17 +45,17 @@ internal partial class NotificationArgs : IDisposable
 		nid_ = null;
 		// An 88-byte native block receives a copy of the caller's dictionary.
 		Dictionary* ptr = (Dictionary*)Module1.@new(88uL);
-		bool flag = false;
+		bool copied = false;
 		try
 		{
 			dictionary_ = ((ptr == null) ? null : Module1.apsy(ptr, dictionary));
-			flag = true;
+			copied = true;
 		}
 		finally
 		{
-			// flag stays false only if the copy threw, so the block is freed here rather than
+			// copied stays false only if the copy threw, so the block is freed here rather than
 			// leaked.
-			if (!flag)
+			if (!copied)
 			{
 				Module1.delete(ptr, 88uL);
 			}
