@@ -252,22 +252,22 @@ namespace layout
         /// <MetaDataID>{c56b5a84-d1ff-494d-9f9c-c864acb7a4f6}</MetaDataID>
         private unsafe void SetPageButtonState()
         {
-            uint num;
+            uint pageCount;
             // With no document loaded the page count is taken as 0, which disables both page
             // buttons.
             if (this.m_shapeDocP != null)
             {
-                num = Module1.appn(this.m_shapeDocP);
+                pageCount = Module1.appn(this.m_shapeDocP);
             }
             else
             {
-                num = 0u;
+                pageCount = 0u;
             }
             // A single-page document disables both buttons. With 5 pages, index 0 enables only the
             // next button, index 4 enables only the previous button, and indices 1 to 3 enable
             // both.
-            this.decreasePageButton.Enabled = num > 1u && this.m_loadedPageIndex != 0;
-            this.increasePageButton.Enabled = num > 1u && this.m_loadedPageIndex < (int)(num - 1u);
+            this.decreasePageButton.Enabled = pageCount > 1u && this.m_loadedPageIndex != 0;
+            this.increasePageButton.Enabled = pageCount > 1u && this.m_loadedPageIndex < (int)(pageCount - 1u);
             GC.KeepAlive(this);
         }
 
@@ -315,13 +315,13 @@ namespace layout
             // and pages. SelectedIndex is read after the rebuild, and index 0 or no selection (-1)
             // leaves the selection where it is.
             this.FillScrapbooksList();
-            int num = this.palettesCmbBox.Items.Count;
-            int num2;
-            num2 = this.palettesCmbBox.SelectedIndex;
-            if (num2 > 0 && num > num2 - 1)
+            int count = this.palettesCmbBox.Items.Count;
+            int index;
+            index = this.palettesCmbBox.SelectedIndex;
+            if (index > 0 && count > index - 1)
             {
-                num2 = this.palettesCmbBox.SelectedIndex - 1;
-                this.palettesCmbBox.SelectedIndex = num2;
+                index = this.palettesCmbBox.SelectedIndex - 1;
+                this.palettesCmbBox.SelectedIndex = index;
             }
             GC.KeepAlive(this);
         }
@@ -335,13 +335,13 @@ namespace layout
         private void increasePageButton_Click(object sender, System.EventArgs e)
         {
             this.FillScrapbooksList();
-            int num = this.palettesCmbBox.Items.Count;
+            int count = this.palettesCmbBox.Items.Count;
             // Stepping forward stops at the last entry. With no selection (-1) this moves to the
             // first entry, as long as the list is not empty.
-            if (num > this.palettesCmbBox.SelectedIndex + 1)
+            if (count > this.palettesCmbBox.SelectedIndex + 1)
             {
-                int num3 = this.palettesCmbBox.SelectedIndex + 1;
-                this.palettesCmbBox.SelectedIndex = num3;
+                int nextIndex = this.palettesCmbBox.SelectedIndex + 1;
+                this.palettesCmbBox.SelectedIndex = nextIndex;
             }
             GC.KeepAlive(this);
         }
