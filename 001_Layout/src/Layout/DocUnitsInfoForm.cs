@@ -84,27 +84,25 @@ namespace layout
 				this.precisionCMB.Items.Add(precisionStrings[i]);
 			}
 			int lengthPrecision = this.GetLengthPrecision();
-			int num;
-			int num2;
+			int index;
 			if (lengthPrecision >= 0)
 			{
-				num2 = lengthPrecision;
+				index = lengthPrecision;
 			}
 			else
 			{
-				num2 = 0;
+				index = 0;
 			}
-			num = num2;
 			// Clamps the stored precision into the list; e.g. 7 with 5 strings selects index 4,
 			// and a negative value selects 0.
-			if (num >= length)
+			if (index >= length)
 			{
-				num = length - 1;
+				index = length - 1;
 			}
 			// With an empty list the index is -1, so nothing is selected.
-			if (num >= 0 && num < length)
+			if (index >= 0 && index < length)
 			{
-				this.precisionCMB.SelectedIndex = num;
+				this.precisionCMB.SelectedIndex = index;
 			}
 			this.m_initializingFromModel = false;
 		}
