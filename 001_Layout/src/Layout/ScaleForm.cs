@@ -83,7 +83,7 @@ namespace layout
                 ScaleUIController* controllerP = Module1.apwa(Module1.jmk);
                 // A zero pointer means no controller is attached; the notification is dropped
                 // instead of dereferenced.
-                if ((IntPtr)controllerP != (IntPtr)0)
+                if (controllerP != null)
                 {
                     Module1.agsb(controllerP);
                 }
@@ -103,12 +103,12 @@ namespace layout
             if (Module1.jmk != null)
             {
                 ScaleUIController* controllerP = Module1.apwa(Module1.jmk);
-                if ((IntPtr)controllerP != (IntPtr)0)
+                if (controllerP != null)
                 {
                     // The controller is told about the change first, so the UI sync that follows
                     // reads the updated state rather than the old one.
                     Module1.agsa(controllerP);
-                    this.SyncUI((object)null);
+                    this.SyncUI(null);
                 }
             }
         }
@@ -127,7 +127,7 @@ namespace layout
             if (Module1.jmk != null)
             {
                 ScaleUIController* controllerP = Module1.apwa(Module1.jmk);
-                if ((IntPtr)controllerP != (IntPtr)0)
+                if (controllerP != null)
                 {
                     // The same test gates the click handler, so the button stays enabled only
                     // while the conversion is allowed.
@@ -264,7 +264,7 @@ namespace layout
                 // Writing back only when the controller's index differs from the combo box stops a
                 // loop when SyncUI sets the selection programmatically and this handler fires
                 // again.
-                if ((IntPtr)controllerP != (IntPtr)0 && Module1.agsn(controllerP) != this.scaleCombo.SelectedIndex)
+                if (controllerP != null && Module1.agsn(controllerP) != this.scaleCombo.SelectedIndex)
                 {
                     Module1.agsi(controllerP, this.scaleCombo.SelectedIndex);
                 }
@@ -285,7 +285,7 @@ namespace layout
                 ScaleUIController* controllerP = Module1.apwa(Module1.jmk);
                 // Same guard as for the scale combo: a value the controller already holds is not
                 // pushed back to it.
-                if ((IntPtr)controllerP != (IntPtr)0 && Module1.agso(controllerP) != this.unitsFormatCombo.SelectedIndex)
+                if (controllerP != null && Module1.agso(controllerP) != this.unitsFormatCombo.SelectedIndex)
                 {
                     Module1.agsj(controllerP, this.unitsFormatCombo.SelectedIndex);
                 }
@@ -306,7 +306,7 @@ namespace layout
                 ScaleUIController* controllerP = Module1.apwa(Module1.jmk);
                 // Same guard again, so syncing the units list from the controller does not write
                 // the units back into the drawing.
-                if ((IntPtr)controllerP != (IntPtr)0 && Module1.agsp(controllerP) != this.unitsCombo.SelectedIndex)
+                if (controllerP != null && Module1.agsp(controllerP) != this.unitsCombo.SelectedIndex)
                 {
                     Module1.agsk(controllerP, this.unitsCombo.SelectedIndex);
                 }
@@ -327,7 +327,7 @@ namespace layout
                 ScaleUIController* controllerP = Module1.apwa(Module1.jmk);
                 // The enabled state is checked again at click time, because the button state can
                 // lag behind the controller between syncs.
-                if ((IntPtr)controllerP != (IntPtr)0 && Module1.agsh(controllerP))
+                if (controllerP != null && Module1.agsh(controllerP))
                 {
                     Module1.agsu(controllerP);
                 }
