@@ -303,7 +303,7 @@ namespace layout
             this.tagsListView.Columns[this.m_lastSortColumn].ImageIndex = imageIndex;
             if (this.m_rootTreeItem.NumberOfChildren() > 1UL)
             {
-                Module1.amnk(this.m_lastSortColumn, ascending, this.m_rootTreeItem);
+                Module1.SortTagTree(this.m_lastSortColumn, ascending, this.m_rootTreeItem);
             }
         }
 
