@@ -258,7 +258,7 @@ namespace layout {
 
                 // BeginUpdate and EndUpdate bracket the fill and selection so the tree redraws
                 // once. EnsureVisible runs after EndUpdate, once node layout is known.
-                Module1.ree(this.templatesTreeView, templatesTreeView.Nodes, true);
+                Module1.FillTemplateFoldersTree(this.templatesTreeView, templatesTreeView.Nodes, true);
                 // This restores the category chosen last time, matched by FullPath. If nothing
                 // matches, the result is null and no node is selected.
                 templatesTreeView.SelectedNode = GetLastSelectedNode(templatesTreeView.Nodes);

@@ -10,7 +10,7 @@ internal partial class Module1
 	/// <summary>
 	/// Fills the tree with a TemplateTreeNode for each template folder and its subfolders.
 	/// </summary>
-	internal static void ree(TreeView treeView, TreeNodeCollection nodes, bool expand)
+	internal static void FillTemplateFoldersTree(TreeView treeView, TreeNodeCollection nodes, bool expand)
 	{
 		layout.Utilities.InitFoldersTreeView(treeView, nodes, expand);
 	}
