@@ -39,7 +39,7 @@ namespace layout
 			Preferences.setPreference(ColorPreference(colorPanel), colorPanel.ForeColor.ToArgb());
 		}
 
-		private unsafe void avju()
+		private unsafe void ReleaseObserverAndComponents()
 		{
 			if (m_Observer != null)
 				Module1.RemoveObserver(Module1.GetNotificationCenter(), m_Observer);

@@ -399,8 +399,8 @@ namespace layout
 			{
 				try
 				{
-					// The finally makes sure base.Dispose runs even if avju throws.
-					avju();
+					// The finally makes sure base.Dispose runs even if ReleaseObserverAndComponents throws.
+					ReleaseObserverAndComponents();
 				}
 				finally
 				{

@@ -3,7 +3,7 @@ namespace layout
 	internal partial class NotificationArgs
 	{
 		/// <summary>Frees the copy of the dictionary that the constructor made.</summary>
-		private unsafe void avce()
+		private unsafe void FreeDictionary()
 		{
 			if (dictionary_ != null)
 			{

@@ -80,7 +80,7 @@ internal partial class NotificationArgs : IDisposable
 	{
 		if (disposing)
 		{
-			avce();
+			FreeDictionary();
 		}
 	}
 
