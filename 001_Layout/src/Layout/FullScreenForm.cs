@@ -55,11 +55,11 @@ namespace layout
         
         #region Embedded Exception Handlers
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Managed resources are released only on an explicit Dispose; base.Dispose(true) still
             // runs if that throws.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

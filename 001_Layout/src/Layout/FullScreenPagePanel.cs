@@ -15,10 +15,10 @@ namespace layout
 
         #region Embedded Exception Handlers
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // PLACEHOLDER BasicApp managed destructor - if overriding, remember to delegate to base class
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

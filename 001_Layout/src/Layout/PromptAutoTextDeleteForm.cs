@@ -128,11 +128,11 @@ namespace layout
 		#endregion
         #region Embedded Exception Handlers
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Components are released only on an explicit Dispose; base.Dispose(true) still runs
             // if that throws.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -83,11 +83,11 @@ public const int kSkpSettingsTabVector = 4;
 	#endregion
 
 	[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-	protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		// A true flag means an explicit Dispose call; false means the finalizer, where only
 		// unmanaged cleanup runs.
-		if (A_0)
+		if (disposing)
 		{
 			try
 			{

@@ -79,9 +79,9 @@ namespace layout
     /// <summary>
     /// Fields are released only when disposing is true. A false argument does nothing.
     /// </summary>
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         this.FreeFields();
       }

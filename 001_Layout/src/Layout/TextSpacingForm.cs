@@ -225,9 +225,9 @@ namespace layout
 		/// Allows corrupted-state exceptions from native teardown to reach this method.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
