@@ -598,9 +598,8 @@ namespace layout
 			int alpha = this.AlphaDisplayToByte(this.listTab_alphaSlider.Value);
 			this.listTab_alphaValueTextBox.Text = Convert.ToString(this.listTab_alphaSlider.Value);
 			Color foreColor = this.colorPanel.ForeColor;
-			uint uSync_Panel = ColorForm.kSync_Panel;
 			Color color = Color.FromArgb(alpha, foreColor);
-			this.SyncColor(color, uSync_Panel);
+			this.SyncColor(color, ColorForm.kSync_Panel);
 			this.m_modifyingInternal = false;
 		}
 
