@@ -39,21 +39,16 @@ namespace layout
 			ColorPanel colorPanel = this.m_focusColorPanelP;
 			if (colorPanel != null)
 			{
-				ColorPanel colorPanel2 = colorPanel;
-				EventHandler value = new EventHandler(this.activeColorPanel_ColorChange);
-				colorPanel2.ColorChange -= value;
+				colorPanel.ColorChange -= new EventHandler(this.activeColorPanel_ColorChange);
 			}
 			this.m_focusColorPanelP = panelP;
 			// SyncColor runs with the guard raised, so the control events it sets off are not read
 			// back as user edits. The panel's handler is only attached after the sync, so that
 			// handler does not fire for this initial colour.
 			this.m_modifyingInternal = true;
-			uint num = ColorForm.kSync_All;
-			this.SyncColor(this.m_focusColorPanelP.ForeColor, num);
+			this.SyncColor(this.m_focusColorPanelP.ForeColor, ColorForm.kSync_All);
 			this.m_modifyingInternal = false;
-			ColorPanel colorPanel3 = this.m_focusColorPanelP;
-			EventHandler value2 = new EventHandler(this.activeColorPanel_ColorChange);
-			colorPanel3.ColorChange += value2;
+			this.m_focusColorPanelP.ColorChange += new EventHandler(this.activeColorPanel_ColorChange);
 		}
 
 		/// <summary>
@@ -65,8 +60,7 @@ namespace layout
 			ColorPanel focusPanel = this.m_focusColorPanelP;
 			if (focusPanel != null && focusPanel == panelP)
 			{
-				EventHandler value = new EventHandler(this.activeColorPanel_ColorChange);
-				focusPanel.ColorChange -= value;
+				focusPanel.ColorChange -= new EventHandler(this.activeColorPanel_ColorChange);
 				this.m_focusColorPanelP = null;
 			}
 		}
@@ -82,43 +76,37 @@ namespace layout
 		private void tabCtrl_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			Color color = this.colorPanel.ForeColor;
-			bool flag = this.tabCtrl.SelectedTab == this.wheelTabPage;
-			if (flag)
+			if (this.tabCtrl.SelectedTab == this.wheelTabPage)
 			{
 				this.SyncColor(color, ColorForm.kSync_Wheel);
 			}
 			else
 			{
-				flag = (this.tabCtrl.SelectedTab == this.hsbTabPage);
-				if (flag)
+				if (this.tabCtrl.SelectedTab == this.hsbTabPage)
 				{
 					this.SyncColor(color, ColorForm.kSync_HSB);
 				}
 				else
 				{
-					flag = (this.tabCtrl.SelectedTab == this.rgbTabPage);
-					if (flag)
+					if (this.tabCtrl.SelectedTab == this.rgbTabPage)
 					{
 						this.SyncColor(color, ColorForm.kSync_RGB);
 					}
 					else
 					{
-						flag = (this.tabCtrl.SelectedTab == this.imageTabPage);
-						if (flag)
+						if (this.tabCtrl.SelectedTab == this.imageTabPage)
 						{
 							this.SyncColor(color, ColorForm.kSync_Image);
 						}
 						else
 						{
-							flag = (this.tabCtrl.SelectedTab == this.listTabPage);
-							if (flag)
+							if (this.tabCtrl.SelectedTab == this.listTabPage)
 							{
 								this.SyncColor(color, ColorForm.kSync_List);
 							}
 							else
 							{
-								flag = (this.tabCtrl.SelectedTab == this.graysTabPage);
-								if (flag)
+								if (this.tabCtrl.SelectedTab == this.graysTabPage)
 								{
 									this.SyncColor(color, ColorForm.kSync_Grays);
 								}
@@ -136,17 +124,11 @@ namespace layout
 		/// </summary>
 		private void colorPanel_ColorChange(object sender, EventArgs e)
 		{
-			bool flag = this.m_modifyingInternal;
-			if (!flag)
+			if (!this.m_modifyingInternal)
 			{
 				this.m_modifyingInternal = true;
-				uint num = ColorForm.kSync_List | ColorForm.kSync_Image;
-				uint num2 = ColorForm.kSync_Grays | num;
-				uint num3 = ColorForm.kSync_RGB | num2;
-				uint num4 = ColorForm.kSync_HSB | num3;
-				uint num5 = ColorForm.kSync_Wheel | num4;
 				Color color = this.colorPanel.ForeColor;
-				this.SyncColor(color, num5);
+				this.SyncColor(color, ColorForm.kSync_Wheel | ColorForm.kSync_HSB | ColorForm.kSync_RGB | ColorForm.kSync_Grays | ColorForm.kSync_List | ColorForm.kSync_Image);
 				this.m_modifyingInternal = false;
 			}
 		}
@@ -158,21 +140,13 @@ namespace layout
 		/// </summary>
 		private void activeColorPanel_ColorChange(object sender, EventArgs e)
 		{
-			bool flag = this.m_modifyingInternal;
-			if (!flag)
+			if (!this.m_modifyingInternal)
 			{
 				this.m_modifyingInternal = true;
-				flag = (ColorPanel.ActiveColorPanel != null);
-				if (flag)
+				if (ColorPanel.ActiveColorPanel != null)
 				{
-					uint num = ColorForm.kSync_List | ColorForm.kSync_Image;
-					uint num2 = ColorForm.kSync_Grays | num;
-					uint num3 = ColorForm.kSync_RGB | num2;
-					uint num4 = ColorForm.kSync_HSB | num3;
-					uint num5 = ColorForm.kSync_Wheel | num4;
-					uint num6 = ColorForm.kSync_Panel | num5;
 					Color color = ColorPanel.ActiveColorPanel.ForeColor;
-					this.SyncColor(color, num6);
+					this.SyncColor(color, ColorForm.kSync_Panel | ColorForm.kSync_Wheel | ColorForm.kSync_HSB | ColorForm.kSync_RGB | ColorForm.kSync_Grays | ColorForm.kSync_List | ColorForm.kSync_Image);
 				}
 				this.m_modifyingInternal = false;
 			}
@@ -204,8 +178,8 @@ namespace layout
 			this.SyncColor(color, ColorForm.kSync_Panel);
 			double saturation2 = this.wheelTab_colorWheel.Saturation;
 			double hue2 = this.wheelTab_colorWheel.Hue;
-			Color value = Module1.HSVToRGB(hue2, saturation2, 1.0, alpha);
-			this.SetWheelSlidersBackground(value);
+			Color fullBrightnessColor = Module1.HSVToRGB(hue2, saturation2, 1.0, alpha);
+			this.SetWheelSlidersBackground(fullBrightnessColor);
 			this.m_modifyingInternal = false;
 		}
 
@@ -225,16 +199,11 @@ namespace layout
 			double saturation = this.wheelTab_colorWheel.Saturation;
 			double hue = this.wheelTab_colorWheel.Hue;
 			Color color = Module1.HSVToRGB(hue, saturation, brightness, alpha);
-			uint num = ColorForm.kSync_List | ColorForm.kSync_Image;
-			uint num2 = ColorForm.kSync_Grays | num;
-			uint num3 = ColorForm.kSync_RGB | num2;
-			uint num4 = ColorForm.kSync_HSB | num3;
-			uint num5 = ColorForm.kSync_Panel | num4;
-			this.SyncColor(color, num5);
+			this.SyncColor(color, ColorForm.kSync_Panel | ColorForm.kSync_HSB | ColorForm.kSync_RGB | ColorForm.kSync_Grays | ColorForm.kSync_List | ColorForm.kSync_Image);
 			// The alpha slider is shaded from fully clear to fully solid in the new RGB, so it
 			// shows the colour being faded.
 			this.wheelTab_alphaSlider.MinColor = Color.FromArgb(0, color.R, color.G, color.B);
-			this.wheelTab_alphaSlider.MaxColor = Color.FromArgb((int)byte.MaxValue, color.R, color.G, color.B);
+			this.wheelTab_alphaSlider.MaxColor = Color.FromArgb(byte.MaxValue, color.R, color.G, color.B);
 			this.m_modifyingInternal = false;
 		}
 
@@ -264,19 +233,18 @@ namespace layout
 		/// </summary>
 		private void rgbTab_slider_Scroll(object sender, EventArgs e)
 		{
-			bool flag = this.m_inSync;
-			if (!flag)
+			if (!this.m_inSync)
 			{
 				this.m_modifyingInternal = true;
-				int value = this.rgbTab_redSlider.Value;
-				int value2 = this.rgbTab_greenSlider.Value;
-				int value3 = this.rgbTab_blueSlider.Value;
-				int h = this.AlphaDisplayToByte(this.rgbTab_alphaSlider.Value);
-				Color color = Color.FromArgb(h, value, value2, value3);
-				this.rgbTab_redTextBox.Text = Convert.ToString(value);
-				this.rgbTab_greenTextBox.Text = Convert.ToString(value2);
-				this.rgbTab_blueTextBox.Text = Convert.ToString(value3);
-				this.rgbTab_alphaTextBox.Text = Convert.ToString(this.AlphaByteToDisplay(h));
+				int red = this.rgbTab_redSlider.Value;
+				int green = this.rgbTab_greenSlider.Value;
+				int blue = this.rgbTab_blueSlider.Value;
+				int alpha = this.AlphaDisplayToByte(this.rgbTab_alphaSlider.Value);
+				Color color = Color.FromArgb(alpha, red, green, blue);
+				this.rgbTab_redTextBox.Text = Convert.ToString(red);
+				this.rgbTab_greenTextBox.Text = Convert.ToString(green);
+				this.rgbTab_blueTextBox.Text = Convert.ToString(blue);
+				this.rgbTab_alphaTextBox.Text = Convert.ToString(this.AlphaByteToDisplay(alpha));
 				this.SyncColor(color, ColorForm.kSync_Panel);
 				this.SetRGBSlidersBackground(color);
 				this.m_modifyingInternal = false;
@@ -289,8 +257,7 @@ namespace layout
 		/// </summary>
 		private void rgbTextBox_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 255, false);
-			if (flag)
+			if (!this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 255, false))
 			{
 				this.rgbTextBox_Validated(sender, e);
 			}
@@ -305,50 +272,46 @@ namespace layout
 		{
 			this.m_modifyingInternal = true;
 			TextBox redTextBox = this.rgbTab_redTextBox;
-			int num;
+			int red;
 			if (sender == redTextBox)
 			{
-				num = int.Parse(redTextBox.Text);
+				red = int.Parse(redTextBox.Text);
 			}
 			else
 			{
-				num = this.rgbTab_redSlider.Value;
+				red = this.rgbTab_redSlider.Value;
 			}
 			TextBox greenTextBox = this.rgbTab_greenTextBox;
-			int num2;
+			int green;
 			if (sender == greenTextBox)
 			{
-				num2 = int.Parse(greenTextBox.Text);
+				green = int.Parse(greenTextBox.Text);
 			}
 			else
 			{
-				num2 = this.rgbTab_greenSlider.Value;
+				green = this.rgbTab_greenSlider.Value;
 			}
 			TextBox blueTextBox = this.rgbTab_blueTextBox;
-			int num3;
+			int blue;
 			if (sender == blueTextBox)
 			{
-				num3 = int.Parse(blueTextBox.Text);
+				blue = int.Parse(blueTextBox.Text);
 			}
 			else
 			{
-				num3 = this.rgbTab_blueSlider.Value;
+				blue = this.rgbTab_blueSlider.Value;
 			}
-			int h = this.AlphaDisplayToByte(this.rgbTab_alphaSlider.Value);
-			Color color = Color.FromArgb(h, num, num2, num3);
-			this.rgbTab_redTextBox.Text = Convert.ToString(num);
-			this.rgbTab_greenTextBox.Text = Convert.ToString(num2);
-			this.rgbTab_blueTextBox.Text = Convert.ToString(num3);
-			this.rgbTab_alphaTextBox.Text = Convert.ToString(this.AlphaByteToDisplay(h));
-			this.rgbTab_redSlider.Value = num;
-			this.rgbTab_greenSlider.Value = num2;
-			this.rgbTab_blueSlider.Value = num3;
-			this.rgbTab_alphaSlider.Value = this.AlphaByteToDisplay(h);
-			uint num4 = ColorForm.kSync_List | ColorForm.kSync_Image;
-			uint num5 = ColorForm.kSync_HSB | num4;
-			uint num6 = ColorForm.kSync_Wheel | num5;
-			uint num7 = ColorForm.kSync_Panel | num6;
-			this.SyncColor(color, num7);
+			int alpha = this.AlphaDisplayToByte(this.rgbTab_alphaSlider.Value);
+			Color color = Color.FromArgb(alpha, red, green, blue);
+			this.rgbTab_redTextBox.Text = Convert.ToString(red);
+			this.rgbTab_greenTextBox.Text = Convert.ToString(green);
+			this.rgbTab_blueTextBox.Text = Convert.ToString(blue);
+			this.rgbTab_alphaTextBox.Text = Convert.ToString(this.AlphaByteToDisplay(alpha));
+			this.rgbTab_redSlider.Value = red;
+			this.rgbTab_greenSlider.Value = green;
+			this.rgbTab_blueSlider.Value = blue;
+			this.rgbTab_alphaSlider.Value = this.AlphaByteToDisplay(alpha);
+			this.SyncColor(color, ColorForm.kSync_Panel | ColorForm.kSync_Wheel | ColorForm.kSync_HSB | ColorForm.kSync_List | ColorForm.kSync_Image);
 			this.SetRGBSlidersBackground(color);
 			this.m_modifyingInternal = false;
 		}
@@ -360,8 +323,7 @@ namespace layout
 		/// </summary>
 		private void rgbTextBox_Validating(object sender, CancelEventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 255, true);
-			if (flag)
+			if (!this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 255, true))
 			{
 				((TextBox)sender).Text = Convert.ToString(255);
 			}
@@ -369,8 +331,7 @@ namespace layout
 
 		private void alphaValueTextBox_Validating(object sender, CancelEventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 100, true);
-			if (flag)
+			if (!this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 100, true))
 			{
 				((TextBox)sender).Text = Convert.ToString(100);
 			}
@@ -378,8 +339,7 @@ namespace layout
 
 		private void alphaValueTextBox_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 100, false);
-			if (flag)
+			if (!this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 100, false))
 			{
 				this.alphaValueTextBox_Validated(sender, e);
 			}
@@ -393,47 +353,42 @@ namespace layout
 		private void hsb_slider_Scroll(object sender, EventArgs e)
 		{
 			this.m_modifyingInternal = true;
-			double value = (double)this.hsbTab_hueSlider.Value;
-			double num = (double)this.hsbTab_saturationSlider.Value;
-			double value2 = num / (double)this.hsbTab_saturationSlider.Max;
-			double num2 = (double)this.hsbTab_brightSlider.Value;
-			double brightness = num2 / (double)this.hsbTab_brightSlider.Max;
+			double hue = (double)this.hsbTab_hueSlider.Value;
+			double saturationPercent = (double)this.hsbTab_saturationSlider.Value;
+			double saturation = saturationPercent / (double)this.hsbTab_saturationSlider.Max;
+			double brightnessPercent = (double)this.hsbTab_brightSlider.Value;
+			double brightness = brightnessPercent / (double)this.hsbTab_brightSlider.Max;
 			// The cast to byte is in range, because a percent from 0 to 100 maps to 0 to 255.
-			byte b = (byte)this.AlphaDisplayToByte(this.hsbTab_alphaSlider.Value);
+			byte alpha = (byte)this.AlphaDisplayToByte(this.hsbTab_alphaSlider.Value);
 			ColorSlider hueSlider = this.hsbTab_hueSlider;
-			bool flag = sender == hueSlider;
-			if (flag)
+			if (sender == hueSlider)
 			{
 				this.hsbTab_HueTextBox.Text = Convert.ToString(hueSlider.Value);
 			}
 			ColorSlider saturationSlider = this.hsbTab_saturationSlider;
-			flag = (sender == saturationSlider);
-			if (flag)
+			if (sender == saturationSlider)
 			{
 				this.hsbTab_SaturationTextBox.Text = Convert.ToString(saturationSlider.Value);
 			}
 			ColorSlider brightSlider = this.hsbTab_brightSlider;
-			flag = (sender == brightSlider);
-			if (flag)
+			if (sender == brightSlider)
 			{
 				this.hsbTab_BrightnessTextBox.Text = Convert.ToString(brightSlider.Value);
 			}
 			ColorSlider alphaSlider = this.hsbTab_alphaSlider;
-			flag = (sender == alphaSlider);
-			if (flag)
+			if (sender == alphaSlider)
 			{
 				this.hsbTab_AlphaTextBox.Text = Convert.ToString(alphaSlider.Value);
 			}
-			Color color = Module1.HSVToRGB(value, value2, brightness, (int)b);
+			Color color = Module1.HSVToRGB(hue, saturation, brightness, (int)alpha);
 			this.SyncColor(color, ColorForm.kSync_Panel);
-			this.SetHSBSlidersBackground(color, value, value2, brightness);
+			this.SetHSBSlidersBackground(color, hue, saturation, brightness);
 			this.m_modifyingInternal = false;
 		}
 
 		private void brightValueTextBox_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 100, false);
-			if (flag)
+			if (!this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 100, false))
 			{
 				this.brightValueTextBox_Validated(sender, e);
 			}
@@ -448,9 +403,8 @@ namespace layout
 		{
 			this.m_modifyingInternal = true;
 			int value = Convert.ToInt32(((TextBox)sender).Text);
-			bool flag = sender == this.wheelTab_brightValueTextBox;
 			Color color;
-			if (flag)
+			if (sender == this.wheelTab_brightValueTextBox)
 			{
 				this.wheelTab_colorWheel.Brightness = this.BrightnessDisplayToDouble(value);
 				this.wheelTab_brightSlider.Value = value;
@@ -464,20 +418,19 @@ namespace layout
 			}
 			else
 			{
-				flag = (sender == this.hsbTab_BrightnessTextBox);
-				if (flag)
+				if (sender == this.hsbTab_BrightnessTextBox)
 				{
 					this.hsbTab_brightSlider.Value = value;
-					double hue2 = (double)this.hsbTab_hueSlider.Value;
-					double num = (double)this.hsbTab_saturationSlider.Value;
-					double value2 = num / (double)this.hsbTab_saturationSlider.Max;
+					double hue = (double)this.hsbTab_hueSlider.Value;
+					double saturationPercent = (double)this.hsbTab_saturationSlider.Value;
+					double saturation = saturationPercent / (double)this.hsbTab_saturationSlider.Max;
 					// Dividing by 100 matches hsbTab_brightSlider.Max, which is set to 100. If
 					// that Max changes, this line must change with it.
-					double brightness2 = (double)value / 100.0;
-					byte b = (byte)this.AlphaDisplayToByte(this.hsbTab_alphaSlider.Value);
-					color = Module1.HSVToRGB(hue2, value2, brightness2, (int)b);
+					double brightness = (double)value / 100.0;
+					byte alpha = (byte)this.AlphaDisplayToByte(this.hsbTab_alphaSlider.Value);
+					color = Module1.HSVToRGB(hue, saturation, brightness, (int)alpha);
 					this.SyncColor(color, ColorForm.kSync_Panel);
-					this.SetHSBSlidersBackground(color, hue2, value2, brightness2);
+					this.SetHSBSlidersBackground(color, hue, saturation, brightness);
 				}
 			}
 			this.m_modifyingInternal = false;
@@ -485,8 +438,7 @@ namespace layout
 
 		private void brightValueTextBox_Validating(object sender, CancelEventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 100, true);
-			if (flag)
+			if (!this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 100, true))
 			{
 				((TextBox)sender).Text = Convert.ToString(100);
 			}
@@ -494,8 +446,7 @@ namespace layout
 
 		private void saturationValueTextBox_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 100, false);
-			if (flag)
+			if (!this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 100, false))
 			{
 				this.saturationValueTextBox_Validated(sender, e);
 			}
@@ -509,16 +460,15 @@ namespace layout
 		{
 			this.m_modifyingInternal = true;
 			int value = Convert.ToInt32(((TextBox)sender).Text);
-			bool flag = sender == this.hsbTab_SaturationTextBox;
-			if (flag)
+			if (sender == this.hsbTab_SaturationTextBox)
 			{
 				this.hsbTab_saturationSlider.Value = value;
 				double hue = (double)this.hsbTab_hueSlider.Value;
 				double saturation = (double)value / 100.0;
-				double num = (double)this.hsbTab_brightSlider.Value;
-				double brightness = num / (double)this.hsbTab_brightSlider.Max;
-				byte b = (byte)this.AlphaDisplayToByte(this.hsbTab_alphaSlider.Value);
-				Color color = Module1.HSVToRGB(hue, saturation, brightness, (int)b);
+				double brightnessPercent = (double)this.hsbTab_brightSlider.Value;
+				double brightness = brightnessPercent / (double)this.hsbTab_brightSlider.Max;
+				byte alpha = (byte)this.AlphaDisplayToByte(this.hsbTab_alphaSlider.Value);
+				Color color = Module1.HSVToRGB(hue, saturation, brightness, (int)alpha);
 				this.SetHSBSlidersBackground(color, hue, saturation, brightness);
 				this.SyncColor(color, ColorForm.kSync_Panel);
 			}
@@ -527,8 +477,7 @@ namespace layout
 
 		private void saturationValueTextBox_Validating(object sender, CancelEventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 100, true);
-			if (flag)
+			if (!this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 100, true))
 			{
 				((TextBox)sender).Text = Convert.ToString(100);
 			}
@@ -540,8 +489,7 @@ namespace layout
 		/// </summary>
 		private void hueValueTextBox_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 359, false);
-			if (flag)
+			if (!this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 359, false))
 			{
 				this.hueValueTextBox_Validated(sender, e);
 			}
@@ -551,17 +499,16 @@ namespace layout
 		{
 			this.m_modifyingInternal = true;
 			int value = Convert.ToInt32(((TextBox)sender).Text);
-			bool flag = sender == this.hsbTab_HueTextBox;
-			if (flag)
+			if (sender == this.hsbTab_HueTextBox)
 			{
 				this.hsbTab_hueSlider.Value = value;
-				double saturation = (double)this.hsbTab_saturationSlider.Value;
-				double value2 = saturation / (double)this.hsbTab_saturationSlider.Max;
-				double num = (double)this.hsbTab_brightSlider.Value;
-				double brightness = num / (double)this.hsbTab_brightSlider.Max;
-				byte b = (byte)this.AlphaDisplayToByte(this.hsbTab_alphaSlider.Value);
-				Color color = Module1.HSVToRGB((double)value, value2, brightness, (int)b);
-				this.SetHSBSlidersBackground(color, (double)value, value2, brightness);
+				double saturationPercent = (double)this.hsbTab_saturationSlider.Value;
+				double saturation = saturationPercent / (double)this.hsbTab_saturationSlider.Max;
+				double brightnessPercent = (double)this.hsbTab_brightSlider.Value;
+				double brightness = brightnessPercent / (double)this.hsbTab_brightSlider.Max;
+				byte alpha = (byte)this.AlphaDisplayToByte(this.hsbTab_alphaSlider.Value);
+				Color color = Module1.HSVToRGB((double)value, saturation, brightness, (int)alpha);
+				this.SetHSBSlidersBackground(color, (double)value, saturation, brightness);
 				this.SyncColor(color, ColorForm.kSync_Panel);
 			}
 			this.m_modifyingInternal = false;
@@ -569,8 +516,7 @@ namespace layout
 
 		private void hueValueTextBox_Validating(object sender, CancelEventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 359, true);
-			if (flag)
+			if (!this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 359, true))
 			{
 				((TextBox)sender).Text = Convert.ToString(359);
 			}
@@ -589,11 +535,11 @@ namespace layout
 		private void imageTab_alphaSlider_ValueChange(object sender, EventArgs e)
 		{
 			this.m_modifyingInternal = true;
-			int num = this.AlphaDisplayToByte(this.imageTab_alphaSlider.Value);
+			int alpha = this.AlphaDisplayToByte(this.imageTab_alphaSlider.Value);
 			Color foreColor = this.colorPanel.ForeColor;
-			Color color = Color.FromArgb(num, foreColor);
+			Color color = Color.FromArgb(alpha, foreColor);
 			this.SyncColor(color, ColorForm.kSync_Panel);
-			this.imageTab_alphaValueTextBox.Text = Convert.ToString(this.AlphaByteToDisplay(num));
+			this.imageTab_alphaValueTextBox.Text = Convert.ToString(this.AlphaByteToDisplay(alpha));
 			this.m_modifyingInternal = false;
 		}
 
@@ -604,8 +550,7 @@ namespace layout
 		/// </summary>
 		private void imageTab_colorImagePanel_Paint(object sender, PaintEventArgs e)
 		{
-			bool flag = !this.m_imageChooserImageLoaded;
-			if (flag)
+			if (!this.m_imageChooserImageLoaded)
 			{
 				this.DeferedLoadImageChooserImage();
 			}
@@ -617,16 +562,15 @@ namespace layout
 			// The list's items are ColorListItem, so the cast holds. If there is no selection,
 			// SelectedItem is null and this call throws.
 			Color color = ((ColorListItem)this.listTab_ColorList.SelectedItem).getColor();
-			Color color2 = Color.FromArgb(this.AlphaDisplayToByte(this.listTab_alphaSlider.Value), color);
-			this.SetListSlidersBackground(color2);
-			this.SyncColor(color2, ColorForm.kSync_Panel);
+			Color alphaColor = Color.FromArgb(this.AlphaDisplayToByte(this.listTab_alphaSlider.Value), color);
+			this.SetListSlidersBackground(alphaColor);
+			this.SyncColor(alphaColor, ColorForm.kSync_Panel);
 			this.m_modifyingInternal = false;
 		}
 
 		private void listContentPanel_Paint(object sender, PaintEventArgs e)
 		{
-			bool flag = !this.m_imageListLoaded;
-			if (flag)
+			if (!this.m_imageListLoaded)
 			{
 				this.DeferedLoadColorList();
 			}
@@ -651,12 +595,11 @@ namespace layout
 		private void listTab_alphaSlider_ValueChange(object sender, EventArgs e)
 		{
 			this.m_modifyingInternal = true;
-			int num = this.AlphaDisplayToByte(this.listTab_alphaSlider.Value);
+			int alpha = this.AlphaDisplayToByte(this.listTab_alphaSlider.Value);
 			this.listTab_alphaValueTextBox.Text = Convert.ToString(this.listTab_alphaSlider.Value);
 			Color foreColor = this.colorPanel.ForeColor;
-			uint uSync_Panel = ColorForm.kSync_Panel;
-			Color color = Color.FromArgb(num, foreColor);
-			this.SyncColor(color, uSync_Panel);
+			Color color = Color.FromArgb(alpha, foreColor);
+			this.SyncColor(color, ColorForm.kSync_Panel);
 			this.m_modifyingInternal = false;
 		}
 
@@ -668,10 +611,10 @@ namespace layout
 		{
 			this.m_modifyingInternal = true;
 			int value = this.graysTab_GraySlider.Value;
-			int num = this.AlphaDisplayToByte(this.graysTab_AlphaSlider.Value);
-			Color color = Color.FromArgb(num, value, value, value);
+			int alpha = this.AlphaDisplayToByte(this.graysTab_AlphaSlider.Value);
+			Color color = Color.FromArgb(alpha, value, value, value);
 			this.graysTab_GrayTextBox.Text = Convert.ToString(value);
-			this.graysTab_AlphaTextBox.Text = Convert.ToString(this.AlphaByteToDisplay(num));
+			this.graysTab_AlphaTextBox.Text = Convert.ToString(this.AlphaByteToDisplay(alpha));
 			this.SyncColor(color, ColorForm.kSync_Panel);
 			this.SetGraysSlidersBackground(color);
 			this.m_modifyingInternal = false;
@@ -696,8 +639,7 @@ namespace layout
 
 		private void graysTab_GrayTextBox_Validating(object sender, CancelEventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 255, true);
-			if (flag)
+			if (!this.m_modifyingInternal && !this.ValidateTextBox((TextBox)sender, 0, 255, true))
 			{
 				((TextBox)sender).Text = Convert.ToString(255);
 			}
@@ -705,8 +647,7 @@ namespace layout
 
 		private void graysTab_GrayTextBox_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = !this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 255, false);
-			if (flag)
+			if (!this.m_modifyingInternal && this.ValidateTextBox((TextBox)sender, 0, 255, false))
 			{
 				this.graysTab_GrayTextBox_Validated(sender, e);
 			}
@@ -728,33 +669,20 @@ namespace layout
 		private void colorDropper1_ColorSelect(object sender, EventArgs e)
 		{
 			Color color = this.colorDropper1.Color;
-			uint num = ColorForm.kSync_Image | ColorForm.kSync_RGB;
-			uint num2 = ColorForm.kSync_HSB | num;
-			uint num3 = ColorForm.kSync_Wheel | num2;
-			uint num4 = ColorForm.kSync_Panel | num3;
-			int al = (int)byte.MaxValue;
-			color = Color.FromArgb(al, color);
-			this.SyncColor(color, num4);
+			color = Color.FromArgb(byte.MaxValue, color);
+			this.SyncColor(color, ColorForm.kSync_Panel | ColorForm.kSync_Wheel | ColorForm.kSync_HSB | ColorForm.kSync_Image | ColorForm.kSync_RGB);
 		}
 
 		private void colorDropper1_ColorTrack(object sender, EventArgs e)
 		{
 			Color color = this.colorDropper1.Color;
-			uint num = ColorForm.kSync_Image | ColorForm.kSync_RGB;
-			uint num2 = ColorForm.kSync_HSB | num;
-			uint num3 = ColorForm.kSync_Wheel | num2;
-			uint num4 = ColorForm.kSync_Panel | num3;
-			int al = (int)byte.MaxValue;
-			color = Color.FromArgb(al, color);
-			this.SyncColor(color, num4);
+			color = Color.FromArgb(byte.MaxValue, color);
+			this.SyncColor(color, ColorForm.kSync_Panel | ColorForm.kSync_Wheel | ColorForm.kSync_HSB | ColorForm.kSync_Image | ColorForm.kSync_RGB);
 		}
 
 		private void colorDropper1_CancelTrack(object sender, EventArgs e)
 		{
-			uint num = ColorForm.kSync_Image | ColorForm.kSync_RGB;
-			uint num2 = ColorForm.kSync_HSB | num;
-			uint num3 = ColorForm.kSync_Wheel | num2;
-			this.SyncColor(this.m_saveColor, ColorForm.kSync_Panel | num3);
+			this.SyncColor(this.m_saveColor, ColorForm.kSync_Panel | ColorForm.kSync_Wheel | ColorForm.kSync_HSB | ColorForm.kSync_Image | ColorForm.kSync_RGB);
 		}
 
 		/// <summary>
@@ -763,8 +691,7 @@ namespace layout
 		/// </summary>
 		private void colorTray1_ContentsChange(object sender, EventArgs e)
 		{
-			bool flag = !this.m_inLoadTray;
-			if (flag)
+			if (!this.m_inLoadTray)
 			{
 				this.SaveColorTray();
 			}
@@ -780,19 +707,13 @@ namespace layout
 			this.SetListSlidersBackground(this.colorTray1.SelectedColor);
 			this.SetListSlidersFromColor(this.colorTray1.SelectedColor);
 			this.m_inSync = false;
-			uint num = ColorForm.kSync_Image | ColorForm.kSync_Grays;
-			uint num2 = ColorForm.kSync_RGB | num;
-			uint num3 = ColorForm.kSync_HSB | num2;
-			uint num4 = ColorForm.kSync_Wheel | num3;
-			uint num5 = ColorForm.kSync_Panel | num4;
 			Color selectedColor = this.colorTray1.SelectedColor;
-			this.SyncColor(selectedColor, num5);
+			this.SyncColor(selectedColor, ColorForm.kSync_Panel | ColorForm.kSync_Wheel | ColorForm.kSync_HSB | ColorForm.kSync_RGB | ColorForm.kSync_Image | ColorForm.kSync_Grays);
 		}
 
 		private void colorTray1_Paint(object sender, PaintEventArgs e)
 		{
-			bool flag = !this.m_colorTrayLoaded;
-			if (flag)
+			if (!this.m_colorTrayLoaded)
 			{
 				this.LoadColorTray();
 			}
@@ -802,38 +723,38 @@ namespace layout
 		{
 			// Each channel slider runs from 0 to 255 in its own channel, with the other two held
 			// at the current colour and opaque. Only the alpha slider shows transparency.
-			this.rgbTab_redSlider.MinColor = Color.FromArgb((int)byte.MaxValue, 0, (int)color.G, (int)color.B);
-			this.rgbTab_redSlider.MaxColor = Color.FromArgb((int)byte.MaxValue, (int)byte.MaxValue, (int)color.G, (int)color.B);
-			this.rgbTab_greenSlider.MinColor = Color.FromArgb((int)byte.MaxValue, (int)color.R, 0, (int)color.B);
-			this.rgbTab_greenSlider.MaxColor = Color.FromArgb((int)byte.MaxValue, (int)color.R, (int)byte.MaxValue, (int)color.B);
-			this.rgbTab_blueSlider.MinColor = Color.FromArgb((int)byte.MaxValue, (int)color.R, (int)color.G, 0);
-			this.rgbTab_blueSlider.MaxColor = Color.FromArgb((int)byte.MaxValue, (int)color.R, (int)color.G, (int)byte.MaxValue);
+			this.rgbTab_redSlider.MinColor = Color.FromArgb(byte.MaxValue, 0, color.G, color.B);
+			this.rgbTab_redSlider.MaxColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, color.G, color.B);
+			this.rgbTab_greenSlider.MinColor = Color.FromArgb(byte.MaxValue, color.R, 0, color.B);
+			this.rgbTab_greenSlider.MaxColor = Color.FromArgb(byte.MaxValue, color.R, byte.MaxValue, color.B);
+			this.rgbTab_blueSlider.MinColor = Color.FromArgb(byte.MaxValue, color.R, color.G, 0);
+			this.rgbTab_blueSlider.MaxColor = Color.FromArgb(byte.MaxValue, color.R, color.G, byte.MaxValue);
 			this.rgbTab_alphaSlider.MinColor = Color.FromArgb(0, color);
-			this.rgbTab_alphaSlider.MaxColor = Color.FromArgb((int)byte.MaxValue, color);
+			this.rgbTab_alphaSlider.MaxColor = Color.FromArgb(byte.MaxValue, color);
 		}
 
 		private void SetHSBSlidersBackground(Color color, double hue, double saturation, double brightness)
 		{
 			this.hsbTab_hueSlider.Saturation = saturation;
-			this.hsbTab_saturationSlider.MinColor = Module1.HSVToRGB(hue, 0.0, brightness, (int)byte.MaxValue);
-			this.hsbTab_saturationSlider.MaxColor = Module1.HSVToRGB(hue, 1.0, brightness, (int)byte.MaxValue);
+			this.hsbTab_saturationSlider.MinColor = Module1.HSVToRGB(hue, 0.0, brightness, byte.MaxValue);
+			this.hsbTab_saturationSlider.MaxColor = Module1.HSVToRGB(hue, 1.0, brightness, byte.MaxValue);
 			this.hsbTab_hueSlider.Brightness = brightness;
-			this.hsbTab_brightSlider.MinColor = Module1.HSVToRGB(hue, saturation, 0.0, (int)byte.MaxValue);
-			this.hsbTab_brightSlider.MaxColor = Module1.HSVToRGB(hue, saturation, 1.0, (int)byte.MaxValue);
+			this.hsbTab_brightSlider.MinColor = Module1.HSVToRGB(hue, saturation, 0.0, byte.MaxValue);
+			this.hsbTab_brightSlider.MaxColor = Module1.HSVToRGB(hue, saturation, 1.0, byte.MaxValue);
 			this.hsbTab_alphaSlider.MinColor = Color.FromArgb(0, color);
-			this.hsbTab_alphaSlider.MaxColor = Color.FromArgb((int)byte.MaxValue, color);
+			this.hsbTab_alphaSlider.MaxColor = Color.FromArgb(byte.MaxValue, color);
 		}
 
 		private void SetImageSlidersBackground(Color color)
 		{
 			this.imageTab_alphaSlider.MinColor = Color.FromArgb(0, color);
-			this.imageTab_alphaSlider.MaxColor = Color.FromArgb((int)byte.MaxValue, color);
+			this.imageTab_alphaSlider.MaxColor = Color.FromArgb(byte.MaxValue, color);
 		}
 
 		private void SetListSlidersBackground(Color color)
 		{
 			this.listTab_alphaSlider.MinColor = Color.FromArgb(0, color);
-			this.listTab_alphaSlider.MaxColor = Color.FromArgb((int)byte.MaxValue, color);
+			this.listTab_alphaSlider.MaxColor = Color.FromArgb(byte.MaxValue, color);
 		}
 
 		/// <summary>
@@ -842,42 +763,42 @@ namespace layout
 		/// </summary>
 		private void SetGraysSlidersBackground(Color color)
 		{
-			int gray = ((int)color.B + (int)color.G + (int)color.R) / 3;
-			Color color2 = Color.FromArgb((int)color.A, gray, gray, gray);
-			this.graysTab_AlphaSlider.MinColor = Color.FromArgb(0, color2);
-			this.graysTab_AlphaSlider.MaxColor = Color.FromArgb((int)byte.MaxValue, color2);
+			int gray = (color.B + color.G + color.R) / 3;
+			Color grayColor = Color.FromArgb(color.A, gray, gray, gray);
+			this.graysTab_AlphaSlider.MinColor = Color.FromArgb(0, grayColor);
+			this.graysTab_AlphaSlider.MaxColor = Color.FromArgb(byte.MaxValue, grayColor);
 		}
 
 		private void SetRGBSlidersFromColor(Color color)
 		{
-			this.rgbTab_redSlider.Value = (int)color.R;
+			this.rgbTab_redSlider.Value = color.R;
 			this.rgbTab_redTextBox.Text = Convert.ToString(color.R);
-			this.rgbTab_greenSlider.Value = (int)color.G;
+			this.rgbTab_greenSlider.Value = color.G;
 			this.rgbTab_greenTextBox.Text = Convert.ToString(color.G);
-			this.rgbTab_blueSlider.Value = (int)color.B;
+			this.rgbTab_blueSlider.Value = color.B;
 			this.rgbTab_blueTextBox.Text = Convert.ToString(color.B);
-			this.rgbTab_alphaSlider.Value = this.AlphaByteToDisplay((int)color.A);
+			this.rgbTab_alphaSlider.Value = this.AlphaByteToDisplay(color.A);
 			this.rgbTab_alphaTextBox.Text = Convert.ToString(this.rgbTab_alphaSlider.Value);
 		}
 
 		private void SetImageSlidersFromColor(Color color)
 		{
-			this.imageTab_alphaSlider.Value = this.AlphaByteToDisplay((int)color.A);
+			this.imageTab_alphaSlider.Value = this.AlphaByteToDisplay(color.A);
 			this.imageTab_alphaValueTextBox.Text = Convert.ToString(this.imageTab_alphaSlider.Value);
 		}
 
 		private void SetListSlidersFromColor(Color color)
 		{
-			this.listTab_alphaSlider.Value = this.AlphaByteToDisplay((int)color.A);
+			this.listTab_alphaSlider.Value = this.AlphaByteToDisplay(color.A);
 			this.listTab_alphaValueTextBox.Text = Convert.ToString(this.listTab_alphaSlider.Value);
 		}
 
 		private void SetGraysSlidersFromColor(Color color)
 		{
-			int value = ((int)color.B + (int)color.G + (int)color.R) / 3;
+			int value = (color.B + color.G + color.R) / 3;
 			this.graysTab_GraySlider.Value = value;
 			this.graysTab_GrayTextBox.Text = Convert.ToString(value);
-			this.graysTab_AlphaSlider.Value = this.AlphaByteToDisplay((int)color.A);
+			this.graysTab_AlphaSlider.Value = this.AlphaByteToDisplay(color.A);
 			this.graysTab_AlphaTextBox.Text = Convert.ToString(this.graysTab_AlphaSlider.Value);
 		}
 
@@ -892,36 +813,33 @@ namespace layout
 			bool result;
 			try
 			{
-				int num = int.Parse(textBox.Text);
+				int value = int.Parse(textBox.Text);
 				if (clamp)
 				{
-					bool flag = num < minValue;
-					int num2;
-					if (flag)
+					int atLeastMin;
+					if (value < minValue)
 					{
-						num2 = minValue;
+						atLeastMin = minValue;
 					}
 					else
 					{
-						num2 = num;
+						atLeastMin = value;
 					}
-					num = num2;
-					flag = (num > maxValue);
-					if (flag)
+					value = atLeastMin;
+					if (value > maxValue)
 					{
-						num = maxValue;
+						value = maxValue;
 					}
 				}
 				else
 				{
-					bool flag = num < minValue || num > maxValue;
-					if (flag)
+					if (value < minValue || value > maxValue)
 					{
 						result = false;
 						return result;
 					}
 				}
-				textBox.Text = Convert.ToString(num);
+				textBox.Text = Convert.ToString(value);
 				result = true;
 			}
 			catch (Exception)

@@ -393,14 +393,14 @@ namespace layout
 		}
 
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
-					// The finally makes sure base.Dispose runs even if avju throws.
-					avju();
+					// The finally makes sure base.Dispose runs even if ReleaseObserverAndComponents throws.
+					ReleaseObserverAndComponents();
 				}
 				finally
 				{

@@ -36,15 +36,15 @@ namespace layout
     public PromptMakeLayerVisibleForm()
       : base()
     {
-      bool flag = false;
+      bool initialized = false;
       try
       {
         this.InitializeComponent();
-        flag = true;
+        initialized = true;
       }
       finally
       {
-        if (!flag)
+        if (!initialized)
         {
           base.Dispose(true);
         }
@@ -56,9 +56,9 @@ namespace layout
     /// base.Dispose runs even if freeing the fields throws.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {
