@@ -183,7 +183,7 @@ namespace layout
 internal static unsafe partial class Module1
 {
 	/// <summary>The number of pages of the document.</summary>
-	internal static uint appn(layout.Document* doc)
+	internal static uint GetPageCount(layout.Document* doc)
 	{
 		return (uint)doc->Model.Pages.Count;
 	}

@@ -76,7 +76,7 @@ internal static unsafe partial class Module1
 		Document* doc = OpenDocumentFile(path);
 		if (doc == null)
 			return 0;
-		uint pages = appn(doc);
+		uint pages = GetPageCount(doc);
 		Document.Delete(doc);
 		return pages;
 	}

@@ -51,7 +51,7 @@ namespace layout
 
         private unsafe void LoadShapeFilePage(int pageIndex)
         {
-            if (m_shapeDocP == null || pageIndex >= (int)Module1.appn(m_shapeDocP))
+            if (m_shapeDocP == null || pageIndex >= (int)Module1.GetPageCount(m_shapeDocP))
                 return;
             m_loadedPageIndex = pageIndex;
             Page page;

@@ -257,7 +257,7 @@ namespace layout
             // buttons.
             if (this.m_shapeDocP != null)
             {
-                pageCount = Module1.appn(this.m_shapeDocP);
+                pageCount = Module1.GetPageCount(this.m_shapeDocP);
             }
             else
             {
