@@ -27,7 +27,7 @@ internal static unsafe partial class Module1
 	internal static void amoj(std.ars* list) { }
 
 	/// <summary>Copies a dictionary into dst.</summary>
-	internal static dorviza.Dictionary* apsy(dorviza.Dictionary* dst, dorviza.Dictionary* src)
+	internal static dorviza.Dictionary* CopyDictionary(dorviza.Dictionary* dst, dorviza.Dictionary* src)
 	{
 		*dst = *src;
 		return dst;

@@ -48,7 +48,7 @@ internal partial class NotificationArgs : IDisposable
 		bool copied = false;
 		try
 		{
-			dictionary_ = ((ptr == null) ? null : Module1.apsy(ptr, dictionary));
+			dictionary_ = ((ptr == null) ? null : Module1.CopyDictionary(ptr, dictionary));
 			copied = true;
 		}
 		finally
