@@ -116,7 +116,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyApw(std.apw* container)
     {
-        ajtr((std.atu*)container, (std.atv*)container);
+        DestroyAtuRange((std.atu*)container, (std.atv*)container);
     }
 
     /// <summary>
@@ -125,7 +125,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DeleteApw(std.apw* container, uint flags)
     {
-        ajtr((std.atu*)container, (std.atv*)container);
+        DestroyAtuRange((std.atu*)container, (std.atv*)container);
         if ((flags & 1u) != 0u)
         {
             delete(container, 16ul);
@@ -180,7 +180,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyAsj(std.asj* list)
     {
-        ajtr((std.atu*)list, (std.atv*)list);
+        DestroyAtuRange((std.atu*)list, (std.atv*)list);
     }
 
     internal static unsafe void ReleaseAtu(std.atu* values, std.avo* pointer)

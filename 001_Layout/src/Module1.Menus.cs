@@ -199,7 +199,7 @@ internal partial class Module1
 
     internal static unsafe void* ammz(std.ars* self, uint flags)
     {
-        amoj(self);
+        DestroyArs(self);
         if ((flags & 1u) != 0u)
         {
             delete((void*)self, 24ul);
@@ -254,7 +254,7 @@ internal partial class Module1
 
     internal static unsafe void amnz(std.ars* self)
     {
-        amoj(self);
+        DestroyArs(self);
     }
 
     internal static unsafe std.dgp* amob(std.dgp* self, std.dgr* node, std.dgs* list)

@@ -1053,7 +1053,7 @@ internal partial class Module1
         ulong num = (ulong)(*(long*)self);
         if (num != 0UL)
         {
-            amoj(num);
+            DestroyArs(num);
         }
     }
 

@@ -23,8 +23,8 @@ internal static unsafe partial class Module1
 	}
 
 	/// <summary>Container destructors: the stand-in's containers own nothing.</summary>
-	internal static void ajtr(std.atu* first, std.atv* last) { }
-	internal static void amoj(std.ars* list) { }
+	internal static void DestroyAtuRange(std.atu* first, std.atv* last) { }
+	internal static void DestroyArs(std.ars* list) { }
 
 	/// <summary>Copies a dictionary into dst.</summary>
 	internal static dorviza.Dictionary* CopyDictionary(dorviza.Dictionary* dst, dorviza.Dictionary* src)

@@ -63,27 +63,27 @@ namespace layout
                 if (disposing)
                 {
                     if (components != null) ((IDisposable)components).Dispose();
-                    // Each pointer is torn down the same way: ajtr is called on the object first,
+                    // Each pointer is torn down the same way: DestroyAtuRange is called on the object first,
                     // and then delete frees it with size 16.
                     std.apw* temp_p0 = supported_feature_switches_;
                     if (temp_p0 != null)
                     {
                         std.atu* temp_p1 = (std.atu*)temp_p0;
-                        Module1.ajtr(temp_p1, (std.atv*)temp_p1);
+                        Module1.DestroyAtuRange(temp_p1, (std.atv*)temp_p1);
                         Module1.delete(temp_p0, 16ul);
                     }
                     temp_p0 = hardcoded_feature_switches_;
                     if (temp_p0 != null)
                     {
                         std.atu* temp_p1 = (std.atu*)temp_p0;
-                        Module1.ajtr(temp_p1, (std.atv*)temp_p1);
+                        Module1.DestroyAtuRange(temp_p1, (std.atv*)temp_p1);
                         Module1.delete(temp_p0, 16ul);
                     }
                     temp_p0 = enabled_feature_switches_;
                     if (temp_p0 != null)
                     {
                         std.atu* temp_p1 = (std.atu*)temp_p0;
-                        Module1.ajtr(temp_p1, (std.atv*)temp_p1);
+                        Module1.DestroyAtuRange(temp_p1, (std.atv*)temp_p1);
                         Module1.delete(temp_p0, 16ul);
                     }
                 }

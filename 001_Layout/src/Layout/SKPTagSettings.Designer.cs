@@ -87,7 +87,7 @@ namespace layout
             {
                 if (this.m_savedSelectedIndexes != default)
                 {
-                    Module1.amoj(this.m_savedSelectedIndexes);
+                    Module1.DestroyArs(this.m_savedSelectedIndexes);
                     {
                         void* tso_ptr = this.m_savedSelectedIndexes;
                         Module1.delete(tso_ptr, 24UL);
