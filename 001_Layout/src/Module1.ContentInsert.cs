@@ -392,7 +392,7 @@ internal unsafe partial class Module1
   internal static layout.LinearDimensionStyleController.SelectionType afau(layout.LinearDimensionStyleController* controller)
   {
     layout.LinearDimensionStyleController.SelectionType selectionType = (layout.LinearDimensionStyleController.SelectionType) 0;
-    layout.PageViewController* pageView = Module1.jmk;
+    layout.PageViewController* pageView = Module1.ActiveViewController;
     // With no page view, 0 is returned without calling apyr.
     if (pageView != null)
     {

@@ -78,7 +78,7 @@ internal static unsafe partial class Module1
     {
         {
             layout.PageViewController* controller;
-            controller = jmk;
+            controller = ActiveViewController;
             if (controller != null)
             {
                 apqy(controller, including_active_doc);
@@ -118,7 +118,7 @@ internal static unsafe partial class Module1
     {
         {
             layout.PageViewController* controller;
-            controller = jmk;
+            controller = ActiveViewController;
             if (controller != null)
             {
                 return apqs(controller);

@@ -831,7 +831,7 @@ internal unsafe partial class Module1
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool adgl(XMLSerializableObjectBase* A_0, dorviza_ustring* A_1) => true;
 
-  internal static unsafe PageViewController* adgs() => Module1.jmk;
+  internal static unsafe PageViewController* adgs() => Module1.ActiveViewController;
 
   internal static unsafe void adgt(ApplicationObserver* A_0, sbyte* A_1, void* A_2)
   {
@@ -905,7 +905,7 @@ internal unsafe partial class Module1
   /// </summary>
   internal static unsafe void adif(Application* A_0, Page* A_1)
   {
-    PageViewController* jmk = Module1.jmk;
+    PageViewController* jmk = Module1.ActiveViewController;
     if (jmk == null)
       return;
     aprh(jmk, A_1);

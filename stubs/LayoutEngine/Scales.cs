@@ -19,29 +19,29 @@ internal static unsafe partial class Module1
 	internal static readonly List<string> Scales = new List<string> { "1:1", "1:2", "1:5", "1:10", "1:20", "1:50", "1:100" };
 
 	/// <summary>The controller of the active view, or null.</summary>
-	internal static PageViewController* jmk
+	internal static PageViewController* ActiveViewController
 	{
 		get { return NativeGlobals.ActiveViewController; }
 	}
 
-	internal static ScaleUIController* apwa(PageViewController* controller)
+	internal static ScaleUIController* GetScaleUIController(PageViewController* controller)
 	{
 		return &controller->scale;
 	}
 
 	/// <summary>The selection changed / will change.</summary>
-	internal static void agsa(ScaleUIController* controller) { }
-	internal static void agsb(ScaleUIController* controller) { }
+	internal static void ScaleUISelectionChanged(ScaleUIController* controller) { }
+	internal static void ScaleUISelectionWillChange(ScaleUIController* controller) { }
 
 	/// <summary>Whether the selection can be made a scaled drawing.</summary>
-	internal static bool agsh(ScaleUIController* controller) { return controller->scaled == 0; }
+	internal static bool CanMakeScaledDrawing(ScaleUIController* controller) { return controller->scaled == 0; }
 
-	internal static void agsu(ScaleUIController* controller) { ChangePageViewController(delegate { controller->scaled = 1; }); }
+	internal static void MakeScaledDrawing(ScaleUIController* controller) { ChangePageViewController(delegate { controller->scaled = 1; }); }
 
-	internal static int agsn(ScaleUIController* controller) { return controller->scale; }
-	internal static int agso(ScaleUIController* controller) { return controller->format; }
-	internal static int agsp(ScaleUIController* controller) { return controller->units; }
-	internal static void agsi(ScaleUIController* controller, int index) { controller->scale = index; }
-	internal static void agsj(ScaleUIController* controller, int index) { controller->format = index; }
-	internal static void agsk(ScaleUIController* controller, int index) { controller->units = index; }
+	internal static int GetSelectedScaleIndex(ScaleUIController* controller) { return controller->scale; }
+	internal static int GetSelectedLengthFormatIndex(ScaleUIController* controller) { return controller->format; }
+	internal static int GetSelectedLengthUnitsIndex(ScaleUIController* controller) { return controller->units; }
+	internal static void SetSelectedScaleIndex(ScaleUIController* controller, int index) { controller->scale = index; }
+	internal static void SetSelectedLengthFormatIndex(ScaleUIController* controller, int index) { controller->format = index; }
+	internal static void SetSelectedLengthUnitsIndex(ScaleUIController* controller, int index) { controller->units = index; }
 }

@@ -21,25 +21,25 @@ namespace layout
         /// <summary>The scale controller of the active view, or null.</summary>
         private static unsafe ScaleUIController* Controller()
         {
-            return Module1.jmk == null ? null : Module1.apwa(Module1.jmk);
+            return Module1.ActiveViewController == null ? null : Module1.GetScaleUIController(Module1.ActiveViewController);
         }
 
         private unsafe void SyncLengthUnitsComboBox()
         {
             ScaleUIController* controllerP = Controller();
-            SyncComboBox(unitsCombo, Module1.LengthUnitNames, controllerP == null ? -1 : Module1.agsp(controllerP));
+            SyncComboBox(unitsCombo, Module1.LengthUnitNames, controllerP == null ? -1 : Module1.GetSelectedLengthUnitsIndex(controllerP));
         }
 
         private unsafe void SyncLengthUnitsFormatComboBox()
         {
             ScaleUIController* controllerP = Controller();
-            SyncComboBox(unitsFormatCombo, Module1.LengthFormatNames, controllerP == null ? -1 : Module1.agso(controllerP));
+            SyncComboBox(unitsFormatCombo, Module1.LengthFormatNames, controllerP == null ? -1 : Module1.GetSelectedLengthFormatIndex(controllerP));
         }
 
         private unsafe void SyncScaleComboBox()
         {
             ScaleUIController* controllerP = Controller();
-            SyncComboBox(scaleCombo, Module1.Scales, controllerP == null ? -1 : Module1.agsn(controllerP));
+            SyncComboBox(scaleCombo, Module1.Scales, controllerP == null ? -1 : Module1.GetSelectedScaleIndex(controllerP));
         }
 
         /// <summary>

@@ -76,16 +76,16 @@ namespace layout
         /// <param name="obj">delegate parameter</param>
         private unsafe void OnPVCWillChange(object obj)
         {
-            // Every handler reads the controller through Module1.jmk and leaves quietly when it is
+            // Every handler reads the controller through Module1.ActiveViewController and leaves quietly when it is
             // null, so the form can raise events before a controller exists without failing.
-            if (Module1.jmk != null)
+            if (Module1.ActiveViewController != null)
             {
-                ScaleUIController* controllerP = Module1.apwa(Module1.jmk);
+                ScaleUIController* controllerP = Module1.GetScaleUIController(Module1.ActiveViewController);
                 // A zero pointer means no controller is attached; the notification is dropped
                 // instead of dereferenced.
                 if (controllerP != null)
                 {
-                    Module1.agsb(controllerP);
+                    Module1.ScaleUISelectionWillChange(controllerP);
                 }
             }
             // Keeps this form reachable until the unmanaged calls above return, so it cannot be
@@ -100,14 +100,14 @@ namespace layout
         /// <param name="obj">delegate parameter</param>
         private unsafe void OnPVCChanged(object obj)
         {
-            if (Module1.jmk != null)
+            if (Module1.ActiveViewController != null)
             {
-                ScaleUIController* controllerP = Module1.apwa(Module1.jmk);
+                ScaleUIController* controllerP = Module1.GetScaleUIController(Module1.ActiveViewController);
                 if (controllerP != null)
                 {
                     // The controller is told about the change first, so the UI sync that follows
                     // reads the updated state rather than the old one.
-                    Module1.agsa(controllerP);
+                    Module1.ScaleUISelectionChanged(controllerP);
                     this.SyncUI(null);
                 }
             }
@@ -124,14 +124,14 @@ namespace layout
             this.SyncLengthUnitsComboBox();
             this.SyncLengthUnitsFormatComboBox();
             this.SyncScaleComboBox();
-            if (Module1.jmk != null)
+            if (Module1.ActiveViewController != null)
             {
-                ScaleUIController* controllerP = Module1.apwa(Module1.jmk);
+                ScaleUIController* controllerP = Module1.GetScaleUIController(Module1.ActiveViewController);
                 if (controllerP != null)
                 {
                     // The same test gates the click handler, so the button stays enabled only
                     // while the conversion is allowed.
-                    this.makeScaledDrawing.Enabled = Module1.agsh(controllerP);
+                    this.makeScaledDrawing.Enabled = Module1.CanMakeScaledDrawing(controllerP);
                 }
             }
             GC.KeepAlive(this);
@@ -258,15 +258,15 @@ namespace layout
         /// <param name="e">Event args e</param>
         private unsafe void scaleCombo_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (Module1.jmk != null)
+            if (Module1.ActiveViewController != null)
             {
-                ScaleUIController* controllerP = Module1.apwa(Module1.jmk);
+                ScaleUIController* controllerP = Module1.GetScaleUIController(Module1.ActiveViewController);
                 // Writing back only when the controller's index differs from the combo box stops a
                 // loop when SyncUI sets the selection programmatically and this handler fires
                 // again.
-                if (controllerP != null && Module1.agsn(controllerP) != this.scaleCombo.SelectedIndex)
+                if (controllerP != null && Module1.GetSelectedScaleIndex(controllerP) != this.scaleCombo.SelectedIndex)
                 {
-                    Module1.agsi(controllerP, this.scaleCombo.SelectedIndex);
+                    Module1.SetSelectedScaleIndex(controllerP, this.scaleCombo.SelectedIndex);
                 }
             }
             GC.KeepAlive(this);
@@ -280,14 +280,14 @@ namespace layout
         /// <param name="e">Event Args</param>
         private unsafe void unitsFormatCombo_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (Module1.jmk != null)
+            if (Module1.ActiveViewController != null)
             {
-                ScaleUIController* controllerP = Module1.apwa(Module1.jmk);
+                ScaleUIController* controllerP = Module1.GetScaleUIController(Module1.ActiveViewController);
                 // Same guard as for the scale combo: a value the controller already holds is not
                 // pushed back to it.
-                if (controllerP != null && Module1.agso(controllerP) != this.unitsFormatCombo.SelectedIndex)
+                if (controllerP != null && Module1.GetSelectedLengthFormatIndex(controllerP) != this.unitsFormatCombo.SelectedIndex)
                 {
-                    Module1.agsj(controllerP, this.unitsFormatCombo.SelectedIndex);
+                    Module1.SetSelectedLengthFormatIndex(controllerP, this.unitsFormatCombo.SelectedIndex);
                 }
             }
             GC.KeepAlive(this);
@@ -301,14 +301,14 @@ namespace layout
         /// <param name="e">Event args e</param>
         private unsafe void unitsCombo_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (Module1.jmk != null)
+            if (Module1.ActiveViewController != null)
             {
-                ScaleUIController* controllerP = Module1.apwa(Module1.jmk);
+                ScaleUIController* controllerP = Module1.GetScaleUIController(Module1.ActiveViewController);
                 // Same guard again, so syncing the units list from the controller does not write
                 // the units back into the drawing.
-                if (controllerP != null && Module1.agsp(controllerP) != this.unitsCombo.SelectedIndex)
+                if (controllerP != null && Module1.GetSelectedLengthUnitsIndex(controllerP) != this.unitsCombo.SelectedIndex)
                 {
-                    Module1.agsk(controllerP, this.unitsCombo.SelectedIndex);
+                    Module1.SetSelectedLengthUnitsIndex(controllerP, this.unitsCombo.SelectedIndex);
                 }
             }
             GC.KeepAlive(this);
@@ -322,14 +322,14 @@ namespace layout
         /// <param name="e">Event Args e</param>
         private unsafe void makeScaledDrawing_Click(object sender, System.EventArgs e)
         {
-            if (Module1.jmk != null)
+            if (Module1.ActiveViewController != null)
             {
-                ScaleUIController* controllerP = Module1.apwa(Module1.jmk);
+                ScaleUIController* controllerP = Module1.GetScaleUIController(Module1.ActiveViewController);
                 // The enabled state is checked again at click time, because the button state can
                 // lag behind the controller between syncs.
-                if (controllerP != null && Module1.agsh(controllerP))
+                if (controllerP != null && Module1.CanMakeScaledDrawing(controllerP))
                 {
-                    Module1.agsu(controllerP);
+                    Module1.MakeScaledDrawing(controllerP);
                 }
             }
             GC.KeepAlive(this);
