@@ -926,7 +926,7 @@ internal unsafe partial class Module1
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool adip(Application* A_0) => apni(apnh());
 
-  internal static unsafe Preferences* adir(Application* A_0) => appu();
+  internal static unsafe Preferences* adir(Application* A_0) => GetPreferencesPointer();
 
   internal static unsafe ulong adja(Application* A_0) => adca(adog());
 

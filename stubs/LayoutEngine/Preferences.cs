@@ -147,22 +147,22 @@ namespace layout.utils
 
 internal static unsafe partial class Module1
 {
-	internal static Preferences* appu() { return Preferences.s_prefs; }
+	internal static Preferences* GetPreferencesPointer() { return Preferences.s_prefs; }
 	internal static Preferences GetPreferences() { return *Preferences.s_prefs; }
 
-	internal static bool aphy() { return Preferences.getPreferenceBoolean(PreferenceConstants.AutoCheckForUpdatesBool); }
+	internal static bool GetAutoCheckForUpdates() { return Preferences.getPreferenceBoolean(PreferenceConstants.AutoCheckForUpdatesBool); }
 	internal static readonly dorviza.NotificationId* AutoUpdateChangedNotification = dorviza.NotificationId.New("AutoUpdateChanged");
 
-	internal static void aphz(bool on)
+	internal static void SetAutoCheckForUpdates(bool on)
 	{
-		if (aphy() == on)
+		if (GetAutoCheckForUpdates() == on)
 			return;
 		Preferences.setPreference(PreferenceConstants.AutoCheckForUpdatesBool, on);
 		PostNotification(GetNotificationCenter(), AutoUpdateChangedNotification, null);
 	}
-	internal static void aqry(Preferences* prefs, bool on) { Preferences.setPreference(PreferenceConstants.EditSkpModelsBool, on); }
-	internal static float aqru(Preferences* prefs) { return Preferences.getPreferenceFloat(PreferenceConstants.PanSpeedFloat); }
-	internal static void aqrv(Preferences* prefs, float speed) { Preferences.setPreference(PreferenceConstants.PanSpeedFloat, speed); }
+	internal static void SetEditSkpModels(Preferences* prefs, bool on) { Preferences.setPreference(PreferenceConstants.EditSkpModelsBool, on); }
+	internal static float GetPanSpeed(Preferences* prefs) { return Preferences.getPreferenceFloat(PreferenceConstants.PanSpeedFloat); }
+	internal static void SetPanSpeed(Preferences* prefs, float speed) { Preferences.setPreference(PreferenceConstants.PanSpeedFloat, speed); }
 
 	internal static AppFoldersMgr GetAppFoldersMgr() { return default(AppFoldersMgr); }
 	internal static void SaveAppFolders(AppFoldersMgr mgr, Preferences prefs) { }

@@ -171,7 +171,7 @@ namespace LayoutApp.Tests
 			Close(form);
 
 			Restart(PreferenceConstants.SharedColorInt, 0);
-			Assert.False(Module1.aphy());
+			Assert.False(Module1.GetAutoCheckForUpdates());
 			Assert.True(Preferences.getPreferenceBoolean(PreferenceConstants.EditSkpModelsBool));
 			Assert.Equal(3.0f, Preferences.getPreferenceFloat(PreferenceConstants.PanSpeedFloat));
 			Assert.Equal(Preferences.getDefault(PreferenceConstants.SharedColorInt), Preferences.getPreferenceInt(PreferenceConstants.SharedColorInt));

@@ -17,7 +17,7 @@ namespace layout
 			lockedEntityColorUI.ForeColor = Color.FromArgb(Preferences.getPreferenceInt(PreferenceConstants.LockedEntityColorInt));
 			m_inSync = false;
 
-			auto_update_.Checked = Module1.aphy();
+			auto_update_.Checked = Module1.GetAutoCheckForUpdates();
 			edit_skp_models_.Checked = Preferences.getPreferenceBoolean(PreferenceConstants.EditSkpModelsBool);
 			UpdateScrollSlider();
 

@@ -60,20 +60,20 @@ namespace layout
 		/// </summary>
 		public unsafe void SavePrefs()
 		{
-			Module1.aphz(auto_update_.Checked);
+			Module1.SetAutoCheckForUpdates(auto_update_.Checked);
 			
-			Preferences* pPreferences = Module1.appu();
+			Preferences* pPreferences = Module1.GetPreferencesPointer();
 			
-			Module1.aqry(pPreferences, edit_skp_models_.Checked);
+			Module1.SetEditSkpModels(pPreferences, edit_skp_models_.Checked);
 			// Keeps the form reachable until the unmanaged calls above have returned.
 			GC.KeepAlive(this);
 		}
 
 		public void OnAutoUpdateChanged(object A_0)
 		{
-			// Assigning Checked raises CheckedChanged when the value differs, which calls aphz
+			// Assigning Checked raises CheckedChanged when the value differs, which calls SetAutoCheckForUpdates
 			// again with the same value.
-			auto_update_.Checked = Module1.aphy();
+			auto_update_.Checked = Module1.GetAutoCheckForUpdates();
 			GC.KeepAlive(this);
 		}
 		
@@ -91,7 +91,7 @@ namespace layout
 			
 			float panSpeed = (float)(scroll_slider.Value/20.0 + 1.0);
 			
-			Module1.aqrv(Module1.appu(), panSpeed);
+			Module1.SetPanSpeed(Module1.GetPreferencesPointer(), panSpeed);
 			GC.KeepAlive(this);
 		}
 		
@@ -100,7 +100,7 @@ namespace layout
 		{
 			// Setting scroll_slider.Value below fires ValueChanged, which writes the speed back,
 			// so a stored value outside 1.0..6.0 is replaced by the clamped one.
-			float panSpeed = Module1.aqru(Module1.appu());  // Query Preferences to get scroll speed
+			float panSpeed = Module1.GetPanSpeed(Module1.GetPreferencesPointer());  // Query Preferences to get scroll speed
 			
 			// Convert from scroll speed to slider values
 			int slider;
@@ -121,15 +121,15 @@ namespace layout
 		
 		private void auto_update__CheckedChanged(object sender, EventArgs e)
 		{
-			Module1.aphz(auto_update_.Checked);
+			Module1.SetAutoCheckForUpdates(auto_update_.Checked);
 			GC.KeepAlive(this);
 		}
 
 		unsafe private void edit_skp_models__CheckedChanged(object sender, EventArgs e)
 		{
-			Preferences* pPreferences = Module1.appu();
+			Preferences* pPreferences = Module1.GetPreferencesPointer();
 			
-			Module1.aqry(pPreferences, edit_skp_models_.Checked);
+			Module1.SetEditSkpModels(pPreferences, edit_skp_models_.Checked);
 			GC.KeepAlive(this);
 		}
 		

@@ -6,7 +6,7 @@ namespace layout
 		internal void ShowStartDialogs()
 		{
 			s_welcomeDialog = PUWelcomeDialog.Run(this, s_welcomeDialog, true);
-			if (Module1.aphy())
+			if (Module1.GetAutoCheckForUpdates())
 				Module1.CheckWebForUpdate(this, true);
 		}
 	}
