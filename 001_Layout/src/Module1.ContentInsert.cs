@@ -512,7 +512,7 @@ internal unsafe partial class Module1
   /// <summary>
   /// 16-byte stride with no bounds check, the same as afej.
   /// </summary>
-  internal static layout.FindTextData* affw(std.bii* vector, ulong _Pos) => (layout.FindTextData*) ((long) (_Pos * 16UL) + *(long*) vector);
+  internal static layout.FindTextData* GetFindTextDataAt(std.bii* vector, ulong _Pos) => (layout.FindTextData*) ((long) (_Pos * 16UL) + *(long*) vector);
 
   internal static layout.QuadTree* affy(std.ari* self) => *(layout.QuadTree**) self;
 

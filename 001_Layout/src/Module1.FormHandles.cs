@@ -807,7 +807,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DeleteBii(std.bii* vector, uint flags)
     {
-        akak(vector);
+        FreeBiiElements(vector);
         if ((flags & 1u) != 0u)
         {
             delete(vector, 24ul);
@@ -817,7 +817,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyFindTextDataNotification(layout.FindTextDataNotificationStruct* notification)
     {
-        akak((std.bii*)notification);
+        FreeBiiElements((std.bii*)notification);
     }
 
     internal static void ReadDoubleClickTime()
@@ -871,7 +871,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyBii(std.bii* vector)
     {
-        akak(vector);
+        FreeBiiElements(vector);
     }
 
     internal static unsafe std.ckr* ConstructCkr(std.ckr* iterator, layout.FindTextData* pointer, std._Container_base0* container)
@@ -976,7 +976,7 @@ internal partial class Module1
         ulong value = *(ulong*)holder;
         if (value != 0ul)
         {
-            akak(value);
+            FreeBiiElements(value);
         }
     }
 

@@ -18,7 +18,7 @@ namespace layout
 internal static unsafe partial class Module1
 {
 	/// <summary>The match at the position (moved from Module1.ContentInsert.cs).</summary>
-	internal static FindTextData* affw(std.bii* vector, ulong _Pos) => (FindTextData*)((long)(_Pos * 16UL) + *(long*)vector);
+	internal static FindTextData* GetFindTextDataAt(std.bii* vector, ulong _Pos) => (FindTextData*)((long)(_Pos * 16UL) + *(long*)vector);
 
 	internal static ulong BiiSize(std.bii* vector)
 	{
@@ -26,7 +26,7 @@ internal static unsafe partial class Module1
 	}
 
 	/// <summary>Frees the matches.</summary>
-	internal static void akak(std.bii* vector)
+	internal static void FreeBiiElements(std.bii* vector)
 	{
 		delete(*(void**)vector, BiiSize(vector) * 16);
 		((long*)vector)[0] = ((long*)vector)[1] = ((long*)vector)[2] = 0;
@@ -35,7 +35,7 @@ internal static unsafe partial class Module1
 	/// <summary>Bit 0 of the flags also frees the 24-byte vector (moved from Module1.FormHandles.cs).</summary>
 	internal static void* DeleteBii(std.bii* vector, uint flags)
 	{
-		akak(vector);
+		FreeBiiElements(vector);
 		if ((flags & 1u) != 0u)
 		{
 			delete(vector, 24ul);
@@ -112,15 +112,15 @@ internal static unsafe partial class Module1
 	/// </summary>
 	internal static void ReplaceFoundText(Document* doc, std.bii* vector, ulong index, string replacement)
 	{
-		FindTextData match = *affw(vector, index);
+		FindTextData match = *GetFindTextDataAt(vector, index);
 		EntityModel e = doc->Model.Pages[match.page].Entities[match.entity];
 		e.Text = e.Text.Substring(0, match.start) + replacement + e.Text.Substring(match.start + match.length);
 		for (ulong i = index + 1; i < BiiSize(vector); i++)
 		{
-			FindTextData* next = affw(vector, i);
+			FindTextData* next = GetFindTextDataAt(vector, i);
 			if (next->page == match.page && next->entity == match.entity)
 				next->start += replacement.Length - match.length;
-			*affw(vector, i - 1) = *next;
+			*GetFindTextDataAt(vector, i - 1) = *next;
 		}
 		((long*)vector)[1] -= 16;
 		DocumentChanged(doc);

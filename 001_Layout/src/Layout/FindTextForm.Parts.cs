@@ -62,7 +62,7 @@ namespace layout
 				return;
 			}
 			current_index_ %= count;
-			Module1.SelectFoundText(document_, Module1.affw(data_, current_index_));
+			Module1.SelectFoundText(document_, Module1.GetFindTextDataAt(data_, current_index_));
 			resultsText.Text = string.Format(Module1.uwm("{0} of {1}"), current_index_ + 1, count);
 		}
 
