@@ -1259,7 +1259,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyCln(std.cln* container)
     {
-        akef((std.bty*)container, (std.buk*)container);
+        DestroyPageSet((std.bty*)container, (std.buk*)container);
     }
 
     /// <summary>
@@ -1267,7 +1267,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DeleteCln(std.cln* container, uint flags)
     {
-        akef((std.bty*)container, (std.buk*)container);
+        DestroyPageSet((std.bty*)container, (std.buk*)container);
         if ((flags & 1u) != 0u)
         {
             delete(container, 16ul);

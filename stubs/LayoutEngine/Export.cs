@@ -96,7 +96,7 @@ internal static unsafe partial class Module1
 
 	/// <summary>
 	/// The pages of an image export (indexes from 0): a 16-byte block from @new that holds a handle
-	/// to them; akef frees the handle and delete the block.
+	/// to them; DestroyPageSet frees the handle and delete the block.
 	/// </summary>
 	internal static std.cln* NewPageSet(int[] pages)
 	{
@@ -111,7 +111,7 @@ internal static unsafe partial class Module1
 	}
 
 	/// <summary>The page set's destructor: frees the handle to its pages.</summary>
-	internal static void akef(std.bty* first, std.buk* last)
+	internal static void DestroyPageSet(std.bty* first, std.buk* last)
 	{
 		IntPtr* handle = (IntPtr*)first;
 		if (*handle != IntPtr.Zero)

@@ -35,7 +35,7 @@ namespace layout
                     if (temp_p0 != null)
                     {
                         std.bty* temp_p1 = (std.bty*)temp_p0;
-                        Module1.akef(temp_p1, (std.buk*)temp_p1);
+                        Module1.DestroyPageSet(temp_p1, (std.buk*)temp_p1);
                         Module1.delete(temp_p0, 16ul);
                     }
                 }
