@@ -69,7 +69,7 @@ internal static unsafe partial class Module1
 		PdfDocument pdf = new PdfDocument();
 		for (int i = 0; i < model.Pages.Count && status.ContinueExport(); i++)
 		{
-			status.SetPhaseText(uwm("Drawing pages"));
+			status.SetPhaseText(Localize("Drawing pages"));
 			PdfPage page = pdf.AddPage();
 			page.Width = XUnit.FromInch(size.Width);
 			page.Height = XUnit.FromInch(size.Height);
@@ -87,7 +87,7 @@ internal static unsafe partial class Module1
 		bool written = status.ContinueExport();
 		if (written)
 		{
-			status.SetPhaseText(uwm("Writing the file"));
+			status.SetPhaseText(Localize("Writing the file"));
 			pdf.Save(path);
 		}
 		status.End();

@@ -49,13 +49,13 @@ internal static unsafe partial class Module1
 			if (i == flyout->label)
 				continue;
 			LabelFlyoutEntity entity = new LabelFlyoutEntity { Guid = i.ToString() };
-			entity.Name = e.Text.Length > 0 ? e.Text.Split('\n')[0] : uwm("Entity") + " " + (i + 1);
+			entity.Name = e.Text.Length > 0 ? e.Text.Split('\n')[0] : Localize("Entity") + " " + (i + 1);
 			if (e.Text.Length > 0)
-				entity.Data.Add(new[] { uwm("Text"), e.Text });
+				entity.Data.Add(new[] { Localize("Text"), e.Text });
 			if (e.Layer != null)
-				entity.Data.Add(new[] { uwm("Layer"), e.Layer.Name });
-			entity.Data.Add(new[] { uwm("Width"), FormatLength(units, e.Bounds.Width) });
-			entity.Data.Add(new[] { uwm("Height"), FormatLength(units, e.Bounds.Height) });
+				entity.Data.Add(new[] { Localize("Layer"), e.Layer.Name });
+			entity.Data.Add(new[] { Localize("Width"), FormatLength(units, e.Bounds.Width) });
+			entity.Data.Add(new[] { Localize("Height"), FormatLength(units, e.Bounds.Height) });
 			entities.Add(entity);
 		}
 		return entities;

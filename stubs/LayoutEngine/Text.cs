@@ -3,7 +3,7 @@
 internal static unsafe partial class Module1
 {
 	/// <summary>Localises a user-interface string.</summary>
-	internal static string uwm(string text) { return text; }
+	internal static string Localize(string text) { return text; }
 
 	/// <summary>Set while the tag list lays itself out.</summary>
 	internal static bool xgr;
@@ -12,8 +12,8 @@ internal static unsafe partial class Module1
 	internal static int xgu = 24, xgv = 60, xgy = 20, xgz = 24;
 
 	/// <summary>Font family and face items: names and fonts.</summary>
-	internal static sbyte* arkz(dorviza.RTF.FontFamilyItemWin* item) { return null; }
-	internal static sbyte* arkv(dorviza.RTF.FontFaceItemWin* item) { return null; }
-	internal static tagLOGFONTW* arla(dorviza.RTF.FontFamilyItemWin* item) { return null; }
-	internal static tagLOGFONTW* arkw(dorviza.RTF.FontFaceItemWin* item) { return null; }
+	internal static sbyte* GetFontFamilyName(dorviza.RTF.FontFamilyItemWin* item) { return null; }
+	internal static sbyte* GetFontFaceName(dorviza.RTF.FontFaceItemWin* item) { return null; }
+	internal static tagLOGFONTW* GetFontFamilyLogFont(dorviza.RTF.FontFamilyItemWin* item) { return null; }
+	internal static tagLOGFONTW* GetFontFaceLogFont(dorviza.RTF.FontFaceItemWin* item) { return null; }
 }

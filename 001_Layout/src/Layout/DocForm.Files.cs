@@ -14,7 +14,7 @@ namespace layout
 		{
 			using (SaveFileDialog dialog = new SaveFileDialog())
 			{
-				dialog.Filter = Module1.uwm("Layout Documents (*.layout)|*.layout|All Files (*.*)|*.*");
+				dialog.Filter = Module1.Localize("Layout Documents (*.layout)|*.layout|All Files (*.*)|*.*");
 				dialog.DefaultExt = Module1.DocumentFileExtension.Substring(1);
 				dialog.FileName = m_docP->Model.Title;
 				return dialog.ShowDialog(this) == DialogResult.OK && SaveFile(dialog.FileName);

@@ -98,7 +98,7 @@ namespace layout
 			paneLB.SelectedIndexChanged += delegate { ChangeSelectedPane(paneLB.SelectedIndex); };
 			dialogPanel.Bounds = new Rectangle(136, 0, 440, 380);
 			closeBtn.Bounds = new Rectangle(480, 390, 88, 26);
-			closeBtn.Text = Module1.uwm("Close");
+			closeBtn.Text = Module1.Localize("Close");
 			closeBtn.Click += delegate { Close(); };
 			ClientSize = new Size(576, 424);
 			Controls.AddRange(new Control[] { paneLB, dialogPanel, closeBtn });
@@ -107,7 +107,7 @@ namespace layout
 			MinimizeBox = false;
 			ShowInTaskbar = false;
 			StartPosition = FormStartPosition.CenterParent;
-			Text = Module1.uwm("Document Setup");
+			Text = Module1.Localize("Document Setup");
 			FormClosing += delegate { m_gridForm.DeactivateColorPanel(); };
 		}
 

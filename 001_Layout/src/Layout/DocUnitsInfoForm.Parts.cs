@@ -28,9 +28,9 @@ namespace layout
 			if (this.typeCMB.Items.Count == 0)
 			{
 				foreach (string format in Module1.LengthFormatNames)
-					this.typeCMB.Items.Add(Module1.uwm(format));
+					this.typeCMB.Items.Add(Module1.Localize(format));
 				foreach (string units in Module1.LengthUnitNames)
-					this.unitsCMB.Items.Add(Module1.uwm(units));
+					this.unitsCMB.Items.Add(Module1.Localize(units));
 			}
 			if (this.m_docP != null)
 			{

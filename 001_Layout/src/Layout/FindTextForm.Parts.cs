@@ -58,12 +58,12 @@ namespace layout
 			ulong count = Module1.BiiSize(data_);
 			if (count == 0)
 			{
-				resultsText.Text = Module1.uwm("No matches");
+				resultsText.Text = Module1.Localize("No matches");
 				return;
 			}
 			current_index_ %= count;
 			Module1.SelectFoundText(document_, Module1.GetFindTextDataAt(data_, current_index_));
-			resultsText.Text = string.Format(Module1.uwm("{0} of {1}"), current_index_ + 1, count);
+			resultsText.Text = string.Format(Module1.Localize("{0} of {1}"), current_index_ + 1, count);
 		}
 
 		private void ResetSearchResults()
@@ -120,7 +120,7 @@ namespace layout
 			while (Module1.BiiSize(data_) > 0)
 				Module1.ReplaceFoundText(document_, data_, 0, replaceText.Text);
 			ResetSearchResults();
-			resultsText.Text = string.Format(Module1.uwm("{0} replaced"), count);
+			resultsText.Text = string.Format(Module1.Localize("{0} replaced"), count);
 		}
 	}
 }

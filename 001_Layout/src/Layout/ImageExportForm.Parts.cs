@@ -115,7 +115,7 @@ namespace layout
 		{
 			using (SaveFileDialog dialog = new SaveFileDialog())
 			{
-				dialog.Filter = Module1.uwm("PNG Image (*.png)|*.png|JPEG Image (*.jpg)|*.jpg");
+				dialog.Filter = Module1.Localize("PNG Image (*.png)|*.png|JPEG Image (*.jpg)|*.jpg");
 				dialog.FileName = m_document->Model.Title;
 				if (dialog.ShowDialog(this) != DialogResult.OK)
 					return;

@@ -78,7 +78,7 @@ namespace layout
 		{
 			using (OpenFileDialog dialog = new OpenFileDialog())
 			{
-				dialog.Filter = Module1.uwm("Layout Documents (*.layout)|*.layout|All Files (*.*)|*.*");
+				dialog.Filter = Module1.Localize("Layout Documents (*.layout)|*.layout|All Files (*.*)|*.*");
 				dialog.CheckFileExists = true;
 				if (dialog.ShowDialog(this) == DialogResult.OK)
 					OpenFile(dialog.FileName, null, kOpenFile_Normal);
@@ -142,7 +142,7 @@ namespace layout
 				return;
 			using (SaveFileDialog dialog = new SaveFileDialog())
 			{
-				dialog.Filter = Module1.uwm("PDF Files (*.pdf)|*.pdf");
+				dialog.Filter = Module1.Localize("PDF Files (*.pdf)|*.pdf");
 				dialog.FileName = docForm.GetDocument()->Model.Title;
 				if (dialog.ShowDialog(this) == DialogResult.OK)
 					using (PDFExportStatusForm status = new PDFExportStatusForm())

@@ -115,7 +115,7 @@ namespace layout
 			{
 				using (LockedFileForm form = new LockedFileForm())
 				{
-					form.infoTB.Text = path + Module1.uwm(" is locked or in use elsewhere, so it can't be saved. Open a copy of it?");
+					form.infoTB.Text = path + Module1.Localize(" is locked or in use elsewhere, so it can't be saved. Open a copy of it?");
 					form.picture_box_.Image = SystemIcons.Warning.ToBitmap();
 					if (form.ShowDialog(this) != DialogResult.OK)
 						return false;
@@ -125,7 +125,7 @@ namespace layout
 			Document* doc = Module1.OpenDocumentFile(path);
 			if (doc == null)
 			{
-				MessageBox.Show(this, path + Module1.uwm(" can't be read as a document."), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(this, path + Module1.Localize(" can't be read as a document."), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;
 			}
 			DocumentModel model = doc->Model;

@@ -76,7 +76,7 @@ namespace layout {
         /// This is static, so it outlives the form and each new dialog reopens the last category
         /// the user selected.
         /// </summary>
-        private static String s_LastSelectedPath = Module1.uwm("Default Templates");
+        private static String s_LastSelectedPath = Module1.Localize("Default Templates");
 
         /// <summary>
         /// Indices from the active tab's chooser are mapped to the name collection for that tab.
@@ -122,9 +122,9 @@ namespace layout {
 
         private void openFileBtn_Click(object sender, EventArgs e) {
             OpenFileDialog fileChooser = new OpenFileDialog();
-            fileChooser.Title = Module1.uwm("Open LayOut File");
+            fileChooser.Title = Module1.Localize("Open LayOut File");
             fileChooser.CheckFileExists = true;
-            fileChooser.Filter = Module1.uwm("LayOut Files (*.layout)|*.layout|All Files (*.*)|*.*");
+            fileChooser.Filter = Module1.Localize("LayOut Files (*.layout)|*.layout|All Files (*.*)|*.*");
 
             if (fileChooser.ShowDialog(this) == DialogResult.OK) {
                 // A file picked by browsing is reported as recentFileType, the same as an entry on
@@ -269,7 +269,7 @@ namespace layout {
                 }
 
                 templatesChooserPanel.Images = this.m_templatesImageList;
-                templatesChooserPanel.ToolTipTitle = Module1.uwm("Description");
+                templatesChooserPanel.ToolTipTitle = Module1.Localize("Description");
                 templatesChooserPanel.SelectedIndex = 0;
                 m_templatePanelInitDone = true;
             }
@@ -282,7 +282,7 @@ namespace layout {
                 GetMRUFiles();
                 CalcImageGrid(this.recentFilesChooserPanel, this.recentFilesScrollPanel, this.m_recentFilesImageList);
                 this.recentFilesChooserPanel.Images = this.m_recentFilesImageList;
-                this.recentFilesChooserPanel.ToolTipTitle = Module1.uwm("Description");
+                this.recentFilesChooserPanel.ToolTipTitle = Module1.Localize("Description");
                 this.recentFilesChooserPanel.SelectedIndex = 0;
                 this.m_MRUPanelInitDone = true;
             }
@@ -294,7 +294,7 @@ namespace layout {
             if (recoveredContentPanel.Visible && m_recoverPanelInitDone == false) {
                 UpdateRecoveredFilesPanel();
                 this.recoveredFilesChooserPanel.Images = this.m_recoveredFilesImageList;
-                this.recoveredFilesChooserPanel.ToolTipTitle = Module1.uwm("Description");
+                this.recoveredFilesChooserPanel.ToolTipTitle = Module1.Localize("Description");
                 this.recoveredFilesChooserPanel.SelectedIndex = 0;
                 this.m_recoverPanelInitDone = true;
             }
@@ -421,7 +421,7 @@ namespace layout {
                     // empty, later resizes take the grid branch.
                     m_templatesImageList.Add(this.blankDocImage.Images[0]);
                     m_templatefileNames.Add("");
-                    this.templatesChooserPanel.Captions.Add(Module1.uwm("<blank>"));
+                    this.templatesChooserPanel.Captions.Add(Module1.Localize("<blank>"));
                     this.templatesChooserPanel.NumCols = 1;
                     this.templatesChooserPanel.NumRows = 1;
                 }

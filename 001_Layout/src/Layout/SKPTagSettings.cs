@@ -287,7 +287,7 @@ namespace layout
         {
             unsafe
             {
-                string familyName = new string(Module1.arkz(this.m_familyItem));
+                string familyName = new string(Module1.GetFontFamilyName(this.m_familyItem));
                 GC.KeepAlive(this);
                 return familyName;
             }
@@ -297,7 +297,7 @@ namespace layout
         {
             unsafe
             {
-                string familyName = new string(Module1.arkz(this.m_familyItem));
+                string familyName = new string(Module1.GetFontFamilyName(this.m_familyItem));
                 GC.KeepAlive(this);
                 return familyName;
             }
@@ -309,7 +309,7 @@ namespace layout
             {
                 // The returned pointer refers to native memory owned by the family item. It is
                 // only valid while that item is alive.
-                tagLOGFONTW* logFont = Module1.arla(this.m_familyItem);
+                tagLOGFONTW* logFont = Module1.GetFontFamilyLogFont(this.m_familyItem);
                 GC.KeepAlive(this);
                 return logFont;
             }
@@ -337,7 +337,7 @@ namespace layout
         {
             unsafe
             {
-                string faceName = new string(Module1.arkv(this.m_faceItem));
+                string faceName = new string(Module1.GetFontFaceName(this.m_faceItem));
                 GC.KeepAlive(this);
                 return faceName;
             }
@@ -349,7 +349,7 @@ namespace layout
             {
                 // As with the family item, the LOGFONT pointer belongs to the native face item and
                 // must not outlive it.
-                tagLOGFONTW* logFont = Module1.arkw(this.m_faceItem);
+                tagLOGFONTW* logFont = Module1.GetFontFaceLogFont(this.m_faceItem);
                 GC.KeepAlive(this);
                 return logFont;
             }

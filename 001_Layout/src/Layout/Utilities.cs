@@ -18,7 +18,7 @@ namespace layout
 			for (int i = 0; i < AppFoldersMgr.TemplateFolders.Count; i++)
 			{
 				string folder = AppFoldersMgr.TemplateFolders[i];
-				TemplateTreeNode node = new TemplateTreeNode(i == 0 ? Module1.uwm("Default Templates") : Path.GetFileName(folder), folder);
+				TemplateTreeNode node = new TemplateTreeNode(i == 0 ? Module1.Localize("Default Templates") : Path.GetFileName(folder), folder);
 				AddSubfolders(node);
 				nodes.Add(node);
 			}
