@@ -825,7 +825,7 @@ internal partial class Module1
         // Multiplying by 1000 and then dividing by 1000 in 32-bit unsigned arithmetic can wrap:
         // any value above 4294967 milliseconds overflows before the division, so the stored time
         // is then not the system value.
-        qir = GetDoubleClickTime() * 1000u / 1000u;
+        DoubleClickTime = GetDoubleClickTime() * 1000u / 1000u;
     }
 
     [SecuritySafeCritical]

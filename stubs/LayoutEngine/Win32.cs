@@ -10,7 +10,7 @@ internal static unsafe partial class Module1
 	internal static void* hAppInst;
 
 	/// <summary>The double-click interval, in clock() ticks (milliseconds).</summary>
-	internal static uint qir = (uint)SystemInformation.DoubleClickTime;
+	internal static uint DoubleClickTime = (uint)SystemInformation.DoubleClickTime;
 
 	internal static int clock() { return Environment.TickCount; }
 

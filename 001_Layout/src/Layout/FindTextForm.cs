@@ -229,9 +229,9 @@ namespace layout
 		{
 			int now = Module1.clock();
 			// A single click counts only if it follows a recorded double-click within the
-			// Module1.qir interval; the unsigned cast makes a negative elapsed time compare as
+			// Module1.DoubleClickTime interval; the unsigned cast makes a negative elapsed time compare as
 			// huge, so no select-all then.
-			if (double_click_time_ > 0 && (uint)(now - (int)double_click_time_) < Module1.qir) {
+			if (double_click_time_ > 0 && (uint)(now - (int)double_click_time_) < Module1.DoubleClickTime) {
 				(sender as TextBox).SelectAll();
 			}
 			// Reset after every click so only the first click after a double-click selects the
