@@ -6,10 +6,10 @@ internal static unsafe partial class Module1
 	internal static string Localize(string text) { return text; }
 
 	/// <summary>Set while the tag list lays itself out.</summary>
-	internal static bool xgr;
+	internal static bool TagListResizing;
 
 	/// <summary>Widths of the tag list's first and last columns; heights of its header and footer.</summary>
-	internal static int xgu = 24, xgv = 60, xgy = 20, xgz = 24;
+	internal static int TagListFirstColumnWidth = 24, TagListLastColumnWidth = 60, xgy = 20, xgz = 24;
 
 	/// <summary>Font family and face items: names and fonts.</summary>
 	internal static sbyte* GetFontFamilyName(dorviza.RTF.FontFamilyItemWin* item) { return null; }

@@ -210,12 +210,12 @@ namespace layout
 
         private void contentPanel_Resize(object sender, System.EventArgs e)
         {
-            if (Module1.xgr)
+            if (Module1.TagListResizing)
             {
                 return;
             }
 
-            Module1.xgr = true;
+            Module1.TagListResizing = true;
             if (this.m_collapsed)
             {
                 this.contentPanel.Height = Module1.xgz;
@@ -225,13 +225,13 @@ namespace layout
             {
                 this.tagsListView.Height = this.contentPanel.Height - Module1.xgy - Module1.xgz;
             }
-            Module1.xgr = false;
+            Module1.TagListResizing = false;
 
             if (this.tagsListView.Columns.Count > 0)
             {
-                this.tagsListView.Columns[1].Width = this.tagsListView.Width - Module1.xgu - Module1.xgv - Module1.GetSystemMetrics(SM_CXVSCROLL);
-                this.tagsListView.Columns[0].Width = Module1.xgu;
-                this.tagsListView.Columns[2].Width = Module1.xgv;
+                this.tagsListView.Columns[1].Width = this.tagsListView.Width - Module1.TagListFirstColumnWidth - Module1.TagListLastColumnWidth - Module1.GetSystemMetrics(SM_CXVSCROLL);
+                this.tagsListView.Columns[0].Width = Module1.TagListFirstColumnWidth;
+                this.tagsListView.Columns[2].Width = Module1.TagListLastColumnWidth;
             }
         }
 
