@@ -258,7 +258,7 @@ internal unsafe partial class Module1
 		return a;
 	}
 
-	internal static string aphb(double value)
+	internal static string FormatTwoDecimals(double value)
 	{
 		// Rounds half away from zero to two decimals before truncating; for 1.2349 this gives
 		// 1.2399, which formats as "1" + separator + "23".
@@ -284,7 +284,7 @@ internal unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool aphe(string text, double cached_scale, double* scale, [MarshalAs(UnmanagedType.U1)] bool support_auto)
+	internal unsafe static bool TryParseChangedScale(string text, double cached_scale, double* scale, [MarshalAs(UnmanagedType.U1)] bool support_auto)
 	{
 		// Succeeds only when the text parses and the result differs from the cached scale by at
 		// least ablq, so an unchanged value reports false.
