@@ -116,7 +116,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyApw(std.apw* container)
     {
-        ajtr((std.atu*)container, (std.atv*)container);
+        DestroyAtuRange((std.atu*)container, (std.atv*)container);
     }
 
     /// <summary>
@@ -125,7 +125,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DeleteApw(std.apw* container, uint flags)
     {
-        ajtr((std.atu*)container, (std.atv*)container);
+        DestroyAtuRange((std.atu*)container, (std.atv*)container);
         if ((flags & 1u) != 0u)
         {
             delete(container, 16ul);
@@ -180,7 +180,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyAsj(std.asj* list)
     {
-        ajtr((std.atu*)list, (std.atv*)list);
+        DestroyAtuRange((std.atu*)list, (std.atv*)list);
     }
 
     internal static unsafe void ReleaseAtu(std.atu* values, std.avo* pointer)
@@ -807,7 +807,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DeleteBii(std.bii* vector, uint flags)
     {
-        akak(vector);
+        FreeBiiElements(vector);
         if ((flags & 1u) != 0u)
         {
             delete(vector, 24ul);
@@ -817,7 +817,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyFindTextDataNotification(layout.FindTextDataNotificationStruct* notification)
     {
-        akak((std.bii*)notification);
+        FreeBiiElements((std.bii*)notification);
     }
 
     internal static void ReadDoubleClickTime()
@@ -825,7 +825,7 @@ internal partial class Module1
         // Multiplying by 1000 and then dividing by 1000 in 32-bit unsigned arithmetic can wrap:
         // any value above 4294967 milliseconds overflows before the division, so the stored time
         // is then not the system value.
-        qir = GetDoubleClickTime() * 1000u / 1000u;
+        DoubleClickTime = GetDoubleClickTime() * 1000u / 1000u;
     }
 
     [SecuritySafeCritical]
@@ -871,7 +871,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyBii(std.bii* vector)
     {
-        akak(vector);
+        FreeBiiElements(vector);
     }
 
     internal static unsafe std.ckr* ConstructCkr(std.ckr* iterator, layout.FindTextData* pointer, std._Container_base0* container)
@@ -976,7 +976,7 @@ internal partial class Module1
         ulong value = *(ulong*)holder;
         if (value != 0ul)
         {
-            akak(value);
+            FreeBiiElements(value);
         }
     }
 
@@ -1259,7 +1259,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyCln(std.cln* container)
     {
-        akef((std.bty*)container, (std.buk*)container);
+        DestroyPageSet((std.bty*)container, (std.buk*)container);
     }
 
     /// <summary>
@@ -1267,7 +1267,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DeleteCln(std.cln* container, uint flags)
     {
-        akef((std.bty*)container, (std.buk*)container);
+        DestroyPageSet((std.bty*)container, (std.buk*)container);
         if ((flags & 1u) != 0u)
         {
             delete(container, 16ul);

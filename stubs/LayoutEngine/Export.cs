@@ -69,7 +69,7 @@ internal static unsafe partial class Module1
 		PdfDocument pdf = new PdfDocument();
 		for (int i = 0; i < model.Pages.Count && status.ContinueExport(); i++)
 		{
-			status.SetPhaseText(uwm("Drawing pages"));
+			status.SetPhaseText(Localize("Drawing pages"));
 			PdfPage page = pdf.AddPage();
 			page.Width = XUnit.FromInch(size.Width);
 			page.Height = XUnit.FromInch(size.Height);
@@ -87,7 +87,7 @@ internal static unsafe partial class Module1
 		bool written = status.ContinueExport();
 		if (written)
 		{
-			status.SetPhaseText(uwm("Writing the file"));
+			status.SetPhaseText(Localize("Writing the file"));
 			pdf.Save(path);
 		}
 		status.End();
@@ -96,7 +96,7 @@ internal static unsafe partial class Module1
 
 	/// <summary>
 	/// The pages of an image export (indexes from 0): a 16-byte block from @new that holds a handle
-	/// to them; akef frees the handle and delete the block.
+	/// to them; DestroyPageSet frees the handle and delete the block.
 	/// </summary>
 	internal static std.cln* NewPageSet(int[] pages)
 	{
@@ -111,7 +111,7 @@ internal static unsafe partial class Module1
 	}
 
 	/// <summary>The page set's destructor: frees the handle to its pages.</summary>
-	internal static void akef(std.bty* first, std.buk* last)
+	internal static void DestroyPageSet(std.bty* first, std.buk* last)
 	{
 		IntPtr* handle = (IntPtr*)first;
 		if (*handle != IntPtr.Zero)

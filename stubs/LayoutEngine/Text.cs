@@ -3,17 +3,17 @@
 internal static unsafe partial class Module1
 {
 	/// <summary>Localises a user-interface string.</summary>
-	internal static string uwm(string text) { return text; }
+	internal static string Localize(string text) { return text; }
 
 	/// <summary>Set while the tag list lays itself out.</summary>
-	internal static bool xgr;
+	internal static bool TagListResizing;
 
 	/// <summary>Widths of the tag list's first and last columns; heights of its header and footer.</summary>
-	internal static int xgu = 24, xgv = 60, xgy = 20, xgz = 24;
+	internal static int TagListFirstColumnWidth = 24, TagListLastColumnWidth = 60, xgy = 20, xgz = 24;
 
 	/// <summary>Font family and face items: names and fonts.</summary>
-	internal static sbyte* arkz(dorviza.RTF.FontFamilyItemWin* item) { return null; }
-	internal static sbyte* arkv(dorviza.RTF.FontFaceItemWin* item) { return null; }
-	internal static tagLOGFONTW* arla(dorviza.RTF.FontFamilyItemWin* item) { return null; }
-	internal static tagLOGFONTW* arkw(dorviza.RTF.FontFaceItemWin* item) { return null; }
+	internal static sbyte* GetFontFamilyName(dorviza.RTF.FontFamilyItemWin* item) { return null; }
+	internal static sbyte* GetFontFaceName(dorviza.RTF.FontFaceItemWin* item) { return null; }
+	internal static tagLOGFONTW* GetFontFamilyLogFont(dorviza.RTF.FontFamilyItemWin* item) { return null; }
+	internal static tagLOGFONTW* GetFontFaceLogFont(dorviza.RTF.FontFaceItemWin* item) { return null; }
 }
