@@ -140,11 +140,10 @@ namespace layout
         protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
         {
             base.ScaleControl(factor, specified);
-            ComboBox comboBox = this.palettesCmbBox;
             // The owner-drawn combo box has a fixed item height that automatic scaling does not
             // adjust, so it is scaled by the same factor; rounding up keeps text from being
             // clipped, for example a height of 15 at a factor of 1.25 becomes 19.
-            comboBox.ItemHeight = (int)System.Math.Ceiling((double)factor.Height * (double)comboBox.ItemHeight);
+            this.palettesCmbBox.ItemHeight = (int)System.Math.Ceiling((double)factor.Height * (double)this.palettesCmbBox.ItemHeight);
             GC.KeepAlive(this);
         }
 
@@ -186,11 +185,9 @@ namespace layout
         /// <MetaDataID>{628f0975-460c-4fda-9fa0-8473817bd6a1}</MetaDataID>
         public void shapesDisplayPanel_DragOver(object sender, System.Windows.Forms.DragEventArgs e)
         {
-            IDataObject data = e.Data;
-            string fileDrop = System.Windows.Forms.DataFormats.FileDrop;
             // Only file drops get the Copy effect; any other drag keeps its default effect, which
             // here means the panel does not accept it.
-            if (data.GetDataPresent(fileDrop))
+            if (e.Data.GetDataPresent(System.Windows.Forms.DataFormats.FileDrop))
             {
                 e.Effect = System.Windows.Forms.DragDropEffects.Copy;
             }
@@ -279,10 +276,9 @@ namespace layout
         /// <param name="e">Event Args e</param>
         private void dropperBtn_Click(object sender, System.EventArgs e)
         {
-            ScrapbookPageDisplayPanel shapePageDisplayPanel = this.m_pagePanelP;
             // Toggles whatever mode the panel currently reports, so the button never holds a copy
             // of its own state.
-            shapePageDisplayPanel.setDropperMode(!shapePageDisplayPanel.getDropperMode());
+            this.m_pagePanelP.setDropperMode(!this.m_pagePanelP.getDropperMode());
             GC.KeepAlive(this);
         }
 
@@ -316,8 +312,7 @@ namespace layout
             // leaves the selection where it is.
             this.FillScrapbooksList();
             int count = this.palettesCmbBox.Items.Count;
-            int index;
-            index = this.palettesCmbBox.SelectedIndex;
+            int index = this.palettesCmbBox.SelectedIndex;
             if (index > 0 && count > index - 1)
             {
                 index = this.palettesCmbBox.SelectedIndex - 1;
@@ -358,24 +353,22 @@ namespace layout
             // again, but the page buttons are still updated below.
             if (!this.m_internalIndexChange)
             {
-                Type type = typeof(ScrapbookFileRef);
                 // SelectedItem is dereferenced with no null check, so this handler relies on a
                 // selection existing whenever the index changes from outside the form.
-                if (this.palettesCmbBox.SelectedItem.GetType() == type)
+                if (this.palettesCmbBox.SelectedItem.GetType() == typeof(ScrapbookFileRef))
                 {
-                    ScrapbookFileRef selectedCbxItem = (ScrapbookFileRef)this.palettesCmbBox.SelectedItem;
-                    this.LoadShapeFile(selectedCbxItem.GetFilePath());
+                    ScrapbookFileRef fileRef = (ScrapbookFileRef)this.palettesCmbBox.SelectedItem;
+                    this.LoadShapeFile(fileRef.GetFilePath());
                 }
                 else
                 {
-                    Type type2 = typeof(ScrapbookPageRef);
                     // A page entry loads its file first and then selects the page in it; reversing
                     // the order would select the page in the previously loaded document.
-                    if (this.palettesCmbBox.SelectedItem.GetType() == type2)
+                    if (this.palettesCmbBox.SelectedItem.GetType() == typeof(ScrapbookPageRef))
                     {
-                        ScrapbookPageRef selectedCbxItem2 = (ScrapbookPageRef)this.palettesCmbBox.SelectedItem;
-                        this.LoadShapeFile(selectedCbxItem2.GetFilePath());
-                        this.LoadShapeFilePage(selectedCbxItem2.GetPageIndex());
+                        ScrapbookPageRef pageRef = (ScrapbookPageRef)this.palettesCmbBox.SelectedItem;
+                        this.LoadShapeFile(pageRef.GetFilePath());
+                        this.LoadShapeFilePage(pageRef.GetPageIndex());
                     }
                 }
             }
