@@ -178,10 +178,9 @@ namespace layout
 
 		private void DestroyComponents()
 		{
-			IContainer containers = components;
-			if (containers != null)
+			if (components != null)
 			{
-				containers.Dispose();
+				components.Dispose();
 			}
 			GC.KeepAlive(this);
 		}

@@ -62,7 +62,7 @@ namespace layout
             {
                 if (disposing)
                 {
-                    if (components != null) ((IDisposable)components).Dispose();
+                    if (components != null) components.Dispose();
                     // Each pointer is torn down the same way: ajtr is called on the object first,
                     // and then delete frees it with size 16.
                     std.apw* temp_p0 = supported_feature_switches_;

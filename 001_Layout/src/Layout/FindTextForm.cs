@@ -52,9 +52,8 @@ namespace layout
 
 		private void DisposeManagedResources()
 		{
-			Container container = components;
-			if (container != null) {
-				((IDisposable)container).Dispose();
+			if (components != null) {
+				components.Dispose();
 			}
 			DisposeUnmanagedResources();
 		}

@@ -78,9 +78,8 @@ namespace layout
 
     private void FreeFields()
     {
-      Container components = this.components;
-      if (components != null)
-        ((IDisposable) components).Dispose();
+      if (this.components != null)
+        this.components.Dispose();
       GC.KeepAlive(this);
       return;
     }

@@ -31,10 +31,9 @@ namespace layout
 		{
 			if( disposing )
 			{
-				Container tc = components;
-				if(tc != null) 
+				if(components != null) 
 				{
-					tc.Dispose();
+					components.Dispose();
 				}
 			}
 			GC.KeepAlive(this);
