@@ -25,8 +25,7 @@ namespace layout
 		protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
 		{
 			base.ScaleControl(factor, specified);
-			ListBox listBox = this.listTab_ColorList;
-			listBox.ItemHeight = (int)Math.Ceiling((double)factor.Height * (double)listBox.ItemHeight);
+			this.listTab_ColorList.ItemHeight = (int)Math.Ceiling((double)factor.Height * (double)this.listTab_ColorList.ItemHeight);
 		}
 
 		/// <summary>
@@ -36,10 +35,9 @@ namespace layout
 		/// </summary>
 		public void AddFocusColorPanel(ColorPanel panelP)
 		{
-			ColorPanel colorPanel = this.m_focusColorPanelP;
-			if (colorPanel != null)
+			if (this.m_focusColorPanelP != null)
 			{
-				colorPanel.ColorChange -= new EventHandler(this.activeColorPanel_ColorChange);
+				this.m_focusColorPanelP.ColorChange -= new EventHandler(this.activeColorPanel_ColorChange);
 			}
 			this.m_focusColorPanelP = panelP;
 			// SyncColor runs with the guard raised, so the control events it sets off are not read
@@ -127,8 +125,7 @@ namespace layout
 			if (!this.m_modifyingInternal)
 			{
 				this.m_modifyingInternal = true;
-				Color color = this.colorPanel.ForeColor;
-				this.SyncColor(color, ColorForm.kSync_Wheel | ColorForm.kSync_HSB | ColorForm.kSync_RGB | ColorForm.kSync_Grays | ColorForm.kSync_List | ColorForm.kSync_Image);
+				this.SyncColor(this.colorPanel.ForeColor, ColorForm.kSync_Wheel | ColorForm.kSync_HSB | ColorForm.kSync_RGB | ColorForm.kSync_Grays | ColorForm.kSync_List | ColorForm.kSync_Image);
 				this.m_modifyingInternal = false;
 			}
 		}
@@ -145,8 +142,7 @@ namespace layout
 				this.m_modifyingInternal = true;
 				if (ColorPanel.ActiveColorPanel != null)
 				{
-					Color color = ColorPanel.ActiveColorPanel.ForeColor;
-					this.SyncColor(color, ColorForm.kSync_Panel | ColorForm.kSync_Wheel | ColorForm.kSync_HSB | ColorForm.kSync_RGB | ColorForm.kSync_Grays | ColorForm.kSync_List | ColorForm.kSync_Image);
+					this.SyncColor(ColorPanel.ActiveColorPanel.ForeColor, ColorForm.kSync_Panel | ColorForm.kSync_Wheel | ColorForm.kSync_HSB | ColorForm.kSync_RGB | ColorForm.kSync_Grays | ColorForm.kSync_List | ColorForm.kSync_Image);
 				}
 				this.m_modifyingInternal = false;
 			}
@@ -271,31 +267,28 @@ namespace layout
 		private void rgbTextBox_Validated(object sender, EventArgs e)
 		{
 			this.m_modifyingInternal = true;
-			TextBox redTextBox = this.rgbTab_redTextBox;
 			int red;
-			if (sender == redTextBox)
+			if (sender == this.rgbTab_redTextBox)
 			{
-				red = int.Parse(redTextBox.Text);
+				red = int.Parse(this.rgbTab_redTextBox.Text);
 			}
 			else
 			{
 				red = this.rgbTab_redSlider.Value;
 			}
-			TextBox greenTextBox = this.rgbTab_greenTextBox;
 			int green;
-			if (sender == greenTextBox)
+			if (sender == this.rgbTab_greenTextBox)
 			{
-				green = int.Parse(greenTextBox.Text);
+				green = int.Parse(this.rgbTab_greenTextBox.Text);
 			}
 			else
 			{
 				green = this.rgbTab_greenSlider.Value;
 			}
-			TextBox blueTextBox = this.rgbTab_blueTextBox;
 			int blue;
-			if (sender == blueTextBox)
+			if (sender == this.rgbTab_blueTextBox)
 			{
-				blue = int.Parse(blueTextBox.Text);
+				blue = int.Parse(this.rgbTab_blueTextBox.Text);
 			}
 			else
 			{
@@ -360,25 +353,21 @@ namespace layout
 			double brightness = brightnessPercent / (double)this.hsbTab_brightSlider.Max;
 			// The cast to byte is in range, because a percent from 0 to 100 maps to 0 to 255.
 			byte alpha = (byte)this.AlphaDisplayToByte(this.hsbTab_alphaSlider.Value);
-			ColorSlider hueSlider = this.hsbTab_hueSlider;
-			if (sender == hueSlider)
+			if (sender == this.hsbTab_hueSlider)
 			{
-				this.hsbTab_HueTextBox.Text = Convert.ToString(hueSlider.Value);
+				this.hsbTab_HueTextBox.Text = Convert.ToString(this.hsbTab_hueSlider.Value);
 			}
-			ColorSlider saturationSlider = this.hsbTab_saturationSlider;
-			if (sender == saturationSlider)
+			if (sender == this.hsbTab_saturationSlider)
 			{
-				this.hsbTab_SaturationTextBox.Text = Convert.ToString(saturationSlider.Value);
+				this.hsbTab_SaturationTextBox.Text = Convert.ToString(this.hsbTab_saturationSlider.Value);
 			}
-			ColorSlider brightSlider = this.hsbTab_brightSlider;
-			if (sender == brightSlider)
+			if (sender == this.hsbTab_brightSlider)
 			{
-				this.hsbTab_BrightnessTextBox.Text = Convert.ToString(brightSlider.Value);
+				this.hsbTab_BrightnessTextBox.Text = Convert.ToString(this.hsbTab_brightSlider.Value);
 			}
-			ColorSlider alphaSlider = this.hsbTab_alphaSlider;
-			if (sender == alphaSlider)
+			if (sender == this.hsbTab_alphaSlider)
 			{
-				this.hsbTab_AlphaTextBox.Text = Convert.ToString(alphaSlider.Value);
+				this.hsbTab_AlphaTextBox.Text = Convert.ToString(this.hsbTab_alphaSlider.Value);
 			}
 			Color color = Module1.HSVToRGB(hue, saturation, brightness, (int)alpha);
 			this.SyncColor(color, ColorForm.kSync_Panel);
@@ -1485,10 +1474,9 @@ namespace layout
 			{
 				if (disposing)
 				{
-					Container container = this.components;
-					if (container != null)
+					if (this.components != null)
 					{
-						container.Dispose();
+						this.components.Dispose();
 					}
 				}
 			}
