@@ -68,15 +68,13 @@ namespace layout {
       // 
       resources.ApplyResources(this.textButton, "textButton");
       this.textButton.Name = "textButton";
-      var withEventsField_textButton = this.textButton;
-      withEventsField_textButton.Click += this.textButton_Click;
+      this.textButton.Click += this.textButton_Click;
       // 
       // imageButton
       // 
       resources.ApplyResources(this.imageButton, "imageButton");
       this.imageButton.Name = "imageButton";
-      var withEventsField_imageButton = this.imageButton;
-      withEventsField_imageButton.Click += this.imageButton_Click;
+      this.imageButton.Click += this.imageButton_Click;
       // 
       // imageEditorLbl
       // 
@@ -117,8 +115,7 @@ namespace layout {
       // 
       resources.ApplyResources(this.tableButton, "tableButton");
       this.tableButton.Name = "tableButton";
-      var withEventsField_tableButton = this.tableButton;
-      withEventsField_tableButton.Click += this.tableButton_Click;
+      this.tableButton.Click += this.tableButton_Click;
       // 
       // ApplicationsPrefsForm
       // 
