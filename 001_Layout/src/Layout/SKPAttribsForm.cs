@@ -49,8 +49,7 @@ public const int kSkpSettingsTabVector = 4;
 	unsafe public PageViewController* GetPageViewController()
 	{
 		try {
-			 PageViewController* retVal = m_mainForm.GetPageViewController();
-			 return retVal;
+			 return m_mainForm.GetPageViewController();
 		} finally {
 			// Keeps this form reachable until the pointer has been fetched, so the form cannot be
 			// finalized while the returned pointer is still being obtained.

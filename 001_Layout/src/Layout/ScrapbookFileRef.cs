@@ -26,8 +26,7 @@ namespace layout
     /// </summary>
     public override string ToString()
     {
-      string baseName = Path.GetFileNameWithoutExtension(this.m_filePath);
-      return baseName;
+      return Path.GetFileNameWithoutExtension(this.m_filePath);
     }
 
     public string GetFilePath()

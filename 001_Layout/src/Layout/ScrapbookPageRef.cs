@@ -28,8 +28,7 @@ namespace layout
     public override string ToString()
     {
       string baseName = Path.GetFileNameWithoutExtension(m_filePath);
-      string labelString = Convert.ToString(m_pageIndex);
-      return labelString;
+      return Convert.ToString(m_pageIndex);
     }
 
     public string GetFilePath()

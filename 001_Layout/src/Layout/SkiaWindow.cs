@@ -39,8 +39,7 @@ namespace layout
       createParams.Y = 0;
       createParams.Height = height;
       createParams.Width = width;
-      IntPtr handle = parent.Handle;
-      createParams.Parent = handle; 
+      createParams.Parent = parent.Handle; 
       createParams.Style = unchecked((int) (WS_CHILD|WS_VISIBLE|WS_CLIPSIBLINGS|WS_CLIPCHILDREN));
       createParams.ExStyle = unchecked((int) WS_EX_TRANSPARENT);
 

@@ -41,9 +41,7 @@ namespace layout
     {
       if ((drawParams.Element is ButtonToolUIElement))
       {
-        var element = drawParams.Element;
-        Type popupType = typeof(PopupToolUIElement);
-        if (element.GetAncestor(popupType) is PopupToolUIElement)
+        if (drawParams.Element.GetAncestor(typeof(PopupToolUIElement)) is PopupToolUIElement)
         {
           return DrawPhase.AfterDrawElement;
         }
