@@ -56,10 +56,9 @@ namespace layout
 		/// </summary>
 		public unsafe void PopulateScaleValues(object obj)
 		{
-			SkpModelRef* modelRef = m_skpModelRef;
-			if (modelRef != null)
+			if (m_skpModelRef != null)
 			{
-				PopulateScaleValues(modelRef);
+				PopulateScaleValues(m_skpModelRef);
 			}
 		}
 
