@@ -77,7 +77,7 @@ namespace layout
                 string itemText = menuItemsView.Items[i].Text;
                 if (string.Compare(itemText, s_command) == 0)
                 {
-                    item = (ListViewItem)menuItemsView.Items[i];
+                    item = menuItemsView.Items[i];
                     break;
                 }
             }
