@@ -146,7 +146,7 @@ namespace layout {
                 m_selectionFileNames.Clear();
                 for (Int32 ii = 0; ii < selectedIndices.Count; ii++) {
                     String path = m_recoveredFileNames[Convert.ToInt32(selectedIndices[ii])];
-                    if (m_mainForm.OpenFile(path, null, 4))
+                    if (m_mainForm.OpenFile(path, null, MainForm.kOpenFile_Recovered))
                     {
                         if (m_mainForm.GetActiveDocForm().SaveAsFile())
                         {

@@ -31,7 +31,7 @@ namespace layout
         /// <summary>Opens the scrapbook as a document of its own, to edit it.</summary>
         private void EditShapeFile(string path)
         {
-            m_mainForm.OpenFile(path, null, 0);
+            m_mainForm.OpenFile(path, null, MainForm.kOpenFile_Normal);
         }
 
         /// <summary>Shows the scrapbook's first page; a file that cannot be read leaves the shown page.</summary>
