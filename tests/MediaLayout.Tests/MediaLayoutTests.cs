@@ -106,10 +106,17 @@ public class MediaLayoutTests
     }
 
     [Fact]
-    public void DeleteRemovesSelectedItem()
+    public void DeleteRemovesSelectedItemEvenAfterAnInsert()
     {
-        ClsLayout lay = Edit("Wall", f => { E(f).lbItems.SelectedIndex = 0; E(f).bbnDelete.PerformClick(); E(f).bbnSave.PerformClick(); });
-        Assert.Equal("1 clip", lay.LayOutItems);
+        ClsLayout lay = Edit("Wall", f =>
+        {
+            E(f).lbItems.SelectedIndex = 0;
+            E(f).bbnDelete.PerformClick();
+            E(f).lbSources.SetSelected(2, true);
+            E(f).bbnAdd.PerformClick();
+            E(f).bbnSave.PerformClick();
+        });
+        Assert.Equal("1 clip,Loop", lay.LayOutItems);
     }
 
     [Fact]

@@ -971,10 +971,6 @@ namespace Layout
                 lay.LayOutItems = Conversions.ToString(Operators.AddObject(lay.LayOutItems, lbSources.SelectedItems[i]));
                 bbnSave.Enabled = true;
             }
-
-            // Rebuilds all lists from lay, so the item list shown afterwards comes from
-            // LayOutItems.
-            ShowItems();
         }
 
         private void DoDeleteitems()
