@@ -35,6 +35,15 @@ namespace GisLayout.Tests
         public void ApplyTemplateFillsItsCellsAndKeepsTheUsersLayers()
         {
             var extent = ((IActiveView)m_host.View.Map).VisibleExtent;
+            Dialogs.Answer(() => m_host.Click("Layout.InsertText"), Dialogs.Ok);
+            Dialogs.Answer(() => m_host.Click("Layout.TemplateCells"), f => { Dialogs.Click(f, "增加"); Dialogs.Ok(f); });
+            // Cancelling the cell fill applies nothing and keeps the layout's own cells.
+            Dialogs.Answer(() => m_host.Click("Layout.TemplateApply"), Dialogs.File(Data("ThematicBorder.gst")), f => Dialogs.Click(f, "取消"), g => Dialogs.Click(g, "OK"));
+            Dialogs.Answer(() => m_host.Click("Layout.TemplateCells"), f =>
+            {
+                Assert.Equal("Cell1", Dialogs.Find<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Single().Cells["CellName"].Value);
+                f.Close();
+            });
             Dialogs.Answer(() => m_host.Click("Layout.TemplateApply"), Dialogs.File(Data("ThematicBorder.gst")), f =>
             {
                 var grid = Dialogs.Find<DataGridView>(f, "dataGridView1");

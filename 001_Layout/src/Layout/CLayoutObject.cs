@@ -1139,6 +1139,18 @@ namespace Layout
                 GeoStarDesktop6.CLayout.m_Help.MsgBox("打开模板失败!", "提示");
                 return false;
             }
+            // The cell-fill dialog appears only when the template defines cells. Cancelling it
+            // aborts the method before the current pairs and cells are touched.
+            if (pTempFile.TemplateCells.Count != 0)
+            {            
+                Forms.CellFill pCellFillDlg = new Forms.CellFill();
+                pCellFillDlg.TemplateCells = pTempFile.TemplateCells;
+                pCellFillDlg.Template = pTempFile.Template;
+                if (DialogResult.OK != pCellFillDlg.ShowDialog())
+                {
+                    return false;
+                }
+            }
             //先删除Dic中缓存的模板文件结点名和实际误别要素的对应,存在即删除
             if ((m_pTemplateCells) != null)
             {
@@ -1152,18 +1164,6 @@ namespace Layout
             }
             m_pElementPairs = pTempFile.Template.ElementPairs;
             m_pTemplateCells = pTempFile.TemplateCells;
-            // The cell-fill dialog appears only when the template defines cells. Cancelling it
-            // aborts the method after the managers have already been replaced.
-            if (m_pTemplateCells.Count != 0)
-            {            
-                Forms.CellFill pCellFillDlg = new Forms.CellFill();
-                pCellFillDlg.TemplateCells = m_pTemplateCells;
-                pCellFillDlg.Template = pTempFile.Template;
-                if (DialogResult.OK != pCellFillDlg.ShowDialog())
-                {
-                    return false;
-                }
-            }
             //根据同名称查询对应的图层进行菜单布局
             GeoMapPairDefault pMapPairDefault = new GeoMapPairDefaultClass();
             // The user's map comes from the current layout's map frame, and the template's map
