@@ -28,6 +28,13 @@ namespace GisLayout.Tests
             return e;
         }
         static IEnvelope B(IElement e) { return e.CalculateBounds(null); }
+        /// <summary>Picks an entry of a drop-down list as the user does, committing the choice.</summary>
+        static void Pick(Form f, string box, int index)
+        {
+            var c = Dialogs.Find<ComboBox>(f, box);
+            c.SelectedIndex = index;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+        }
 
         [Fact]
         public void ShowLayoutSwitchesToThePageAndBackRestoringTheMapExtent()
@@ -238,7 +245,16 @@ namespace GisLayout.Tests
             Box(10, 10, 20, 20);
             Action<Form> addFirstPair = f =>
             {
-                Dialogs.Answer(() => Dialogs.Click(f, "增加"), g => { Dialogs.Find<ComboBox>(g, "CBFormEle").SelectedIndex = 1; Dialogs.Find<ComboBox>(g, "CBToEle").SelectedIndex = 0; Dialogs.Ok(g); });
+                Dialogs.Answer(() => Dialogs.Click(f, "增加"), g =>
+                {
+                    // Picking the other box's element moves that box and gives it its element's anchors.
+                    Pick(g, "CBFormEle", 1);
+                    Assert.Equal(7, Dialogs.Find<ComboBox>(g, "CBToPosition").Items.Count);
+                    Pick(g, "CBToEle", 1);
+                    Assert.Equal(7, Dialogs.Find<ComboBox>(g, "CBFormPositon").Items.Count);
+                    Pick(g, "CBFormEle", 1);
+                    Dialogs.Ok(g);
+                });
                 Dialogs.Answer(() => Dialogs.Click(f, "增加"), Dialogs.Ok, g => Dialogs.Click(g, "OK"));
                 Assert.Equal(1, Dialogs.Find<DataGridView>(f, "dataGridView1").Rows.Count);
                 Dialogs.Answer(() => Dialogs.Click(f, "确定"), Dialogs.Yes);

@@ -294,8 +294,8 @@ namespace Layout.Forms
             string strForm = CBFormEle.Text;
             string strTo = CBToEle.Text;
             // Source and target may not be the same element: the other box moves to a neighbouring
-            // entry, stepping back when it is already at the last one. This needs at least two
-            // names.
+            // entry, stepping back when it is already at the last one, and gets that element's
+            // anchor list. This needs at least two names.
             if (strForm == strTo)
             {
                 if (CBToEle.SelectedIndex == CBToEle.Items.Count - 1)
@@ -306,6 +306,7 @@ namespace Layout.Forms
                 {
                     CBToEle.SelectedIndex = CBToEle.SelectedIndex + 1;
                 }
+                CBToEle_SelectionChangeCommitted(sender, e);
             }
 
             // The anchor list depends on whether the element is the map frame, so it is rebuilt
@@ -343,6 +344,7 @@ namespace Layout.Forms
                 {
                     CBFormEle.SelectedIndex = CBFormEle.SelectedIndex + 1;
                 }
+                CBFormEle_SelectionChangeCommitted(sender, e);
             }
 
             CBToPosition.Items.Clear();
