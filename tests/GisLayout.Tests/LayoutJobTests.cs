@@ -213,9 +213,13 @@ namespace GisLayout.Tests
             {
                 Dialogs.Find<CheckBox>(f, "chkBorder").Checked = true;
                 Dialogs.Find<TextBox>(f, "txtGap").Text = "2.5";
+                var symbol = Dialogs.Find<Button>(f, "cmdLineSym");
+                Dialogs.All(f).OfType<TabControl>().Single().SelectedTab = Dialogs.All(f).OfType<TabPage>().Single(p => p.Contains(symbol));
+                Dialogs.Answer(() => symbol.PerformClick(), Dialogs.Ok);
                 Dialogs.Ok(f);
             });
             Assert.Equal(2.5, Page.MapFrame.MapBorder.Gap);
+            Assert.IsType<SimpleLineSymbolClass>(Page.MapFrame.MapBorder.BorderSymbol);
         }
 
         [Fact]

@@ -114,11 +114,11 @@ namespace Layout.FunctionControl
 		private void cmdLineSym_Click(object sender, System.EventArgs e)
 		{
 			GeoStarCore.IGeoSymbolSelect pSymSel = new GeoStarCore.GeoSymbolSelectClass();
-			// The symbol picker needs an existing symbol to edit, so nothing opens when none is
-			// set.
+			// With no symbol set the picker opens on a new line symbol.
 			if (m_LineSym == null)
-				return;
-			pSymSel.AddSymbol(m_LineSym as GeoStarCore.ISymbol);
+				pSymSel.SetSymbolType(GeoStarCore.geoSYMBOLTYPE.geoSYMBOLTYPE_LINE);
+			else
+				pSymSel.AddSymbol(m_LineSym as GeoStarCore.ISymbol);
 			bool bRes = false;
 			pSymSel.SelectSymbol(0, out bRes);
 			if (bRes)
