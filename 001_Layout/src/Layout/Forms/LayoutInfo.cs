@@ -353,12 +353,11 @@ namespace Layout.Forms
 		/// </summary>
 		private bool DoLayersCilp(GeoStarCore.IMap pMap,GeoStarCore.IMultiLayer pMultiLayer, GeoStarCore.IGeometry pGeo,Dictionary<ILayer,IGeometry> pDic)
 		{
-			IMapFrame pMapFrame1 = CommonFun.FindMapFrame(m_pLayout);
-
+			// A group layer is walked through its own layers, with a null map.
 			GeoStarCore.ILayer pCurLayer = null;
-			for (int i = 0; i < pMapFrame1.Map.LayerCount; i++)
+			for (int i = 0; i < (pMap != null ? pMap.LayerCount : pMultiLayer.Count); i++)
 			{
-				pCurLayer = pMapFrame1.Map.get_Layer(i);
+				pCurLayer = pMap != null ? pMap.get_Layer(i) : pMultiLayer.get_Layer(i);
 
 				if (pCurLayer is GeoStarCore.IMultiLayer)             //复合图层
 				{
