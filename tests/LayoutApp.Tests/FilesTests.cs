@@ -79,7 +79,8 @@ namespace LayoutApp.Tests
 		public void NewOpensABlankUntitledDocument()
 		{
 			int windows = m_main.MdiChildren.Length;
-			WhenShown<OpenTemplateForm>(f => Get<ImageChooserPanel>(f, "templatesChooserPanel").Captions.Contains("<blank>"), form =>
+			// A resize can show the blank entry before the panel takes its images and a pick.
+			WhenShown<OpenTemplateForm>(f => Get<ImageChooserPanel>(f, "templatesChooserPanel").Images != null && Get<ImageChooserPanel>(f, "templatesChooserPanel").Captions.Contains("<blank>"), form =>
 			{
 				Get<ImageChooserPanel>(form, "templatesChooserPanel").SelectedIndex = 0;
 				Get<Button>(form, "chooseBtn").PerformClick();
